@@ -1,0 +1,18 @@
+namespace QuaneMex;
+
+/// <summary>
+/// Collection of pipes, enumerated through NewEnum.
+/// </summary>
+[System.Runtime.InteropServices.ComImport]
+[System.Runtime.InteropServices.Guid("B475BC90-3AF1-11D4-9F66-00105AE428C3")]
+[System.Runtime.InteropServices.TypeLibType(4176)]
+public interface IPipes : QuaneMex.IRobotObject, System.Collections.IEnumerable
+{
+  /// <summary>
+  /// DispId -4 NewEnum, wrapped for foreach.
+  /// </summary>
+  [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+  [System.Runtime.InteropServices.DispId(-4)]
+  [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+  new System.Collections.IEnumerator GetEnumerator();
+}

@@ -1,0 +1,11 @@
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+
+namespace QuaneMex
+{
+	/// <summary>
+	/// Matches ITPLineEvents.Change, so it takes no parameters.
+	/// </summary>
+	[ComVisible(false)]
+	public delegate void ITPLineEvents_ChangeEventHandler();
+}

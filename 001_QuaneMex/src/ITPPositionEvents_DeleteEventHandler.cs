@@ -1,0 +1,11 @@
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+
+namespace QuaneMex
+{
+	/// <summary>
+	/// Takes no arguments, matching ITPPositionEvents.Delete.
+	/// </summary>
+	[ComVisible(false)]
+	public delegate void ITPPositionEvents_DeleteEventHandler();
+}

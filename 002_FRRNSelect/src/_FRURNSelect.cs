@@ -1,0 +1,13 @@
+namespace FRRNSelect;
+
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+[TypeLibType((short) 4304), ComImport, Guid("DD3522EB-7CE1-4FFB-B3E8-95882825C393")]
+public interface _FRURNSelect
+{
+	[return: MarshalAs(UnmanagedType.IDispatch)]
+	[MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030003)]
+	object ShowSelect([MarshalAs(UnmanagedType.IDispatch), Out, In] ref object vobjInitSelection);
+}

@@ -1,0 +1,1074 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using VelveTix;
+
+internal static unsafe partial class Module1
+{
+  internal static unsafe void LandaliaRobotCheckTargetPointAck(LandaliaRobot* _robot)
+  {
+    *(sbyte*) ((IntPtr) _robot + 26) = (sbyte) 1;
+    // The managed core is reached through the handle slot at offset 20. If no target has been
+    // assigned to that handle yet, the lookup yields null.
+    Module1.GcRootGet((fz*) ((IntPtr) _robot + 20)).CheckTargetPointAck();
+  }
+
+  internal static unsafe void LandaliaRobotGetToolFrameAck(
+    LandaliaRobot* _robot,
+    int calId,
+    int toolNo,
+    double x,
+    double y,
+    double z,
+    double rx,
+    double ry,
+    double rz,
+    double mass,
+    double cx,
+    double cy,
+    double cz,
+    double jx,
+    double jy,
+    double jz)
+  {
+    *(sbyte*) ((IntPtr) _robot + 26) = (sbyte) 1;
+    Module1.GcRootGet((fz*) ((IntPtr) _robot + 20)).GetToolFrameAck(calId, toolNo, x, y, z, rx, ry, rz, mass, cx, cy, cz, jx, jy, jz);
+  }
+
+  internal static unsafe void LandaliaRobotGetBaseFrameAck(
+    LandaliaRobot* _robot,
+    int calId,
+    double x,
+    double y,
+    double z,
+    double rx,
+    double ry,
+    double rz)
+  {
+    *(sbyte*) ((IntPtr) _robot + 26) = (sbyte) 1;
+    Module1.GcRootGet((fz*) ((IntPtr) _robot + 20)).GetBaseFrameAck(calId, x, y, z, rx, ry, rz);
+  }
+
+  internal static unsafe void LandaliaRobotGetRefinedTcpFrameAck(
+    LandaliaRobot* _robot,
+    int calId,
+    double x,
+    double y,
+    double z,
+    double rx,
+    double ry,
+    double rz,
+    int momentPolarity)
+  {
+    *(sbyte*) ((IntPtr) _robot + 26) = (sbyte) 1;
+    Module1.GcRootGet((fz*) ((IntPtr) _robot + 20)).GetRefinedTcpFrameAck(calId, x, y, z, rx, ry, rz, momentPolarity);
+  }
+
+  internal static unsafe void LandaliaRobotSetRefinedFlangeFrameAck(
+    LandaliaRobot* _robot,
+    int calId,
+    double x,
+    double y,
+    double z,
+    double rx,
+    double ry,
+    double rz)
+  {
+    *(sbyte*) ((IntPtr) _robot + 26) = (sbyte) 1;
+    Module1.GcRootGet((fz*) ((IntPtr) _robot + 20)).SetRefinedFlangeFrameAck(calId, x, y, z, rx, ry, rz);
+  }
+
+  internal static unsafe void LandaliaRobotGetDeflectionDataAck(
+    LandaliaRobot* _robot,
+    int calId,
+    double x,
+    double y,
+    double z,
+    double rx,
+    double ry,
+    double rz,
+    int momentPolarity)
+  {
+    *(sbyte*) ((IntPtr) _robot + 26) = (sbyte) 1;
+    Module1.GcRootGet((fz*) ((IntPtr) _robot + 20)).GetDeflectionDataAck(calId, x, y, z, rx, ry, rz, momentPolarity);
+  }
+
+  internal static unsafe CRuntimeClass* LandaliaRobotGetRuntimeClass()
+  {
+    CRuntimeClass* runtimeClass = Module1.cny();
+    return runtimeClass;
+  }
+
+  /// <summary>
+  /// Reads a serialized object from the archive and stores the result into the caller's slot as a
+  /// 32-bit pointer. The archive is returned so that reads can be chained.
+  /// </summary>
+  internal static unsafe CArchive* ReadObject(CArchive* ar, LandaliaRobot** pOb)
+  {
+    *(int*) pOb = (int) Module1.cwc(ar, Module1.chu());
+    CArchive* carchive = ar;
+    return carchive;
+  }
+
+  [DebuggerStepThrough]
+  [SecuritySafeCritical]
+  internal static unsafe fz* GcRootConstruct(fz* _this)
+  {
+    // The handle is created with a null target, so the native object owns a valid handle before
+    // any managed core exists. GcRootAssign fills in the target later.
+    IntPtr num = (IntPtr) GCHandle.Alloc((object) null);
+    *(int*) _this = (int) num.ToPointer();
+    return _this;
+  }
+
+  [DebuggerStepThrough]
+  [SecurityCritical]
+  internal static unsafe void GcRootDestroy(fz* _this)
+  {
+    // The slot holds the raw handle value as a 32-bit integer. It is turned back into a GCHandle
+    // so that it can be freed.
+    IntPtr intPtr = new IntPtr(*(int*) _this);
+    GCHandle gcHandle = (GCHandle) intPtr;
+    // After the handle is freed, the slot is zeroed so that it no longer holds the released handle
+    // value.
+    gcHandle.Free();
+    *(int*) _this = 0;
+  }
+
+  [SecurityCritical]
+  [DebuggerStepThrough]
+  internal static unsafe fz* GcRootAssign(fz* _this, LandaliaCore t)
+  {
+    IntPtr intPtr = new IntPtr(*(int*) _this);
+    GCHandle gcHandle = (GCHandle) intPtr;
+    // Only the handle's target is replaced, and the handle itself stays the same. Native code
+    // holding the slot therefore sees the new core without being updated.
+    gcHandle.Target = (object) t;
+    fz* fzPtr = _this;
+    return fzPtr;
+  }
+
+  [SecuritySafeCritical]
+  internal static unsafe LandaliaCore GcRootGet(fz* _this)
+  {
+    IntPtr intPtr = new IntPtr(*(int*) _this);
+    GCHandle gcHandle = (GCHandle) intPtr;
+    // The cast throws if the target is something other than a LandaliaCore. A null target gives null.
+    LandaliaCore landaliaCore = (LandaliaCore) gcHandle.Target;
+    return landaliaCore;
+  }
+
+  internal static unsafe int ModuleWrapperHasModule(ModuleWrapper* _this, int ModuleId)
+  {
+    int num = 0;
+    // An empty module list returns 0 without entering the loop.
+    if (Module1.cea((CByteArray*) ((IntPtr) _this + 40)) > 0)
+    {
+      // The scan runs from the last byte down to the first and stops at the first match. Duplicate
+      // ids therefore make no difference to the result.
+      for (int index = Module1.cea((CByteArray*) ((IntPtr) _this + 40)) - 1; index >= 0 && num == 0; --index)
+      {
+        if ((int) Module1.ByteArrayItem((CByteArray*) ((IntPtr) _this + 40), index) == ModuleId)
+          num = 1;
+      }
+    }
+    int result = num;
+    return result;
+  }
+
+  internal static unsafe void HardwareLockArrayDestruct(fq* _this)
+  {
+    Module1.dfn((CObArray*) _this);
+  }
+
+  internal static unsafe void ModuleWrapperAddModules(ModuleWrapper* _this, CUIntArray* list) => Module1.UIntArrayAdd(list, 35U);
+
+  internal static unsafe bool CheckModule(NRKCByteArray* moduleList, int mod)
+  {
+    // Unlike ModuleWrapperHasModule, this scans forward and returns at the first match. An empty
+    // list gives false.
+    for (int index = 0; index < Module1.cea((CByteArray*) moduleList); ++index)
+    {
+      if ((int) Module1.ByteArrayItem((CByteArray*) moduleList, index) == mod)
+        return true;
+    }
+    return false;
+  }
+
+  internal static unsafe int ModuleWrapperPeriodicCheck(ModuleWrapper* _this)
+  {
+    // The real check runs only once the counter would reach the limit. Other calls just count up
+    // and report 1. For example, with a limit of 5 and a counter starting at 0, calls one to four
+    // return 1 and the fifth runs the check. A limit of 0 or 1 runs the check on every call.
+    if (*(int*) ((IntPtr) _this + 140) + 1 < *(int*) ((IntPtr) _this + 136))
+    {
+      *(int*) ((IntPtr) _this + 140) += 1;
+      return 1;
+    }
+    // After a real check the counter restarts at 0, and a new limit is drawn from the generator
+    // with the bounds 5 and 20. This makes the spacing between checks vary.
+    int num = Module1.cin(_this);
+    *(int*) ((IntPtr) _this + 140) = 0;
+    *(int*) ((IntPtr) _this + 136) = Module1.dfp((RandomDataGenerator*) ((IntPtr) _this + 8), 5, 20);
+    return num;
+  }
+
+  internal static unsafe bool ModuleWrapperGetText(ModuleWrapper* _this, CStringArray* text)
+  {
+    // When no text is stored, false is returned and the caller's array is left untouched.
+    if (Module1.StringArrayGetSize((CStringArray*) ((IntPtr) _this + 96)) < 1)
+      return false;
+    Module1.dfe(text, (CStringArray*) ((IntPtr) _this + 96));
+    return true;
+  }
+
+  internal static unsafe HardwareLockFull** HardwareLockArrayElementAt(fq* _this, int nIndex)
+  {
+    HardwareLockFull** objPtr = (HardwareLockFull**) Module1.ObjectArrayItem((CObArray*) _this, nIndex);
+    return objPtr;
+  }
+
+  internal static unsafe ushort* VectorAt(std.gn* _this, uint _Pos)
+  {
+    // The vector's first word is the start pointer. Element _Pos lies _Pos * 2 bytes further on
+    // because elements are 16-bit. No bounds check is made here.
+    ushort* numPtr = (ushort*) (*(int*) _this + (int) (_Pos * 2U));
+    return numPtr;
+  }
+
+  internal static unsafe std.go* VectorBegin(std.gn* _this, std.go* _Result)
+  {
+    Module1.VectorIteratorConstruct(_Result, (ushort*) *(int*) _this, (std._Container_base0*) _this);
+    std.go* iteratorPtr = _Result;
+    return iteratorPtr;
+  }
+
+  internal static unsafe std.go* VectorEnd(std.gn* _this, std.go* _Result)
+  {
+    Module1.VectorIteratorConstruct(_Result, (ushort*) *(int*) ((IntPtr) _this + 4), (std._Container_base0*) _this);
+    std.go* iteratorPtr = _Result;
+    return iteratorPtr;
+  }
+
+  internal static unsafe uint VectorSize(std.gn* _this)
+  {
+    // The byte distance between the end pointer and the start pointer, shifted right by one, is
+    // the element count. For example, 20 bytes gives 10 elements.
+    uint num = (uint) (*(int*) ((IntPtr) _this + 4) - *(int*) _this >> 1);
+    return num;
+  }
+
+  internal static unsafe void VectorTidy(std.gn* _this)
+  {
+    // Memory is released only when a buffer exists. All three pointers are zeroed in both cases,
+    // leaving the vector empty and reusable.
+    if (*(int*) _this != 0)
+    {
+      Module1.del((std._Container_base0*) _this);
+      Module1.VectorDestroy(_this, (ushort*) *(int*) _this, (ushort*) *(int*) ((IntPtr) _this + 4));
+      // The allocated count is derived from the capacity pointer at offset 8, not from the end
+      // pointer.
+      Module1.AllocatorDeallocate((std.gq*) ((IntPtr) _this + 12), (ushort*) *(int*) _this, (uint) (*(int*) ((IntPtr) _this + 8) - *(int*) _this >> 1));
+    }
+    *(int*) _this = 0;
+    *(int*) ((IntPtr) _this + 4) = 0;
+    *(int*) ((IntPtr) _this + 8) = 0;
+  }
+
+  internal static unsafe std.gp* VectorValConstruct(std.gp* _this, std.gq* _Al)
+  {
+    Module1.AllocatorConstruct((std.gq*) ((IntPtr) _this + 12), _Al);
+    *(int*) _this = 0;
+    *(int*) ((IntPtr) _this + 4) = 0;
+    *(int*) ((IntPtr) _this + 8) = 0;
+    return _this;
+  }
+
+  internal static unsafe void VectorValDestruct(std.gp* _this)
+  {
+  }
+
+  internal static unsafe uint VectorCapacity(std.gn* _this)
+  {
+    // Capacity is measured the same way as size, but up to the end of the allocation at offset 8.
+    uint num = (uint) (*(int*) ((IntPtr) _this + 8) - *(int*) _this >> 1);
+    return num;
+  }
+
+  internal static unsafe uint VectorMaxSize(std.gn* _this)
+  {
+    uint num = Module1.AllocatorMaxSize((std.gq*) ((IntPtr) _this + 12));
+    return num;
+  }
+
+  internal static unsafe void VectorDestroy(std.gn* _this, ushort* _First, ushort* _Last)
+  {
+    Module1.DestroyRange(_First, _Last, (std.gq*) ((IntPtr) _this + 12));
+  }
+
+  internal static unsafe uint VectorGrowTo(std.gn* _this, uint _Count)
+  {
+    uint capacity = Module1.VectorCapacity(_this);
+    // Capacity grows by half when that cannot pass the maximum size; otherwise the base value is
+    // 0. For example, capacity 10 gives 15. Either way, the result is raised to _Count if it is
+    // smaller.
+    uint newCapacity = Module1.VectorMaxSize(_this) - capacity / 2U >= capacity ? capacity + capacity / 2U : 0U;
+    if (newCapacity < _Count)
+      newCapacity = _Count;
+    uint result = newCapacity;
+    return result;
+  }
+
+  internal static unsafe ushort* VectorUfill(std.gn* _this, ushort* _Ptr, uint _Count, ushort* _Pval)
+  {
+    Module1.UninitializedFill(_Ptr, _Count, _Pval, (std.gq*) ((IntPtr) _this + 12));
+    // The returned pointer is one past the last element filled, _Count * 2 bytes after _Ptr.
+    ushort* numPtr = (ushort*) ((IntPtr) _Ptr + (int) (_Count * 2U));
+    return numPtr;
+  }
+
+  internal static unsafe void VectorOrphanRange(std.gn* _this, ushort* _First, ushort* _Last)
+  {
+  }
+
+  internal static unsafe std.go* VectorIteratorConstruct(std.go* _this, ushort* _Parg, std._Container_base0* _Pvector)
+  {
+    Module1.ConstIteratorConstruct((std.gm*) _this, _Parg, _Pvector);
+    return _this;
+  }
+
+  internal static unsafe std.go* VectorIteratorAdvance(std.go* _this, int _Off)
+  {
+    Module1.ConstIteratorAdvance((std.gm*) _this, _Off);
+    std.go* iteratorPtr = _this;
+    return iteratorPtr;
+  }
+
+  internal static unsafe bool ConstIteratorNotEqual(std.gm* _this, std.gm* _Right)
+  {
+    return !Module1.ConstIteratorEqual(_this, _Right);
+  }
+
+  internal static unsafe std.gm* ConstIteratorConstruct(std.gm* _this, ushort* _Parg, std._Container_base0* _Pvector)
+  {
+    *(int*) _this = (int) _Parg;
+    Module1.IteratorAdopt((std._Iterator_base0*) _this, (void*) _Pvector);
+    return _this;
+  }
+
+  internal static unsafe std.gm* ConstIteratorAdvance(std.gm* _this, int _Off)
+  {
+    *(int*) _this += _Off * 2;
+    std.gm* iteratorPtr = _this;
+    return iteratorPtr;
+  }
+
+  internal static unsafe bool ConstIteratorEqual(std.gm* _this, std.gm* _Right)
+  {
+    Module1.ConstIteratorCompat(_this, _Right);
+    // Iterators compare equal only when they point at the same address.
+    return *(int*) _this == *(int*) _Right;
+  }
+
+  internal static unsafe void ConstIteratorCompat(std.gm* _First1, std.gm* _Last1)
+  {
+  }
+
+  internal static unsafe ushort* CopyElements(ushort* _First, ushort* _Last, ushort* _Dest)
+  {
+    std._Scalar_ptr_iterator_tag iteratorTag = Module1.PointerCategory(_First, _Dest);
+    ushort* valPtr = Module1.CopyElements(_First, _Last, _Dest, iteratorTag);
+    return valPtr;
+  }
+
+  internal static unsafe ushort* UncheckIterator(ushort* _Val) => _Val;
+
+  internal static unsafe ushort* VectorUcopy(std.gn* _this, ushort* _First, ushort* _Last, ushort* _Ptr)
+  {
+    ushort* numPtr = Module1.UninitializedCopy(_First, _Last, _Ptr, (std.gq*) ((IntPtr) _this + 12));
+    return numPtr;
+  }
+
+  internal static unsafe ushort* RecheckIterator(ushort* _Val) => _Val;
+
+  internal static unsafe void FillRange(ushort* _First, ushort* _Last, ushort* _Val)
+  {
+    Module1.FillElements(Module1.CheckedBase(_First), Module1.CheckedBase(_Last), _Val);
+  }
+
+  internal static unsafe ushort* CopyElementsBackward(ushort* _First, ushort* _Last, ushort* _Dest)
+  {
+    std._Scalar_ptr_iterator_tag iteratorTag = Module1.PointerCategory(_First, _Dest);
+    ushort* valPtr = Module1.CopyElementsBackward(_First, _Last, _Dest, iteratorTag);
+    return valPtr;
+  }
+
+  internal static unsafe void DestroyRange(ushort* _First, ushort* _Last, std.gq* _Al)
+  {
+    std._Scalar_ptr_iterator_tag iteratorTag = Module1.PointerCategory(_First, _Last);
+    Module1.DestroyRange(_First, _Last, _Al, iteratorTag);
+  }
+
+  internal static unsafe void UninitializedFill(ushort* _First, uint _Count, ushort* _Pval, std.gq* _Al)
+  {
+    std._Scalar_ptr_iterator_tag iteratorTag = Module1.PointerCategory(_First, _First);
+    Module1.UninitializedFillScalar(_First, _Count, _Pval, _Al, Module1.ValueTypeOf(_First), iteratorTag);
+  }
+
+  internal static unsafe std._Scalar_ptr_iterator_tag PointerCategory(ushort* _First, ushort* _Last)
+  {
+    std._Scalar_ptr_iterator_tag iteratorTag = new std._Scalar_ptr_iterator_tag();
+    return iteratorTag;
+  }
+
+  internal static unsafe ushort* CopyElements(ushort* _First, ushort* _Last, ushort* _Dest, std._Scalar_ptr_iterator_tag tag)
+  {
+    int count = (int) (_Last - _First);
+    // memmove is used, so the source and destination ranges may overlap. The return value points
+    // just past the last element written.
+    memmove((void*) _Dest, (void*) _First, (uint) (count * 2));
+    ushort* numPtr = (ushort*) ((IntPtr) _Dest + count * 2);
+    return numPtr;
+  }
+
+  internal static unsafe ushort* UninitializedCopy(ushort* _First, ushort* _Last, ushort* _Dest, std.gq* _Al)
+  {
+    std._Scalar_ptr_iterator_tag iteratorTag = Module1.PointerCategory(_First, _Dest);
+    ushort* valPtr = Module1.UninitializedCopyScalar(_First, _Last, _Dest, _Al, Module1.ValueTypeOf(_First), iteratorTag);
+    return valPtr;
+  }
+
+  internal static unsafe ushort* CheckedBase(ushort* _Src) => _Src;
+
+  internal static unsafe void FillElements(ushort* _First, ushort* _Last, ushort* _Val)
+  {
+    while (_First != _Last)
+    {
+      *_First = *_Val;
+      ++_First;
+    }
+  }
+
+  internal static unsafe ushort* CopyElementsBackward(ushort* _First, ushort* _Last, ushort* _Dest, std._Scalar_ptr_iterator_tag tag)
+  {
+    int count = (int) (_Last - _First);
+    // _Dest is the end of the destination. The block is placed to finish there, and its new start
+    // is returned. For example, with 3 elements, the copy starts 6 bytes before _Dest.
+    memmove((void*) ((IntPtr) _Dest - count * 2), (void*) _First, (uint) (count * 2));
+    ushort* numPtr = (ushort*) ((IntPtr) _Dest - count * 2);
+    return numPtr;
+  }
+
+  internal static unsafe void DestroyRange(
+    ushort* _First,
+    ushort* _Last,
+    std.gq* _Al,
+    std._Scalar_ptr_iterator_tag tag)
+  {
+  }
+
+  internal static unsafe ushort* ValueTypeOf(ushort* _Dest) => null;
+
+  internal static unsafe void UninitializedFillScalar(
+    ushort* _First,
+    uint _Count,
+    ushort* _Pval,
+    std.gq* allocator,
+    ushort* valueType,
+    std._Scalar_ptr_iterator_tag tag)
+  {
+    Module1.FillCount(_First, _Count, _Pval);
+  }
+
+  internal static unsafe ushort* UninitializedCopyScalar(
+    ushort* _First,
+    ushort* _Last,
+    ushort* _Dest,
+    std.gq* allocator,
+    ushort* valueType,
+    std._Scalar_ptr_iterator_tag tag)
+  {
+    uint num = (uint) (int) (_Last - _First);
+    // memmove returns the destination, so adding num * 2 bytes gives the end of the copied range.
+    ushort* numPtr = (ushort*) ((IntPtr) memmove((void*) _Dest, (void*) _First, num * 2U) + (int) (num * 2U));
+    return numPtr;
+  }
+
+  internal static unsafe void FillCount(ushort* _Dest, uint _Count, ushort* _Val)
+  {
+    // A count of 0 writes nothing.
+    while (0U < _Count)
+    {
+      *_Dest = *_Val;
+      --_Count;
+      ++_Dest;
+    }
+  }
+
+  internal static unsafe void IteratorAdopt(std._Iterator_base0* _this, void* _Pvector)
+  {
+  }
+
+  internal static unsafe uint AllocatorMaxSize(std.gq* _this)
+  {
+    uint maxCount = (uint) int.MaxValue;
+    // The maximum element count is int.MaxValue. The comparison keeps it from ever being 0.
+    uint num = 0U < maxCount ? maxCount : 1U;
+    return num;
+  }
+
+  [SpecialName]
+  internal static unsafe std.gq* AllocatorConstruct(std.gq* _this, std.gq* _Right) => _this;
+
+  internal static unsafe ushort* AllocatorAllocate(std.gq* _this, uint _Count)
+  {
+    ushort* numPtr = Module1.cle(_Count, (ushort*) null);
+    return numPtr;
+  }
+
+  internal static unsafe void AllocatorDeallocate(std.gq* _this, ushort* _Ptr, uint count)
+  {
+    delete((void*) _Ptr);
+  }
+
+  internal static unsafe std.gq* AllocatorConstruct(std.gq* _this) => _this;
+
+  internal static unsafe CObject** ObjectArrayElementAt(CObArray* _this, int nIndex)
+  {
+    // An index below 0 or at or above the stored size, at offset 8, raises an invalid argument
+    // exception instead of reading outside the array.
+    if (nIndex < 0 || nIndex >= *(int*) ((IntPtr) _this + 8))
+      Module1.AfxThrowInvalidArgException();
+    // Elements are 4-byte pointers, so element n starts n * 4 bytes past the data pointer at
+    // offset 4.
+    CObject** objPtr = (CObject**) (*(int*) ((IntPtr) _this + 4) + (long) nIndex * 4L);
+    return objPtr;
+  }
+
+  internal static unsafe CObject** ObjectArrayItem(CObArray* _this, int nIndex)
+  {
+    CObject** objPtr = Module1.ObjectArrayElementAt(_this, nIndex);
+    return objPtr;
+  }
+
+  internal static unsafe int WordArrayGetSize(CWordArray* _this)
+  {
+    int num = *(int*) ((IntPtr) _this + 8);
+    return num;
+  }
+
+  internal static unsafe int WordArrayGetUpperBound(CWordArray* _this) => *(int*) ((IntPtr) _this + 8) - 1;
+
+  internal static unsafe ushort* WordArrayElementAt(CWordArray* _this, int nIndex)
+  {
+    if (nIndex < 0 || nIndex >= *(int*) ((IntPtr) _this + 8))
+      Module1.AfxThrowInvalidArgException();
+    // Word elements are 2 bytes wide, so they are spaced n * 2 bytes apart.
+    ushort* numPtr = (ushort*) (*(int*) ((IntPtr) _this + 4) + (long) nIndex * 2L);
+    return numPtr;
+  }
+
+  internal static unsafe ushort* WordArrayItem(CWordArray* _this, int nIndex)
+  {
+    ushort* numPtr = Module1.WordArrayElementAt(_this, nIndex);
+    return numPtr;
+  }
+
+  internal static unsafe int WordArrayAdd(CWordArray* _this, ushort newElement)
+  {
+    // The element is appended at the current size, and that old size is returned as the new
+    // element's index.
+    int num = *(int*) ((IntPtr) _this + 8);
+    Module1.det(_this, num, newElement);
+    int index = num;
+    return index;
+  }
+
+  /// <summary>
+  /// The stored value is in seconds, and 86400 seconds make a day. The integer division truncates,
+  /// so 90000 seconds gives 1 day.
+  /// </summary>
+  internal static unsafe long TimeSpanGetDays(ATL.CTimeSpan* _this) => *(long*) _this / 86400L;
+
+  internal static unsafe ATL.CTimeSpan* TimeSpanConstruct(ATL.CTimeSpan* _this, long time)
+  {
+    *(long*) _this = time;
+    return _this;
+  }
+
+  internal static unsafe int StringArrayGetSize(CStringArray* _this)
+  {
+    int num = *(int*) ((IntPtr) _this + 8);
+    return num;
+  }
+
+  internal static unsafe uint* DWordArrayElementAt(CDWordArray* _this, int nIndex)
+  {
+    if (nIndex < 0 || nIndex >= *(int*) ((IntPtr) _this + 8))
+      Module1.AfxThrowInvalidArgException();
+    uint* numPtr = (uint*) (*(int*) ((IntPtr) _this + 4) + (long) nIndex * 4L);
+    return numPtr;
+  }
+
+  internal static unsafe uint* DWordArrayItem(CDWordArray* _this, int nIndex)
+  {
+    uint* numPtr = Module1.DWordArrayElementAt(_this, nIndex);
+    return numPtr;
+  }
+
+  internal static unsafe int DWordArrayGetSize(CDWordArray* _this)
+  {
+    int num = *(int*) ((IntPtr) _this + 8);
+    return num;
+  }
+
+  internal static unsafe CWaitCursor* WaitCursorConstruct(CWaitCursor* _this)
+  {
+    Module1.dfi((CCmdTarget*) Module1.AfxGetApp());
+    return _this;
+  }
+
+  internal static unsafe int UIntArrayAdd(CUIntArray* _this, uint newElement)
+  {
+    // Same pattern as WordArrayAdd: the returned index is the size before the append.
+    int num = *(int*) ((IntPtr) _this + 8);
+    Module1.dfk(_this, num, newElement);
+    int index = num;
+    return index;
+  }
+
+  /// <summary>
+  /// A count of -1 tells the removal call to remove everything from index 0 onward.
+  /// </summary>
+  internal static unsafe void UIntArrayRemoveAll(CUIntArray* _this) => Module1.dfl(_this, 0, -1);
+
+  internal static unsafe byte ByteArrayItem(CByteArray* _this, int nIndex)
+  {
+    byte num = Module1.cma(_this, nIndex);
+    return num;
+  }
+
+  internal static unsafe void InstrumentResetFlag(CAInstrument* _this)
+  {
+    *(sbyte*) ((IntPtr) _this + 44) = (sbyte) 0;
+  }
+
+  internal static unsafe int ModuleWrapperCheck(ModuleWrapper* _this)
+  {
+    int num = Module1.cin(_this);
+    return num;
+  }
+
+  internal static unsafe bool RobInterfaceGetSystemInfo(RobInterface* _this, CStringArray* robotSysInfo)
+  {
+    bool flag = Module1.buu(*(int*) ((IntPtr) _this + 8), robotSysInfo);
+    return flag;
+  }
+
+  internal static unsafe void RobInterfaceDefaultHandler(RobInterface* _this)
+  {
+  }
+
+  internal static unsafe CRuntimeClass* RobInterfaceGetRuntimeClass()
+  {
+    CRuntimeClass* runtimeClass = Module1.czs();
+    return runtimeClass;
+  }
+
+  internal static unsafe CArchive* ReadObject(CArchive* ar, RobInterface** pOb)
+  {
+    *(int*) pOb = (int) Module1.cwc(ar, Module1.cnl());
+    CArchive* carchive = ar;
+    return carchive;
+  }
+
+  internal static unsafe int MoveFile(ushort* lpExistingFileName, ushort* lpNewFileName)
+  {
+    int num = MoveFileW(lpExistingFileName, lpNewFileName);
+    return num;
+  }
+
+  internal static unsafe int DeleteFile(ushort* lpFileName)
+  {
+    int num = DeleteFileW(lpFileName);
+    return num;
+  }
+
+  internal static unsafe bool RobotIsAvailable(Robot* _this) => true;
+
+  internal static unsafe void RobotOnResult(Robot* _this, bool success)
+  {
+  }
+
+  internal static unsafe void RobotOnFitResult(Robot* _this, bool success, double rms, double robustness)
+  {
+  }
+
+  internal static unsafe CRuntimeClass* RobotGetRuntimeClass() => Module1.czs();
+
+  internal static unsafe CArchive* ReadObject(CArchive* ar, Robot** pOb)
+  {
+    *(int*) pOb = (int) Module1.cwc(ar, Module1.cny());
+    CArchive* carchive = ar;
+    return carchive;
+  }
+
+  internal static unsafe void RobInterfaceSetRobotType(RobInterface* _this, int _robType)
+  {
+    *(int*) ((IntPtr) _this + 16) = _robType;
+  }
+
+  internal static unsafe int RobInterfaceGetRobotType(RobInterface* _this)
+  {
+    int num = *(int*) ((IntPtr) _this + 16);
+    return num;
+  }
+
+  internal static unsafe AFX_MSGMAP* AppGetMessageMap(CSACalibratedRobotApp* _this)
+  {
+    AFX_MSGMAP* afxMsgmap = Module1.coe();
+    return afxMsgmap;
+  }
+
+  internal static unsafe uint WinAppGetRecoveryPingInterval(CWinApp* _this) => 5000;
+
+  internal static unsafe void* WinAppGetRecoveryParameter(CWinApp* _this) => null;
+
+  internal static unsafe uint WinAppGetRestartFlags(CWinApp* _this) => 0;
+
+  internal static unsafe int WinAppRestoresAutosavedFiles(CWinApp* _this)
+  {
+    // The restart and recovery options share one bit field at offset 172. The bits are 32 for
+    // restoring autosaved files, 16 for reopening, 8 for interval autosave, 4 for autosave at
+    // restart, 2 for recovery and 1 for restart. Each getter returns the masked bit rather than 0
+    // or 1.
+    int num = *(int*) ((IntPtr) _this + 172) & 32;
+    return num;
+  }
+
+  internal static unsafe int WinAppReopensPreviousFiles(CWinApp* _this)
+  {
+    int num = *(int*) ((IntPtr) _this + 172) & 16;
+    return num;
+  }
+
+  internal static unsafe int WinAppAutosavesAtInterval(CWinApp* _this)
+  {
+    int num = *(int*) ((IntPtr) _this + 172) & 8;
+    return num;
+  }
+
+  internal static unsafe int WinAppAutosavesAtRestart(CWinApp* _this)
+  {
+    int num = *(int*) ((IntPtr) _this + 172) & 4;
+    return num;
+  }
+
+  internal static unsafe int WinAppSupportsRecovery(CWinApp* _this)
+  {
+    int num = *(int*) ((IntPtr) _this + 172) & 2;
+    return num;
+  }
+
+  internal static unsafe int WinAppSupportsRestart(CWinApp* _this)
+  {
+    int num = *(int*) ((IntPtr) _this + 172) & 1;
+    return num;
+  }
+
+  internal static unsafe int CriticalSectionLock(CCriticalSection* _this)
+  {
+    // The Windows critical section is embedded at offset 8 of the wrapper. The lock always reports
+    // 1.
+    Module1.EnterCriticalSection((_RTL_CRITICAL_SECTION*) ((IntPtr) _this + 8));
+    return 1;
+  }
+
+  internal static unsafe int CriticalSectionLock(CCriticalSection* _this, uint dwTimeout)
+  {
+    int num = Module1.CriticalSectionLock(_this);
+    return num;
+  }
+
+  internal static unsafe int SyncObjectCheck(CSyncObject* pObject, int bAccessible, int* pResult)
+  {
+    int num = 1;
+    return num;
+  }
+
+  internal static unsafe int CriticalSectionUnlock(CCriticalSection* _this)
+  {
+    Module1.LeaveCriticalSection((_RTL_CRITICAL_SECTION*) ((IntPtr) _this + 8));
+    return 1;
+  }
+
+  internal static unsafe int CriticalSectionInit(CCriticalSection* _this)
+  {
+    int num;
+    // Returns 0 on success. On failure it returns the last Win32 error converted to an HRESULT.
+    // The spin count of 0 makes waiting threads block without spinning first.
+    if (InitializeCriticalSectionAndSpinCount((_RTL_CRITICAL_SECTION*) ((IntPtr) _this + 8), 0U) == 0)
+      num = Module1.HRESULT_FROM_WIN32(GetLastError());
+    else
+      num = 0;
+    return num;
+  }
+
+  internal static unsafe void AboutDlgDestruct(CAboutDlg* _this) => Module1.cxh((CDialog*) _this);
+
+  internal static unsafe void AboutDlgDoDataExchange(CAboutDlg* _this, CDataExchange* pDX)
+  {
+    Module1.bmk((CWnd*) _this, pDX);
+  }
+
+  internal static unsafe AFX_MSGMAP* AboutDlgGetMessageMap(CAboutDlg* _this)
+  {
+    AFX_MSGMAP* afxMsgmap = Module1.cpt();
+    return afxMsgmap;
+  }
+
+  internal static unsafe void MainDlgDoDataExchange(CSACalibratedRobotDlg* _this, CDataExchange* pDX)
+  {
+    Module1.bmk((CWnd*) _this, pDX);
+    // Binds the child controls with ids 1007 and 1008 to the member controls at offsets 148 and
+    // 264.
+    Module1.DDX_Control(pDX, 1007, (CWnd*) ((IntPtr) _this + 148));
+    Module1.DDX_Control(pDX, 1008, (CWnd*) ((IntPtr) _this + 264));
+  }
+
+  internal static unsafe AFX_MSGMAP* MainDlgGetMessageMap(CSACalibratedRobotDlg* _this)
+  {
+    AFX_MSGMAP* afxMsgmap = Module1.cpy();
+    return afxMsgmap;
+  }
+
+  internal static unsafe HICON__* MainDlgGetIcon(CSACalibratedRobotDlg* _this)
+  {
+    HICON__* hiconMPtr = (HICON__*) *(int*) ((IntPtr) _this + 384);
+    return hiconMPtr;
+  }
+
+  internal static unsafe int MainDlgOnStartTimer(CSACalibratedRobotDlg* _this, uint wParam, int lParam)
+  {
+    // The timer starts only when the flag at offset 380 is nonzero. It uses id 1 and fires every
+    // 1000 ms.
+    if (*((sbyte*) _this + 380) != (sbyte) 0)
+      Module1.cse((CWnd*) _this, 1U, 1000U, 0);
+    int result = 0;
+    return result;
+  }
+
+  internal static unsafe void ObjectArrayDestruct(dr* _this)
+  {
+    Module1.dfn((CObArray*) _this);
+  }
+
+  internal static unsafe uint MenuCheckItem(CMenu* _this, uint nIDCheckItem, uint nCheck)
+  {
+    uint num = CheckMenuItem(*(int*) ((IntPtr) _this + 4), nIDCheckItem, nCheck);
+    return num;
+  }
+
+  internal static unsafe uint MenuGetState(CMenu* _this, uint nID, uint nFlags)
+  {
+    uint num = GetMenuState(*(int*) ((IntPtr) _this + 4), nID, nFlags);
+    return num;
+  }
+
+  internal static unsafe ATL.br* StringArrayElementAt(CStringArray* _this, int nIndex)
+  {
+    if (nIndex < 0 || nIndex >= *(int*) ((IntPtr) _this + 8))
+      Module1.AfxThrowInvalidArgException();
+    ATL.br* stringPtr = (ATL.br*) (*(int*) ((IntPtr) _this + 4) + (long) nIndex * 4L);
+    return stringPtr;
+  }
+
+  internal static unsafe int WndKillTimer(CWnd* _this, uint nIDEvent)
+  {
+    int num = KillTimer(*(int*) ((IntPtr) _this + 32), nIDEvent);
+    return num;
+  }
+
+  internal static unsafe int DcDrawIcon(CDC* _this, int x, int y, HICON__* hIcon)
+  {
+    int num = DrawIcon(*(int*) ((IntPtr) _this + 4), x, y, hIcon);
+    return num;
+  }
+
+  /// <summary>
+  /// Height is bottom minus top, and width is right minus left. An inverted rectangle gives
+  /// negative values.
+  /// </summary>
+  internal static unsafe int RectHeight(CRect* _this) => *(int*) ((IntPtr) _this + 12) - *(int*) ((IntPtr) _this + 4);
+
+  internal static unsafe int RectWidth(CRect* _this) => *(int*) ((IntPtr) _this + 8) - *(int*) _this;
+
+  internal static unsafe HDC__* DcGetSafeHdc(CDC* _this)
+  {
+    int num;
+    // A null device context gives a null handle instead of a read through null.
+    if (_this == null)
+      num = 0;
+    else
+      num = *(int*) ((IntPtr) _this + 4);
+    HDC__* hdc = (HDC__*) num;
+    return hdc;
+  }
+
+  internal static unsafe int WndSendMessage(CWnd* _this, uint message, uint wParam, int lParam)
+  {
+    int num = SendMessage(*(int*) ((IntPtr) _this + 32), message, wParam, lParam);
+    return num;
+  }
+
+  internal static unsafe int WndSendMessageForward(CWnd* _this, uint message, uint wParam, int lParam)
+  {
+    int num = Module1.WndSendMessage(_this, message, wParam, lParam);
+    return num;
+  }
+
+  internal static unsafe int WndIsIconic(CWnd* _this)
+  {
+    int num = IsIconic(*(int*) ((IntPtr) _this + 32));
+    return num;
+  }
+
+  internal static unsafe uint MenuEnableItem(CMenu* _this, uint nIDEnableItem, uint nEnable)
+  {
+    uint num = (uint) EnableMenuItem(*(int*) ((IntPtr) _this + 4), nIDEnableItem, nEnable);
+    return num;
+  }
+
+  internal static unsafe CMenu* MenuGetSubMenu(CMenu* _this, int nPos)
+  {
+    CMenu* cmenu = Module1.dii(GetSubMenu(*(int*) ((IntPtr) _this + 4), nPos));
+    return cmenu;
+  }
+
+  internal static unsafe int MenuAppend(CMenu* _this, uint nFlags, uint nIDNewItem, ushort* lpszNewItem)
+  {
+    int num = AppendMenuW(*(int*) ((IntPtr) _this + 4), nFlags, nIDNewItem, lpszNewItem);
+    return num;
+  }
+
+  internal static unsafe CMenu* WndGetSystemMenu(CWnd* _this, int bRevert)
+  {
+    CMenu* cmenu = Module1.dii(GetSystemMenu(*(int*) ((IntPtr) _this + 32), bRevert));
+    return cmenu;
+  }
+
+  internal static unsafe int ComCriticalSectionTerm(ATL.CComCriticalSection* _this)
+  {
+    Module1.DeleteCriticalSection((_RTL_CRITICAL_SECTION*) _this);
+    return 0;
+  }
+
+  internal static unsafe ATL.CAtlReleaseManagedClassFactories* ReleaseFactoriesConstruct(ATL.CAtlReleaseManagedClassFactories* _this) => _this;
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static bool IsNativeStartupAllowed()
+  {
+    // Native startup is allowed when no DllMain reason has been recorded (the all-ones value),
+    // when a vcclrit reason has been recorded, or when the DllMain reason is neither process
+    // attach (1) nor process detach (0).
+    return Module1.__native_dllmain_reason == uint.MaxValue || Module1.__native_vcclrit_reason != uint.MaxValue || Module1.__native_dllmain_reason != 1U && Module1.__native_dllmain_reason != 0U;
+  }
+
+  internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
+  {
+    throw (Exception) new e.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+  }
+
+  internal static void ThrowModuleLoadException(string errorMessage)
+  {
+    throw (Exception) new e.ModuleLoadException(errorMessage);
+  }
+
+  internal static void ThrowModuleLoadException(string errorMessage, Exception innerException)
+  {
+    throw (Exception) new e.ModuleLoadException(errorMessage, innerException);
+  }
+
+  internal static void RegisterModuleUninitializer(EventHandler handler)
+  {
+    e.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+  }
+
+  [SecuritySafeCritical]
+  internal static unsafe Guid ToGuid(_GUID* guid)
+  {
+    // Converts the native layout field by field: a 32-bit value, two 16-bit values, then the last
+    // eight single bytes.
+    Guid result = new Guid((uint) *(int*) guid, *((ushort*) guid + 2), *((ushort*) guid + 3), *((byte*) guid + 8), *((byte*) guid + 9), *((byte*) guid + 10), *((byte*) guid + 11), *((byte*) guid + 12), *((byte*) guid + 13), *((byte*) guid + 14), *((byte*) guid + 15));
+    return result;
+  }
+
+  [SecuritySafeCritical]
+  internal static unsafe int DefaultDomainCallback(void* cookie)
+  {
+    // Keeps the callback from having an empty body. The boxed value has no other use.
+    GC.KeepAlive((object) int.MaxValue);
+    return 0;
+  }
+
+  [SecuritySafeCritical]
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static bool NeedsNativeInitialization() => Module1.cug() && !Module1.bhy || Module1.cuh() && !Module1.bia && Module1.__native_startup_state == __enative_startup_state.__uninitialized;
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static bool GetInitializedFlag() => Module1.bhz;
+
+  internal static void ResetStartupFlag() => Module1.bhq = (sbyte) 0;
+
+  internal static void ResetProcessFlag() => Module1.bhg = (sbyte) 0;
+
+  internal static void ResetUnloadFlag() => Module1.bhl = false;
+
+  internal static void ResetVtablesProgress() => Module1.bht = e.Progress.State.NotStarted;
+
+  internal static void ResetNativeProgress() => Module1.bho = e.Progress.State.NotStarted;
+
+  internal static void ResetProcessProgress() => Module1.bhw = e.Progress.State.NotStarted;
+
+  internal static void ResetDomainProgress() => Module1.bhj = e.Progress.State.NotStarted;
+
+  [SecurityCritical]
+  internal static unsafe void InitializeDefaultDomain(e.LanguageSupport* _this)
+  {
+    // The message is registered first so that a failure in the following step is reported with
+    // this text.
+    Module1.cvj((kz*) _this, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+    Module1.cuk();
+  }
+
+  [DebuggerStepThrough]
+  [SecurityCritical]
+  internal static unsafe void InitializeUninitializer(e.LanguageSupport* _this)
+  {
+    Module1.cvj((kz*) _this, "The C++ module failed to load during registration for the unload events.\n");
+    Module1.RegisterModuleUninitializer(new EventHandler(Module1.cvc));
+  }
+
+  [SecurityCritical]
+  internal static void ExitAppDomain() => Module1._app_exit_callback();
+
+  [SecurityCritical]
+  internal static unsafe int DomainExitCallback(void* cookie)
+  {
+    // The exit callbacks run first and the flag is cleared after. The C runtime shutdown runs only
+    // when the flag at bie shows this module started it. After shutdown the startup state returns
+    // to uninitialized, so a later load can initialize again.
+    Module1._exit_callback();
+    Module1.bhy = false;
+    if (Module1.bie)
+    {
+      Module1._cexit();
+      Module1.__native_startup_state = __enative_startup_state.__uninitialized;
+      Module1.bie = false;
+    }
+    Module1.bia = false;
+    return 0;
+  }
+}
