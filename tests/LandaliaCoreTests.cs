@@ -1,0 +1,3 @@
+using Xunit;
+
+public class Placeholder { [Fact] public void Builds() { Assert.True(true); } }
