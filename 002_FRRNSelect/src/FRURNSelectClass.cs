@@ -14,4 +14,7 @@ public class FRURNSelectClass : _FRURNSelect, FRURNSelect, __FRURNSelect_Event
 	[return: MarshalAs(UnmanagedType.IDispatch)]
 	[MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030003)]
 	public virtual extern object ShowSelect([In, Out, MarshalAs(UnmanagedType.IDispatch)] ref object vobjInitSelection);
+
+	[DispId(0x68180004)]
+	public virtual extern string Caption { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x68180004)] [return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(0x68180004)] [param: MarshalAs(UnmanagedType.BStr), In] set; }
 }

@@ -59,6 +59,9 @@ namespace QuaneMexNeighborhood
         public virtual extern IEnumerator GetEnumerator();
         [DispId(5), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void DoScan();
+        public virtual extern event _IRNRDMResponsesEvents_OnChangeEventHandler OnChange;
+        public virtual extern event _IRNRDMResponsesEvents_OnExpireEventHandler OnExpire;
+        public virtual extern event _IRNRDMResponsesEvents_OnNewEventHandler OnNew;
     }
 
     /// <summary>
@@ -70,6 +73,9 @@ namespace QuaneMexNeighborhood
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x11)]
         void Copy();
+        string Name { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        string PathName { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        string IPAddress { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
     }
 
     /// <summary>
@@ -80,6 +86,10 @@ namespace QuaneMexNeighborhood
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x11)]
         public virtual extern void Copy();
+        public virtual extern string Name { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern string PathName { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern string IPAddress { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern event _IRNRobotEvents_OnConnectionStatusChangeEventHandler OnConnectionStatusChange;
     }
 
     internal sealed partial class _IRNRDMResponsesEvents_EventProvider : _IRNRDMResponsesEvents_Event, IDisposable

@@ -54,6 +54,10 @@ namespace QuaneMexNeighborhood
         /// </summary>
         [DispId(14), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern bool TryItem([In, MarshalAs(UnmanagedType.BStr)] string Name, [MarshalAs(UnmanagedType.IDispatch)] out object RobotsItem);
+        public virtual extern string Name { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern string PathName { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern event _IRNRobotsEvents_OnOrganizationChangeEventHandler OnOrganizationChange;
+        public virtual extern event _IRNRobotsEvents_OnRobotConnectionStatusChangeEventHandler OnRobotConnectionStatusChange;
     }
 
     /// <summary>
@@ -64,6 +68,16 @@ namespace QuaneMexNeighborhood
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x11)]
         public virtual extern void Copy();
+        public virtual extern FRERNConnectionStatusConstants ConnectionStatus { [return: ComAliasName("QuaneMexNeighborhood.FRERNConnectionStatusConstants")] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern bool AutoReconnectEnable { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [param: In] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        public virtual extern bool HeartbeatEnable { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [param: In] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        public virtual extern int HeartbeatPeriod { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [param: In] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        public virtual extern bool KeepAliveEnable { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [param: In] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        public virtual extern int KeepAliveDuration { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [param: In] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        public virtual extern object RobotServer { [return: MarshalAs(UnmanagedType.IDispatch)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern string Name { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern string PathName { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        public virtual extern event _IRNRobotEvents_OnConnectionStatusChangeEventHandler OnConnectionStatusChange;
     }
 
     [Guid("AD89CAA8-F912-4638-954A-3EDDE19DC8E5"), ComImport, TypeLibType((short) 0x1040)]
@@ -71,6 +85,15 @@ namespace QuaneMexNeighborhood
     {
         [DispId(0x11), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void Copy();
+        FRERNConnectionStatusConstants ConnectionStatus { [return: ComAliasName("QuaneMexNeighborhood.FRERNConnectionStatusConstants")] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        bool AutoReconnectEnable { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [param: In] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        bool HeartbeatEnable { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [param: In] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        int HeartbeatPeriod { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [param: In] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        bool KeepAliveEnable { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [param: In] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        int KeepAliveDuration { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [param: In] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        object RobotServer { [return: MarshalAs(UnmanagedType.IDispatch)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        string Name { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        string PathName { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
     }
 
     [Guid("64E6E8C4-D936-4E84-A93B-62C2723C74D1"), ComSourceInterfaces("QuaneMexNeighborhood._IRNVirtualRobotEvents\0\0"), ClassInterface((short) 0), ComImport, TypeLibType((short) 2)]
@@ -90,6 +113,10 @@ namespace QuaneMexNeighborhood
         public virtual extern FRERNStartModeConstants Start([In, ComAliasName("QuaneMexNeighborhood.FRERNStartModeConstants")] FRERNStartModeConstants RequestedStartMode, [In] bool AutoRecover = true, [In, MarshalAs(UnmanagedType.BStr)] string BackupPath = "");
         [DispId(0x17), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void Stop();
+        public virtual extern event _IRNVirtualRobotEvents_OnConnectionStatusChangeEventHandler OnConnectionStatusChange;
+        public virtual extern event _IRNVirtualRobotEvents_OnStartSequenceChangeEventHandler OnStartSequenceChange;
+        public virtual extern event _IRNVirtualRobotEvents_OnStartModeChangeEventHandler OnStartModeChange;
+        public virtual extern event _IRNVirtualRobotEvents_OnErrorEventHandler OnError;
     }
 
     /// <summary>
@@ -128,5 +155,7 @@ namespace QuaneMexNeighborhood
         void Purge();
         [DispId(14), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         bool TryItem([In, MarshalAs(UnmanagedType.BStr)] string Name, [MarshalAs(UnmanagedType.IDispatch)] out object RobotsItem);
+        string Name { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        string PathName { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
     }
 }
