@@ -1,0 +1,29 @@
+using System.Collections.Generic;
+using QuaneMexNeighborhood;
+using Xunit;
+
+public class QuaneMexNeighborhoodTests
+{
+    [Fact]
+    public void RobotEventProviderAdvisesHandlersOnTheConnectionPointAndUnadvisesThem()
+    {
+        var point = new ManagedConnectionPoint(typeof(_IRNRobotEvents).GUID);
+        var provider = new _IRNRobotEvents_EventProvider(point);
+        _IRNRobotEvents_Event robotEvents = provider;
+        var first = new List<FRERNConnectionStatusConstants>();
+        var second = new List<FRERNConnectionStatusConstants>();
+        _IRNRobotEvents_OnConnectionStatusChangeEventHandler firstHandler = first.Add;
+        robotEvents.OnConnectionStatusChange += firstHandler;
+        robotEvents.OnConnectionStatusChange += second.Add;
+
+        point.Raise<_IRNRobotEvents>(sink => sink.OnConnectionStatusChange(FRERNConnectionStatusConstants.frRNConnected));
+        robotEvents.OnConnectionStatusChange -= firstHandler;
+        point.Raise<_IRNRobotEvents>(sink => sink.OnConnectionStatusChange(FRERNConnectionStatusConstants.frRNHeartbeatLost));
+
+        Assert.Equal(new List<FRERNConnectionStatusConstants> { FRERNConnectionStatusConstants.frRNConnected }, first);
+        Assert.Equal(new List<FRERNConnectionStatusConstants> { FRERNConnectionStatusConstants.frRNConnected, FRERNConnectionStatusConstants.frRNHeartbeatLost }, second);
+        Assert.Single(point.Sinks);
+        provider.Dispose();
+        Assert.Empty(point.Sinks);
+    }
+}
