@@ -127,7 +127,26 @@ namespace QuaneMex {
     [Guid("8C8ACC99-4F57-11D0-BC32-444553540000")]
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    [System.Reflection.DefaultMember("Name")]
     public interface IProgram : IRobotObject {
+        /// <summary>
+        /// DispId 0 makes Name the default member, so a program object used without a member
+        /// yields its name.
+        /// </summary>
+        [DispId(0)]
+        string Name {
+            [DispId(0)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        [DispId(101)]
+        FRCVars Variables {
+            [DispId(101)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
         /// <summary>
         /// The getter and setter share DispId 117 because they are the two halves of one indexed
         /// COM property keyed by IgnoreConstant; giving them different ids would dispatch the
@@ -221,6 +240,28 @@ namespace QuaneMex {
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IPrograms : IRobotObject, System.Collections.IEnumerable {
+        /// <summary>
+        /// Only Name is required; the optional arguments are marshalled as VARIANT and, when
+        /// omitted, are sent to the controller as missing.
+        /// </summary>
+        [DispId(0)]
+        IProgram this[
+            [In,
+            MarshalAs(UnmanagedType.Struct)] object Name,
+            [In,
+            Optional,
+            MarshalAs(UnmanagedType.Struct)] object NewReference,
+            [In,
+            Optional,
+            MarshalAs(UnmanagedType.Struct)] object AccessMode,
+            [In,
+            Optional,
+            MarshalAs(UnmanagedType.Struct)] object RejectMode] {
+            [DispId(0)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
         /// <summary>
         /// DispId -4 is the COM DISPID_NEWENUM slot, so foreach over IPrograms reaches this member;
         /// the custom marshaler wraps the returned IEnumVARIANT as a .NET IEnumerator, and removing
@@ -386,6 +427,20 @@ namespace QuaneMex {
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IRobot {
+        [DispId(104)]
+        FRCPrograms Programs {
+            [DispId(104)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        [DispId(109)]
+        FRCAlarms Alarms {
+            [DispId(109)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
         [DispId(151)]
         void Connect([In, MarshalAs(UnmanagedType.BStr)] string HostName);
 
@@ -467,6 +522,12 @@ namespace QuaneMex {
             [In] bool NoWait,
             [In] int NumRetries,
             [In] int Period);
+
+        [DispId(162)]
+        bool IsConnected {
+            [DispId(162)]
+            get;
+        }
 
         /// <summary>
         /// ObjectList is marshalled as a SAFEARRAY of VARIANTs by reference; its elements must be
