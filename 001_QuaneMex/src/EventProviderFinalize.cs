@@ -10,24 +10,17 @@ namespace QuaneMex
     {
         private void Finalize()
         {
-            System.Threading.Monitor.Enter(this);
-            try
+            lock (this)
             {
-                if (this.m_ConnectionPoint != null)
+                try
                 {
-                    foreach (ICurGroupPositionEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers)
+                    if (this.m_ConnectionPoint != null)
                     {
-                        this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        foreach (ICurGroupPositionEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers) this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     }
-                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
                 }
-            }
-            catch (System.Exception)
-            {
-            }
-            finally
-            {
-                System.Threading.Monitor.Exit(this);
+                catch (System.Exception) { }
             }
         }
     }
@@ -36,24 +29,17 @@ namespace QuaneMex
     {
         private void Finalize()
         {
-            System.Threading.Monitor.Enter(this);
-            try
+            lock (this)
             {
-                if (this.m_ConnectionPoint != null)
+                try
                 {
-                    foreach (ICurPositionEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers)
+                    if (this.m_ConnectionPoint != null)
                     {
-                        this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        foreach (ICurPositionEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers) this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     }
-                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
                 }
-            }
-            catch (System.Exception)
-            {
-            }
-            finally
-            {
-                System.Threading.Monitor.Exit(this);
+                catch (System.Exception) { }
             }
         }
     }
@@ -62,24 +48,17 @@ namespace QuaneMex
     {
         private void Finalize()
         {
-            System.Threading.Monitor.Enter(this);
-            try
+            lock (this)
             {
-                if (this.m_ConnectionPoint != null)
+                try
                 {
-                    foreach (IIOConfigEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers)
+                    if (this.m_ConnectionPoint != null)
                     {
-                        this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        foreach (IIOConfigEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers) this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     }
-                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
                 }
-            }
-            catch (System.Exception)
-            {
-            }
-            finally
-            {
-                System.Threading.Monitor.Exit(this);
+                catch (System.Exception) { }
             }
         }
     }
@@ -88,24 +67,17 @@ namespace QuaneMex
     {
         private void Finalize()
         {
-            System.Threading.Monitor.Enter(this);
-            try
+            lock (this)
             {
-                if (this.m_ConnectionPoint != null)
+                try
                 {
-                    foreach (IIndGroupPositionEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers)
+                    if (this.m_ConnectionPoint != null)
                     {
-                        this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        foreach (IIndGroupPositionEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers) this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     }
-                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
                 }
-            }
-            catch (System.Exception)
-            {
-            }
-            finally
-            {
-                System.Threading.Monitor.Exit(this);
+                catch (System.Exception) { }
             }
         }
     }
@@ -114,24 +86,17 @@ namespace QuaneMex
     {
         private void Finalize()
         {
-            System.Threading.Monitor.Enter(this);
-            try
+            lock (this)
             {
-                if (this.m_ConnectionPoint != null)
+                try
                 {
-                    foreach (IIndPositionEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers)
+                    if (this.m_ConnectionPoint != null)
                     {
-                        this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        foreach (IIndPositionEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers) this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     }
-                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
                 }
-            }
-            catch (System.Exception)
-            {
-            }
-            finally
-            {
-                System.Threading.Monitor.Exit(this);
+                catch (System.Exception) { }
             }
         }
     }
@@ -140,24 +105,17 @@ namespace QuaneMex
     {
         private void Finalize()
         {
-            System.Threading.Monitor.Enter(this);
-            try
+            lock (this)
             {
-                if (this.m_ConnectionPoint != null)
+                try
                 {
-                    foreach (IPacketEventEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers)
+                    if (this.m_ConnectionPoint != null)
                     {
-                        this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        foreach (IPacketEventEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers) this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     }
-                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
                 }
-            }
-            catch (System.Exception)
-            {
-            }
-            finally
-            {
-                System.Threading.Monitor.Exit(this);
+                catch (System.Exception) { }
             }
         }
     }
@@ -166,24 +124,17 @@ namespace QuaneMex
     {
         private void Finalize()
         {
-            System.Threading.Monitor.Enter(this);
-            try
+            lock (this)
             {
-                if (this.m_ConnectionPoint != null)
+                try
                 {
-                    foreach (IProgramEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers)
+                    if (this.m_ConnectionPoint != null)
                     {
-                        this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        foreach (IProgramEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers) this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     }
-                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
                 }
-            }
-            catch (System.Exception)
-            {
-            }
-            finally
-            {
-                System.Threading.Monitor.Exit(this);
+                catch (System.Exception) { }
             }
         }
     }
@@ -192,24 +143,17 @@ namespace QuaneMex
     {
         private void Finalize()
         {
-            System.Threading.Monitor.Enter(this);
-            try
+            lock (this)
             {
-                if (this.m_ConnectionPoint != null)
+                try
                 {
-                    foreach (IProgramsEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers)
+                    if (this.m_ConnectionPoint != null)
                     {
-                        this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        foreach (IProgramsEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers) this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     }
-                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
                 }
-            }
-            catch (System.Exception)
-            {
-            }
-            finally
-            {
-                System.Threading.Monitor.Exit(this);
+                catch (System.Exception) { }
             }
         }
     }
@@ -218,24 +162,17 @@ namespace QuaneMex
     {
         private void Finalize()
         {
-            System.Threading.Monitor.Enter(this);
-            try
+            lock (this)
             {
-                if (this.m_ConnectionPoint != null)
+                try
                 {
-                    foreach (IRobManProxyEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers)
+                    if (this.m_ConnectionPoint != null)
                     {
-                        this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        foreach (IRobManProxyEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers) this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     }
-                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
                 }
-            }
-            catch (System.Exception)
-            {
-            }
-            finally
-            {
-                System.Threading.Monitor.Exit(this);
+                catch (System.Exception) { }
             }
         }
     }
@@ -244,24 +181,17 @@ namespace QuaneMex
     {
         private void Finalize()
         {
-            System.Threading.Monitor.Enter(this);
-            try
+            lock (this)
             {
-                if (this.m_ConnectionPoint != null)
+                try
                 {
-                    foreach (ISysGroupPositionEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers)
+                    if (this.m_ConnectionPoint != null)
                     {
-                        this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        foreach (ISysGroupPositionEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers) this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     }
-                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
                 }
-            }
-            catch (System.Exception)
-            {
-            }
-            finally
-            {
-                System.Threading.Monitor.Exit(this);
+                catch (System.Exception) { }
             }
         }
     }
@@ -270,24 +200,17 @@ namespace QuaneMex
     {
         private void Finalize()
         {
-            System.Threading.Monitor.Enter(this);
-            try
+            lock (this)
             {
-                if (this.m_ConnectionPoint != null)
+                try
                 {
-                    foreach (ISysPositionsEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers)
+                    if (this.m_ConnectionPoint != null)
                     {
-                        this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        foreach (ISysPositionsEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers) this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     }
-                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
                 }
-            }
-            catch (System.Exception)
-            {
-            }
-            finally
-            {
-                System.Threading.Monitor.Exit(this);
+                catch (System.Exception) { }
             }
         }
     }
@@ -296,24 +219,17 @@ namespace QuaneMex
     {
         private void Finalize()
         {
-            System.Threading.Monitor.Enter(this);
-            try
+            lock (this)
             {
-                if (this.m_ConnectionPoint != null)
+                try
                 {
-                    foreach (ITPApplDataCollectionEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers)
+                    if (this.m_ConnectionPoint != null)
                     {
-                        this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        foreach (ITPApplDataCollectionEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers) this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     }
-                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
                 }
-            }
-            catch (System.Exception)
-            {
-            }
-            finally
-            {
-                System.Threading.Monitor.Exit(this);
+                catch (System.Exception) { }
             }
         }
     }
@@ -322,24 +238,17 @@ namespace QuaneMex
     {
         private void Finalize()
         {
-            System.Threading.Monitor.Enter(this);
-            try
+            lock (this)
             {
-                if (this.m_ConnectionPoint != null)
+                try
                 {
-                    foreach (ITPLabelsEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers)
+                    if (this.m_ConnectionPoint != null)
                     {
-                        this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        foreach (ITPLabelsEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers) this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     }
-                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
                 }
-            }
-            catch (System.Exception)
-            {
-            }
-            finally
-            {
-                System.Threading.Monitor.Exit(this);
+                catch (System.Exception) { }
             }
         }
     }
@@ -348,24 +257,17 @@ namespace QuaneMex
     {
         private void Finalize()
         {
-            System.Threading.Monitor.Enter(this);
-            try
+            lock (this)
             {
-                if (this.m_ConnectionPoint != null)
+                try
                 {
-                    foreach (ITPLinesEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers)
+                    if (this.m_ConnectionPoint != null)
                     {
-                        this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        foreach (ITPLinesEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers) this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     }
-                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
                 }
-            }
-            catch (System.Exception)
-            {
-            }
-            finally
-            {
-                System.Threading.Monitor.Exit(this);
+                catch (System.Exception) { }
             }
         }
     }
@@ -374,24 +276,17 @@ namespace QuaneMex
     {
         private void Finalize()
         {
-            System.Threading.Monitor.Enter(this);
-            try
+            lock (this)
             {
-                if (this.m_ConnectionPoint != null)
+                try
                 {
-                    foreach (ITPPositionsEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers)
+                    if (this.m_ConnectionPoint != null)
                     {
-                        this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        foreach (ITPPositionsEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers) this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     }
-                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
                 }
-            }
-            catch (System.Exception)
-            {
-            }
-            finally
-            {
-                System.Threading.Monitor.Exit(this);
+                catch (System.Exception) { }
             }
         }
     }
@@ -400,24 +295,17 @@ namespace QuaneMex
     {
         private void Finalize()
         {
-            System.Threading.Monitor.Enter(this);
-            try
+            lock (this)
             {
-                if (this.m_ConnectionPoint != null)
+                try
                 {
-                    foreach (ITPProgramEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers)
+                    if (this.m_ConnectionPoint != null)
                     {
-                        this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        foreach (ITPProgramEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers) this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     }
-                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
                 }
-            }
-            catch (System.Exception)
-            {
-            }
-            finally
-            {
-                System.Threading.Monitor.Exit(this);
+                catch (System.Exception) { }
             }
         }
     }
@@ -426,24 +314,17 @@ namespace QuaneMex
     {
         private void Finalize()
         {
-            System.Threading.Monitor.Enter(this);
-            try
+            lock (this)
             {
-                if (this.m_ConnectionPoint != null)
+                try
                 {
-                    foreach (ITPScreenEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers)
+                    if (this.m_ConnectionPoint != null)
                     {
-                        this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        foreach (ITPScreenEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers) this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     }
-                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
                 }
-            }
-            catch (System.Exception)
-            {
-            }
-            finally
-            {
-                System.Threading.Monitor.Exit(this);
+                catch (System.Exception) { }
             }
         }
     }
@@ -452,24 +333,17 @@ namespace QuaneMex
     {
         private void Finalize()
         {
-            System.Threading.Monitor.Enter(this);
-            try
+            lock (this)
             {
-                if (this.m_ConnectionPoint != null)
+                try
                 {
-                    foreach (ITaskEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers)
+                    if (this.m_ConnectionPoint != null)
                     {
-                        this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        foreach (ITaskEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers) this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     }
-                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
                 }
-            }
-            catch (System.Exception)
-            {
-            }
-            finally
-            {
-                System.Threading.Monitor.Exit(this);
+                catch (System.Exception) { }
             }
         }
     }
@@ -478,24 +352,17 @@ namespace QuaneMex
     {
         private void Finalize()
         {
-            System.Threading.Monitor.Enter(this);
-            try
+            lock (this)
             {
-                if (this.m_ConnectionPoint != null)
+                try
                 {
-                    foreach (IUserIOTypeEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers)
+                    if (this.m_ConnectionPoint != null)
                     {
-                        this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        foreach (IUserIOTypeEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers) this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     }
-                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
                 }
-            }
-            catch (System.Exception)
-            {
-            }
-            finally
-            {
-                System.Threading.Monitor.Exit(this);
+                catch (System.Exception) { }
             }
         }
     }
@@ -504,24 +371,17 @@ namespace QuaneMex
     {
         private void Finalize()
         {
-            System.Threading.Monitor.Enter(this);
-            try
+            lock (this)
             {
-                if (this.m_ConnectionPoint != null)
+                try
                 {
-                    foreach (IVarsEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers)
+                    if (this.m_ConnectionPoint != null)
                     {
-                        this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        foreach (IVarsEvents_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers) this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     }
-                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
                 }
-            }
-            catch (System.Exception)
-            {
-            }
-            finally
-            {
-                System.Threading.Monitor.Exit(this);
+                catch (System.Exception) { }
             }
         }
     }
