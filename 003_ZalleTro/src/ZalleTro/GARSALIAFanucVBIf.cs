@@ -168,7 +168,12 @@ namespace ZalleTro
             while (index <= 33);
             // Packets are taken only from the KAREL channel. Their body layout is decoded in
             // m_packetEvent_Receive.
+            if (this.m_packetEvent != null) this.m_packetEvent.remove_Receive(this.m_packetEvent_Receive);
             this.m_packetEvent = this.m_rs.CreatePacketEvent(FREPacketEventConstants.frSSC_KAREL, Type.Missing, Type.Missing);
+            this.m_packetEvent.add_Receive(this.m_packetEvent_Receive);
+            if (this.m_alarm != null) this.m_alarm.remove_AlarmNotify(this.m_alarm_AlarmNotify);
+            this.m_alarm = this.m_rs.Alarms;
+            this.m_alarm.add_AlarmNotify(this.m_alarm_AlarmNotify);
             // The flag is set before the handler is notified, so IsConnected already reports true
             // inside the handler's Connect callback.
             this.m_connectionInitialized = true;
@@ -383,7 +388,7 @@ namespace ZalleTro
             }
             try
             {
-                this.m_rn = (FRCRobotNeighborhood) Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("F96D0B41-CEB3-4F40-9E9E-7EDE89349157")));
+                this.m_rn = (FRCRobotNeighborhood) Interaction.CreateObject("QuaneMexNeighborhood.FRCRobotNeighborhood");
                 FRCRNRobots neighborhoodRobots = this.m_rn.Robots;
                 this.DisplayIpAddresses(ref neighborhoodRobots);
                 // Robots is read again after the display pass, which consumed the earlier
@@ -406,7 +411,7 @@ namespace ZalleTro
             // failing.
             if (this.m_robot == null)
             {
-                FRURNSelect selectDialog = (FRURNSelect) Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("5B57468F-085E-4C31-8761-BD00BBA6B160")));
+                FRURNSelect selectDialog = (FRURNSelect) Interaction.CreateObject("FRRNSelect.FRURNSelect");
                 selectDialog.Caption = "Select any item from the neighborhood";
                 object Robots = this.m_rn.Robots;
                 object objectValue = RuntimeHelpers.GetObjectValue(selectDialog.ShowSelect(ref Robots));
@@ -442,6 +447,7 @@ namespace ZalleTro
                 robotStr = this.m_robot.Name;
                 this.m_pathName = this.m_robot.PathName;
                 this.m_robotName = this.m_robot.Name;
+                this.m_robot.OnConnectionStatusChange += this.m_rn_OnConnectionStatusChange;
                 // The current status is forwarded by hand. A robot that is already connected
                 // therefore initialises now, without waiting for a change event.
                 this.m_rn_OnConnectionStatusChange(this.m_robot.ConnectionStatus);
@@ -463,6 +469,9 @@ namespace ZalleTro
             {
                 return;
             }
+            if (this.m_robot != null) this.m_robot.OnConnectionStatusChange -= this.m_rn_OnConnectionStatusChange;
+            if (this.m_packetEvent != null) this.m_packetEvent.remove_Receive(this.m_packetEvent_Receive);
+            if (this.m_alarm != null) this.m_alarm.remove_AlarmNotify(this.m_alarm_AlarmNotify);
             this.m_packetEvent = null;
             this.m_alarm = null;
             this.m_sa = null;
@@ -648,8 +657,7 @@ namespace ZalleTro
             IEnumerator shopEnumerator = default(IEnumerator);
             IEnumerator groupEnumerator = default(IEnumerator);
             IEnumerator robotEnumerator = default(IEnumerator);
-            Guid gUID = new Guid("F96D0B41-CEB3-4F40-9E9E-7EDE89349157");
-            FRCRobotNeighborhood robotNeighborhood = (FRCRobotNeighborhood) Activator.CreateInstance(Type.GetTypeFromCLSID(gUID));
+            FRCRobotNeighborhood robotNeighborhood = (FRCRobotNeighborhood) Interaction.CreateObject("QuaneMexNeighborhood.FRCRobotNeighborhood");
             try
             {
                 if (robotNeighborhood == null)
@@ -776,8 +784,7 @@ namespace ZalleTro
             IEnumerator shopEnumerator = default(IEnumerator);
             IEnumerator groupEnumerator = default(IEnumerator);
             IEnumerator robotEnumerator = default(IEnumerator);
-            Guid gUID = new Guid("F96D0B41-CEB3-4F40-9E9E-7EDE89349157");
-            FRCRobotNeighborhood robotNeighborhood = (FRCRobotNeighborhood) Activator.CreateInstance(Type.GetTypeFromCLSID(gUID));
+            FRCRobotNeighborhood robotNeighborhood = (FRCRobotNeighborhood) Interaction.CreateObject("QuaneMexNeighborhood.FRCRobotNeighborhood");
             try
             {
                 if (robotNeighborhood == null)
@@ -903,8 +910,7 @@ namespace ZalleTro
             IEnumerator shopEnumerator = default(IEnumerator);
             IEnumerator groupEnumerator = default(IEnumerator);
             IEnumerator robotEnumerator = default(IEnumerator);
-            Guid gUID = new Guid("F96D0B41-CEB3-4F40-9E9E-7EDE89349157");
-            FRCRobotNeighborhood robotNeighborhood = (FRCRobotNeighborhood) Activator.CreateInstance(Type.GetTypeFromCLSID(gUID));
+            FRCRobotNeighborhood robotNeighborhood = (FRCRobotNeighborhood) Interaction.CreateObject("QuaneMexNeighborhood.FRCRobotNeighborhood");
             try
             {
                 GARSALIAFanucRobot robot;
