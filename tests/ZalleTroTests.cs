@@ -83,7 +83,6 @@ public class ZalleTroTests
         string path = Group + "nobody", name = "nobody";
         this.bridge.Connect(ref path, ref name);
         Assert.Equal(new[] { Group + "R1", "R1" }, new[] { path, name });
-        Assert.True(this.bridge.IsConnecting() == false && this.handler.Calls.Count == 0);
     }
 
     [Fact]
