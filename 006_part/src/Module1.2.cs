@@ -877,11 +877,11 @@ internal static unsafe partial class Module1
     return num;
   }
 
-  internal static unsafe ATL.br* StringArrayElementAt(CStringArray* _this, int nIndex)
+  internal static unsafe ATL.CStringT* StringArrayElementAt(CStringArray* _this, int nIndex)
   {
     if (nIndex < 0 || nIndex >= *(int*) ((IntPtr) _this + 8))
       Module1.AfxThrowInvalidArgException();
-    ATL.br* stringPtr = (ATL.br*) (*(int*) ((IntPtr) _this + 4) + (long) nIndex * 4L);
+    ATL.CStringT* stringPtr = (ATL.CStringT*) (*(int*) ((IntPtr) _this + 4) + (long) nIndex * 4L);
     return stringPtr;
   }
 

@@ -847,78 +847,78 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool AbortRobotProgram(LandaliaRobot* pThis)
     {
-        GetRobot(&pThis->m_robot).AbortRobotProgram();
+        GcRootGet(&pThis->m_robot).AbortRobotProgram();
         return true;
     }
 
     internal static void CalibrationCmpltWrapper(LandaliaRobot* pThis, [MarshalAs(UnmanagedType.U1)] bool success)
     {
-        GetRobot(&pThis->m_robot).CalibrationMeasurementComplete(success);
+        GcRootGet(&pThis->m_robot).CalibrationMeasurementComplete(success);
     }
 
     internal static void SolutionCompleteWrapper(LandaliaRobot* pThis, [MarshalAs(UnmanagedType.U1)] bool success, double rms, double robustness)
     {
-        GetRobot(&pThis->m_robot).SolutionComplete(success, rms, robustness);
+        GcRootGet(&pThis->m_robot).SolutionComplete(success, rms, robustness);
     }
 
     internal static void SetAckErrorCodeWrapper(LandaliaRobot* pThis, int errorCode)
     {
-        GetRobot(&pThis->m_robot).AckErrorCode = errorCode;
+        GcRootGet(&pThis->m_robot).AckErrorCode = errorCode;
     }
 
     internal static void ErrorConditionAck(LandaliaRobot* pThis)
     {
         // Each acknowledgement sets the flag before forwarding to the robot object.
         pThis->m_acknowledged = 1;
-        GetRobot(&pThis->m_robot).ErrorConditionAck();
+        GcRootGet(&pThis->m_robot).ErrorConditionAck();
     }
 
     internal static void DefaultActionAck(LandaliaRobot* pThis)
     {
         pThis->m_acknowledged = 1;
-        GetRobot(&pThis->m_robot).DefaultActionAck();
+        GcRootGet(&pThis->m_robot).DefaultActionAck();
     }
 
     internal static void OpenCalibration_Ack(LandaliaRobot* pThis)
     {
         pThis->m_acknowledged = 1;
-        GetRobot(&pThis->m_robot).OpenCalibrationAck();
+        GcRootGet(&pThis->m_robot).OpenCalibrationAck();
     }
 
     internal static void ClearCalibrationAck(LandaliaRobot* pThis)
     {
         pThis->m_acknowledged = 1;
-        GetRobot(&pThis->m_robot).ClearCalibrationAck();
+        GcRootGet(&pThis->m_robot).ClearCalibrationAck();
     }
 
     internal static void SolveCalibrationAck(LandaliaRobot* pThis)
     {
         pThis->m_acknowledged = 1;
-        GetRobot(&pThis->m_robot).SolveCalibrationAck();
+        GcRootGet(&pThis->m_robot).SolveCalibrationAck();
     }
 
     internal static void CloseCalibrationAck(LandaliaRobot* pThis)
     {
         pThis->m_acknowledged = 1;
-        GetRobot(&pThis->m_robot).CloseCalibrationAck();
+        GcRootGet(&pThis->m_robot).CloseCalibrationAck();
     }
 
     internal static void SelectCalibrationAck(LandaliaRobot* pThis)
     {
         pThis->m_acknowledged = 1;
-        GetRobot(&pThis->m_robot).SelectCalibrationAck();
+        GcRootGet(&pThis->m_robot).SelectCalibrationAck();
     }
 
     internal static void AddToolDataAck(LandaliaRobot* pThis)
     {
         pThis->m_acknowledged = 1;
-        GetRobot(&pThis->m_robot).AddToolDataAck();
+        GcRootGet(&pThis->m_robot).AddToolDataAck();
     }
 
     internal static void AddCalibrationPointAck(LandaliaRobot* pThis)
     {
         pThis->m_acknowledged = 1;
-        GetRobot(&pThis->m_robot).AddCalibrationPointAck();
+        GcRootGet(&pThis->m_robot).AddCalibrationPointAck();
     }
 
     internal static void RefineTargetPointAckWrapper(LandaliaRobot* pThis,
@@ -931,7 +931,7 @@ internal unsafe partial class Module1
                 int momentPolarity)
     {
         pThis->m_acknowledged = 1;
-        GetRobot(&pThis->m_robot).RefineTargetPointAck(x,
+        GcRootGet(&pThis->m_robot).RefineTargetPointAck(x,
                                                        y,
                                                        z,
                                                        a,

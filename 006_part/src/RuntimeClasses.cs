@@ -1,0 +1,69 @@
+// The runtime-class records (DECLARE_DYNAMIC/DECLARE_SERIAL) and message maps of the program's
+// classes, each created once in native memory.
+
+internal static unsafe partial class Module1
+{
+    private static CRuntimeClass* s_DRobSelClass;
+    private static CRuntimeClass* s_HardwareLockFullClass;
+    private static CRuntimeClass* s_RobInterfaceClass;
+    private static CRuntimeClass* s_RobotClass;
+    private static CRuntimeClass* s_LandaliaRobotClass;
+
+    private static AFX_MSGMAP* s_DRobSelMessageMap;
+    private static AFX_MSGMAP* s_SettingsMessageMap;
+    private static AFX_MSGMAP* s_AppMessageMap;
+    private static AFX_MSGMAP* s_AboutDlgMessageMap;
+    private static AFX_MSGMAP* s_MainDlgMessageMap;
+
+    private static CRuntimeClass* RuntimeClass(ref CRuntimeClass* record, string className, int objectSize)
+    {
+        if (record == null)
+        {
+            CRuntimeClass* created = (CRuntimeClass*)malloc((uint)sizeof(CRuntimeClass));
+            memset(created, 0, (uint)sizeof(CRuntimeClass));
+            sbyte* name = (sbyte*)malloc((uint)className.Length + 1);
+            for (int i = 0; i < className.Length; ++i)
+                name[i] = (sbyte)className[i];
+            name[className.Length] = 0;
+            created->m_lpszClassName = name;
+            created->m_nObjectSize = objectSize;
+            record = created;
+        }
+        return record;
+    }
+
+    private static AFX_MSGMAP* MessageMap(ref AFX_MSGMAP* map)
+    {
+        if (map == null)
+        {
+            AFX_MSGMAP* created = (AFX_MSGMAP*)malloc((uint)sizeof(AFX_MSGMAP));
+            memset(created, 0, (uint)sizeof(AFX_MSGMAP));
+            map = created;
+        }
+        return map;
+    }
+
+    internal static CRuntimeClass* GetDRobSelClass() => RuntimeClass(ref s_DRobSelClass, "DRobSel", sizeof(DRobSel));
+
+    internal static CRuntimeClass* GetHardwareLockFullClass() => RuntimeClass(ref s_HardwareLockFullClass, "HardwareLockFull", sizeof(HardwareLockFull));
+
+    internal static CRuntimeClass* GetHardwareLockFullThisClass() => GetHardwareLockFullClass();
+
+    internal static CRuntimeClass* chu() => RuntimeClass(ref s_LandaliaRobotClass, "LandaliaRobot", sizeof(LandaliaRobot));
+
+    internal static CRuntimeClass* cny() => RuntimeClass(ref s_RobotClass, "Robot", sizeof(Robot));
+
+    internal static CRuntimeClass* cnl() => RuntimeClass(ref s_RobInterfaceClass, "RobInterface", sizeof(RobInterface));
+
+    internal static CRuntimeClass* czs() => cnl();
+
+    internal static AFX_MSGMAP* GetDRobSelThisMessageMap() => MessageMap(ref s_DRobSelMessageMap);
+
+    internal static AFX_MSGMAP* GetSettingsThisMessageMap() => MessageMap(ref s_SettingsMessageMap);
+
+    internal static AFX_MSGMAP* coe() => MessageMap(ref s_AppMessageMap);
+
+    internal static AFX_MSGMAP* cpt() => MessageMap(ref s_AboutDlgMessageMap);
+
+    internal static AFX_MSGMAP* cpy() => MessageMap(ref s_MainDlgMessageMap);
+}
