@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using ATL;
 
 // The licence key classes: the 92-byte key record, HardwareLock, HardwareLockFull, their arrays, the
 // module wrapper with its generator, and the module licence check. The key itself is read through
@@ -191,7 +192,7 @@ internal static unsafe partial class Module1
     /// </summary>
     internal static int cin(ModuleWrapper* _this)
     {
-        StringArrayRemoveAll(&_this->m_text);
+        RemoveAll(&_this->m_text);
 
         HardwareLockFull lockFull;
         memset(&lockFull, 0, (uint)sizeof(HardwareLockFull));

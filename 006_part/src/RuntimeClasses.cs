@@ -15,7 +15,7 @@ internal static unsafe partial class Module1
     private static AFX_MSGMAP* s_AboutDlgMessageMap;
     private static AFX_MSGMAP* s_MainDlgMessageMap;
 
-    private static CRuntimeClass* RuntimeClass(ref CRuntimeClass* record, string className, int objectSize)
+    private static CRuntimeClass* RuntimeClass(ref CRuntimeClass* record, string className, int objectSize, CRuntimeClass* baseClass)
     {
         if (record == null)
         {
@@ -27,6 +27,8 @@ internal static unsafe partial class Module1
             name[className.Length] = 0;
             created->m_lpszClassName = name;
             created->m_nObjectSize = objectSize;
+            created->m_wSchema = 1;
+            created->m_pBaseClass = baseClass;
             record = created;
         }
         return record;
@@ -43,17 +45,17 @@ internal static unsafe partial class Module1
         return map;
     }
 
-    internal static CRuntimeClass* GetDRobSelClass() => RuntimeClass(ref s_DRobSelClass, "DRobSel", sizeof(DRobSel));
+    internal static CRuntimeClass* GetDRobSelClass() => RuntimeClass(ref s_DRobSelClass, "DRobSel", sizeof(DRobSel), GetCObjectClass());
 
-    internal static CRuntimeClass* GetHardwareLockFullClass() => RuntimeClass(ref s_HardwareLockFullClass, "HardwareLockFull", sizeof(HardwareLockFull));
+    internal static CRuntimeClass* GetHardwareLockFullClass() => RuntimeClass(ref s_HardwareLockFullClass, "HardwareLockFull", sizeof(HardwareLockFull), GetCObjectClass());
 
     internal static CRuntimeClass* GetHardwareLockFullThisClass() => GetHardwareLockFullClass();
 
-    internal static CRuntimeClass* chu() => RuntimeClass(ref s_LandaliaRobotClass, "LandaliaRobot", sizeof(LandaliaRobot));
+    internal static CRuntimeClass* chu() => RuntimeClass(ref s_LandaliaRobotClass, "LandaliaRobot", sizeof(LandaliaRobot), cny());
 
-    internal static CRuntimeClass* cny() => RuntimeClass(ref s_RobotClass, "Robot", sizeof(Robot));
+    internal static CRuntimeClass* cny() => RuntimeClass(ref s_RobotClass, "Robot", sizeof(Robot), cnl());
 
-    internal static CRuntimeClass* cnl() => RuntimeClass(ref s_RobInterfaceClass, "RobInterface", sizeof(RobInterface));
+    internal static CRuntimeClass* cnl() => RuntimeClass(ref s_RobInterfaceClass, "RobInterface", sizeof(RobInterface), GetCObjectClass());
 
     internal static CRuntimeClass* czs() => cnl();
 
