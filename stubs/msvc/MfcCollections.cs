@@ -93,7 +93,7 @@ internal static unsafe partial class Module1
     // CObArray
     internal static void SetSize(CObArray* pThis, int nNewSize, int nGrowBy) => ArraySetSize(pThis, 4, false, nNewSize, nGrowBy);
 
-    internal static CObject* GetAt(CObArray* pThis, int nIndex) => *ObjectArrayElementAt(pThis, nIndex);
+    internal static CObject* GetAt(CObArray* pThis, int nIndex) => (CObject*)*(int*)ObjectArrayElementAt(pThis, nIndex);
 
     internal static void SetAtGrow(CObArray* pThis, int nIndex, CObject* newElement)
     {
