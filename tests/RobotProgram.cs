@@ -23,7 +23,7 @@ public sealed class RobotProgram : IDisposable
     static RobotProgram()
     {
         string dir = AppDomain.CurrentDomain.BaseDirectory;
-        if (!dir.EndsWith("/"))
+        if (!dir.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
             ((AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", System.Reflection.BindingFlags.NonPublic
                 | System.Reflection.BindingFlags.Instance).GetValue(AppDomain.CurrentDomain)).ApplicationBase = dir + "/";
     }
