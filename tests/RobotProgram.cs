@@ -34,10 +34,23 @@ public sealed class RobotProgram : IDisposable
         Record();
     }
 
+    // Plays the robot program against a core that its owner made and starts.
+    public RobotProgram(LandaliaCore core)
+    {
+        Core = core;
+        Record();
+    }
+
     // Starts the link and connects to it as the robot program does.
     public RobotProgram Connect()
     {
         Core.ConnectAndListen();
+        return Dial();
+    }
+
+    // Connects to a started link as the robot program does.
+    public RobotProgram Dial()
+    {
         var sw = Stopwatch.StartNew();
         while (true)
         {
