@@ -18,16 +18,6 @@ public sealed class RobotProgram : IDisposable
     public Socket Socket;
     string pending = "";
 
-    // xunit's test AppDomain under Mono has a base directory without the trailing separator that a program's own
-    // domain has; LandaliaCore appends its file names to it, so the tests give it back its separator.
-    static RobotProgram()
-    {
-        string dir = AppDomain.CurrentDomain.BaseDirectory;
-        if (!dir.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
-            ((AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", System.Reflection.BindingFlags.NonPublic
-                | System.Reflection.BindingFlags.Instance).GetValue(AppDomain.CurrentDomain)).ApplicationBase = dir + "/";
-    }
-
     public RobotProgram(bool debugVerbose = false)
     {
         Core = new LandaliaCore { DebugVerbose = debugVerbose };
@@ -156,4 +146,25 @@ public sealed class RobotProgram : IDisposable
         Core.SetRefinedFlangeFrameCallback += (c, t, a1, a2, a3, a4, a5, a6) => Add("SetRefinedFlangeFrame", c, t, a1, a2, a3, a4, a5, a6);
         Core.GetDeflectionDataCallback += (c, t, a1, a2, a3, a4, a5, a6) => Add("GetDeflectionData", c, t, a1, a2, a3, a4, a5, a6);
     }
+}
+
+// xunit's test AppDomain under Mono has a base directory without the trailing separator that a program's own domain
+// has; LandaliaCore appends its file names to it (once, in a static field, for its log), so the tests give it back its
+// separator as soon as the test assembly loads, before any test touches LandaliaCore.
+static class TestDomain
+{
+    [System.Runtime.CompilerServices.ModuleInitializer]
+    internal static void RestoreBaseDirectorySeparator()
+    {
+        string dir = AppDomain.CurrentDomain.BaseDirectory;
+        if (!dir.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
+            ((AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", System.Reflection.BindingFlags.NonPublic
+                | System.Reflection.BindingFlags.Instance).GetValue(AppDomain.CurrentDomain)).ApplicationBase = dir + "/";
+    }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    sealed class ModuleInitializerAttribute : Attribute { }
 }
