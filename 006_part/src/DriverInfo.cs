@@ -14,11 +14,14 @@ internal unsafe struct tagDRIVERINFO_STRUCT
     [FieldOffset(896)] public fixed ushort m_driver_country[64];
 }
 
-/// <summary>The driver list: a count, the iterator's cursor and the drivers, 4,718,592 bytes in all.</summary>
-[StructLayout(LayoutKind.Explicit, Size = 4718592)]
+/// <summary>
+/// The driver list: a count, the iterator's cursor and the drivers, which run on to the end of the
+/// object's 4,718,592-byte block (DriverInfosSize). Only the head is declared, as a value type may
+/// not be that large under Mono.
+/// </summary>
+[StructLayout(LayoutKind.Explicit)]
 internal unsafe struct CDriverInfoData
 {
-    internal const int Capacity = (4718592 - 8) / 1024;
 
     [FieldOffset(0)] public int m_szDriverInfos;
     [FieldOffset(4)] public int m_szMemoryPointer;

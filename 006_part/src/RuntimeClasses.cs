@@ -15,21 +15,13 @@ internal static unsafe partial class Module1
     private static AFX_MSGMAP* s_AboutDlgMessageMap;
     private static AFX_MSGMAP* s_MainDlgMessageMap;
 
+    // IMPLEMENT_SERIAL: the record, registered with the module's classes (AFX_CLASSINIT).
     private static CRuntimeClass* RuntimeClass(ref CRuntimeClass* record, string className, int objectSize, CRuntimeClass* baseClass)
     {
         if (record == null)
         {
-            CRuntimeClass* created = (CRuntimeClass*)malloc((uint)sizeof(CRuntimeClass));
-            memset(created, 0, (uint)sizeof(CRuntimeClass));
-            sbyte* name = (sbyte*)malloc((uint)className.Length + 1);
-            for (int i = 0; i < className.Length; ++i)
-                name[i] = (sbyte)className[i];
-            name[className.Length] = 0;
-            created->m_lpszClassName = name;
-            created->m_nObjectSize = objectSize;
-            created->m_wSchema = 1;
-            created->m_pBaseClass = baseClass;
-            record = created;
+            record = NewRuntimeClass(className, objectSize, 1, baseClass);
+            AfxClassInit(record);
         }
         return record;
     }
