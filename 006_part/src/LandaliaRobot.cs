@@ -99,8 +99,6 @@ internal static unsafe partial class Module1
 
     internal static void LandaliaRobotDestruct(LandaliaRobot* _this)
     {
-        if (pLandalia == _this)
-            pLandalia = null;
         GcRootDestroy(&_this->m_robot);
     }
 
