@@ -22,7 +22,6 @@ internal unsafe struct tagDRIVERINFO_STRUCT
 [StructLayout(LayoutKind.Explicit)]
 internal unsafe struct CDriverInfoData
 {
-
     [FieldOffset(0)] public int m_szDriverInfos;
     [FieldOffset(4)] public int m_szMemoryPointer;
     [FieldOffset(8)] private tagDRIVERINFO_STRUCT m_firstDriverInfo;
