@@ -209,8 +209,6 @@ internal static unsafe partial class Module1
         return hdc;
     }
 
-    internal static int ReleaseDC(int hWnd, int hDC) => DeviceContexts.Remove(hDC) ? 1 : 0;
-
     // LoadIcon by resource id (MAKEINTRESOURCE): one shared icon handle per id.
     internal static HICON__* LoadIconW(HINSTANCE__* hInstance, ushort* lpIconName)
     {
