@@ -387,7 +387,7 @@ public unsafe class Module1RuntimeTests
     {
         Module1.bhy = false;
         Assert.True(Module1.NeedsNativeInitialization());
-        Module1.cuk();
+        Module1.InitializeDefaultDomain(New<e.LanguageSupport>());
         Assert.False(Module1.NeedsNativeInitialization());
 
         exitCalls = 0;
