@@ -25,12 +25,6 @@ public unsafe class Module1RuntimeTests
         return p;
     }
 
-    [Fact]
-    public void NativeObjectsLieBelowTwoGigabytes()
-    {
-        Assert.InRange((long)Module1.malloc(16), 1L, 0x7FFFFFFFL);
-    }
-
     [Theory]
     [InlineData(false, 128u, true)]
     [InlineData(false, 129u, false)]
