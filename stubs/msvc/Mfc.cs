@@ -55,13 +55,6 @@ internal static unsafe partial class Module1
 
     internal static CWinApp* AfxGetApp() => AfxGetModuleState()->m_pCurrentWinApp;
 
-    // CWinApp::CWinApp: the one application object of the module.
-    internal static CWinApp* WinAppConstruct(CWinApp* pThis, ushort* lpszAppName)
-    {
-        AfxGetModuleState()->m_pCurrentWinApp = pThis;
-        return pThis;
-    }
-
     // CCmdTarget::BeginWaitCursor
     internal static void dfi(CCmdTarget* pThis)
     {
