@@ -121,10 +121,7 @@ internal static unsafe partial class Module1
             return false;
         string state = null;
         bool connected = core.IsConnected(ref state);
-        fixed (char* text = state ?? "")
-        {
-            Add(robotSysInfo, (ushort*)text);
-        }
+        AddText(robotSysInfo, state ?? "");
         return connected;
     }
 }
