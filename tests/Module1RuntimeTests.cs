@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Threading;
 using Xunit;
+using static NativeMemory;
 
 // The 006 part's runtime support (Module1, job 5): temporary buffers, ATL arithmetic, the MFC
 // arrays, the vector<ushort> helpers, time, critical sections, files and environment, wcsstr,
@@ -9,22 +10,6 @@ using Xunit;
 // runtime stand-in's low heap, as the program's do.
 public unsafe class Module1RuntimeTests
 {
-    private static T* New<T>() where T : unmanaged
-    {
-        T* p = (T*)Module1.malloc((uint)sizeof(T));
-        Module1.memset(p, 0, (uint)sizeof(T));
-        return p;
-    }
-
-    private static ushort* Str(string text)
-    {
-        ushort* p = (ushort*)Module1.malloc((uint)(text.Length + 1) * 2);
-        for (int i = 0; i < text.Length; ++i)
-            p[i] = text[i];
-        p[text.Length] = 0;
-        return p;
-    }
-
     [Theory]
     [InlineData(false, 128u, true)]
     [InlineData(false, 129u, false)]
@@ -98,8 +83,8 @@ public unsafe class Module1RuntimeTests
         Assert.Equal(0, Module1.GetSize(uints));
 
         CStringArray* strings = New<CStringArray>();
-        Module1.Add(strings, Str("one"));
-        Assert.Equal(1, Module1.Add(strings, Str("two")));
+        Module1.Add(strings, Native("one"));
+        Assert.Equal(1, Module1.Add(strings, Native("two")));
         Assert.Equal("two", new string((char*)Module1.StringArrayElementAt(strings, 1)->m_pszData));
         Assert.Equal("one", new string((char*)Module1.GetAt(strings, 0)->m_pszData));
 
@@ -143,7 +128,7 @@ public unsafe class Module1RuntimeTests
         for (int i = 0; i < 2; ++i)
         {
             Module1.WordArrayAdd(words, 1);
-            Module1.Add(strings, Str("s"));
+            Module1.Add(strings, Native("s"));
             Module1.Add(objects, null);
             Module1.UIntArrayAdd(uints, 1);
         }
@@ -248,15 +233,15 @@ public unsafe class Module1RuntimeTests
         string a = Path.Combine(dir, "a.txt"), b = Path.Combine(dir, "b.txt");
         File.WriteAllText(a, "x");
 
-        Assert.Equal(1, Module1.MoveFile(Str(a), Str(b)));
+        Assert.Equal(1, Module1.MoveFile(Native(a), Native(b)));
         Assert.False(File.Exists(a));
         File.WriteAllText(a, "y");
-        Assert.Equal(0, Module1.MoveFile(Str(a), Str(b)));
+        Assert.Equal(0, Module1.MoveFile(Native(a), Native(b)));
         Assert.Equal(183u, Module1.GetLastError());
-        Assert.Equal(1, Module1.DeleteFile(Str(b)));
-        Assert.Equal(0, Module1.DeleteFile(Str(b)));
+        Assert.Equal(1, Module1.DeleteFile(Native(b)));
+        Assert.Equal(0, Module1.DeleteFile(Native(b)));
         Assert.Equal(2u, Module1.GetLastError());
-        Assert.Equal(0, Module1.MoveFile(Str(b), Str(a)));
+        Assert.Equal(0, Module1.MoveFile(Native(b), Native(a)));
         Assert.Equal(2u, Module1.GetLastError());
         Directory.Delete(dir, true);
     }
@@ -268,8 +253,8 @@ public unsafe class Module1RuntimeTests
     public void EnvironmentVariableFitsTheBufferOrTellsTheSize(string value, uint size, uint result, string read)
     {
         Environment.SetEnvironmentVariable("M1RT_VARIABLE", value);
-        ushort* buffer = Str(new string('\0', 16));
-        Assert.Equal(result, Module1.GetEnvironmentVariable(Str("M1RT_VARIABLE"), buffer, size));
+        ushort* buffer = Native(new string('\0', 16));
+        Assert.Equal(result, Module1.GetEnvironmentVariable(Native("M1RT_VARIABLE"), buffer, size));
         Assert.Equal(read, new string((char*)buffer));
         Environment.SetEnvironmentVariable("M1RT_VARIABLE", null);
     }
@@ -280,8 +265,8 @@ public unsafe class Module1RuntimeTests
     [InlineData("robot", "", 0)]
     public void WcsstrFindsTheFirstOccurrence(string text, string sought, int index)
     {
-        ushort* p = Str(text);
-        ushort* found = Module1.wcsstr(p, Str(sought));
+        ushort* p = Native(text);
+        ushort* found = Module1.wcsstr(p, Native(sought));
         Assert.Equal(index, found == null ? -1 : (int)(found - p));
     }
 

@@ -1,33 +1,13 @@
 using System;
 using System.Linq;
 using Xunit;
+using static NativeMemory;
 
 // The 006 part's own code (Module1): dialogs, driver list, licence record and modules. Every native
 // object is allocated through the C runtime stand-in's malloc, as the program does.
 public unsafe class Module1Tests
 {
-    private static T* New<T>() where T : unmanaged
-    {
-        T* p = (T*)Module1.malloc((uint)sizeof(T));
-        Module1.memset(p, 0, (uint)sizeof(T));
-        return p;
-    }
-
-    private static void SetText(ushort* field, string text)
-    {
-        for (int i = 0; i < text.Length; ++i)
-            field[i] = text[i];
-        field[text.Length] = 0;
-    }
-
     private static string Text(ushort* field) => new string((char*)field);
-
-    private static ushort* Native(string text)
-    {
-        ushort* p = (ushort*)Module1.malloc((uint)(text.Length + 1) * 2);
-        SetText(p, text);
-        return p;
-    }
 
     private static int Dialog<T>(T* dlg) where T : unmanaged
     {
