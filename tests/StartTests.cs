@@ -5,8 +5,9 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Xml;
 using Xunit;
+using static NativeMemory;
 
-// The program's start: the licence refusal, and behind it the LandaliaRobot as the start makes and connects it,
+// The program's start: the module's initialisation and the application object, the licence refusal, and behind it the LandaliaRobot as the start makes and connects it,
 // with the robot program played over 127.0.0.1:6008.
 public unsafe class StartTests
 {
@@ -62,6 +63,29 @@ public unsafe class StartTests
             Console.SetOut(console);
         }
         Assert.Equal("No licence key was found." + Environment.NewLine, output.ToString());
+
+        // The wait cursor counts on the application that the start made.
+        int waiting = Module1.AfxGetApp()->m_nWaitCursorCount;
+        Module1.WaitCursorConstruct(New<CWaitCursor>());
+        Assert.Equal(waiting + 1, Module1.AfxGetApp()->m_nWaitCursorCount);
+
+        // The module's start registered the key library's cleanup, and the domain's exit runs the exit list.
+        Assert.True(Module1.GetInitializedFlag());
+        Assert.Contains((IntPtr)(delegate*<void>)&Module1.CleanupKeyLibrary, Module1.onexitList);
+        Module1.cvc(null, EventArgs.Empty);
+        Assert.Empty(Module1.onexitList);
+    }
+
+    [Fact]
+    public void RobotReportsTheStateOfItsLinkAsSystemInformation()
+    {
+        WithRobot((robot, program) =>
+        {
+            program.Ready();
+            CStringArray* info = New<CStringArray>();
+            Assert.True(Module1.RobInterfaceGetSystemInfo(&robot->m_base.m_base, info));
+            Assert.Equal("Program is ready for execution.", new string((char*)Module1.GetAt(info, 0)->m_pszData));
+        });
     }
 
     [Fact]

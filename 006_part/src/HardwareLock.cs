@@ -3,8 +3,8 @@ using System.Runtime.InteropServices;
 using ATL;
 
 // The licence key classes: the 92-byte key record, HardwareLock, HardwareLockFull, their arrays, the
-// module wrapper with its generator, and the module licence check. The key itself is read through
-// the key library (a device).
+// module wrapper with its generator, and the module licence check. The key itself is read and
+// written through the key library (a device).
 
 /// <summary>The record kept on the licence key: 46 words.</summary>
 [StructLayout(LayoutKind.Explicit, Size = 92)]
@@ -163,18 +163,15 @@ internal static unsafe partial class Module1
     }
 
     /// <summary>
-    /// The key library offers reads only: the licence counts as written when the key, read back,
-    /// holds the record. A refused read fails.
+    /// Writes the record to the key word by word, as ReadKeyData reads it. Returns 0 when the key
+    /// refuses a write.
     /// </summary>
     internal static int WriteLicense(HardwareLock* pThis, HardwareLockKeyData* data)
     {
-        HardwareLockKeyData onKey;
-        if (ReadKeyData(&onKey) == 0)
-            return 0;
-        byte* key = (byte*)&onKey;
-        for (int i = 0; i < sizeof(HardwareLockKeyData); ++i)
+        ushort* words = (ushort*)data;
+        for (ushort address = 0; address < KeyRecordWords; ++address)
         {
-            if (key[i] != ((byte*)data)[i])
+            if (RNBOsproWrite(address, words[address]) != 0)
                 return 0;
         }
         return 1;

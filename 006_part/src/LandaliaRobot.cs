@@ -74,6 +74,7 @@ internal static unsafe partial class Module1
     internal static LandaliaRobot* LandaliaRobotConstruct(LandaliaRobot* _this)
     {
         memset(_this, 0, (uint)sizeof(LandaliaRobot));
+        _this->m_base.m_base.m_robot = (int)_this;
         GcRootConstruct(&_this->m_robot);
         LandaliaCore core = new LandaliaCore();
         GcRootAssign(&_this->m_robot, core);

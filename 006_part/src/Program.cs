@@ -1,9 +1,11 @@
 using System;
 using System.Threading;
 
-// The program's start. The licence check comes first: the key stand-in refuses, so the program
-// reports that no licence key was found and exits with 1. Behind the check the program connects
-// the robot and runs the main dialog until the robot link closes or a periodic check fails.
+// The program's start. The module initialises itself and the application object is made, as they
+// are before the main dialog of a C++/CLI MFC program. Then comes the licence check: the key
+// stand-in refuses, so the program reports that no licence key was found and exits with 1. Behind
+// the check the program connects the robot and runs the main dialog until the robot link closes or
+// a periodic check fails.
 
 internal static unsafe partial class Module1
 {
@@ -11,6 +13,14 @@ internal static unsafe partial class Module1
 
     internal static int Main(string[] args)
     {
+        // The module's start: its per-process initializers and its unload handler, then the module
+        // counts as initialised.
+        e.LanguageSupport languageSupport = default;
+        InitializeDefaultDomain(&languageSupport);
+        InitializeUninitializer(&languageSupport);
+        bhz = true;
+        WinAppConstruct(&((CSACalibratedRobotApp*)malloc((uint)sizeof(CSACalibratedRobotApp)))->m_base);
+
         ModuleWrapper* wrapper = ModuleWrapperConstruct((ModuleWrapper*)malloc((uint)sizeof(ModuleWrapper)));
         int licensed = ModuleWrapperCheck(wrapper);
         if (licensed != 0)

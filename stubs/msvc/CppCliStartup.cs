@@ -87,7 +87,7 @@ internal static unsafe partial class Module1
     // registration) and native ones (none here).
     private static readonly IntPtr[] perProcessInitializers = { (IntPtr)(delegate*<void>)&SetupKeyLibrary };
     private static readonly IntPtr[] nativeInitializers = { };
-    private static readonly List<IntPtr> onexitList = new List<IntPtr>();
+    internal static readonly List<IntPtr> onexitList = new List<IntPtr>();
 
     // DefaultDomain::HasPerProcess / HasNative
     internal static bool cug() => perProcessInitializers.Length > 0;

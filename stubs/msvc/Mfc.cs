@@ -55,6 +55,14 @@ internal static unsafe partial class Module1
 
     internal static CWinApp* AfxGetApp() => AfxGetModuleState()->m_pCurrentWinApp;
 
+    // CWinApp::CWinApp: the application object becomes the module's current application.
+    internal static CWinApp* WinAppConstruct(CWinApp* pThis)
+    {
+        *pThis = default;
+        AfxGetModuleState()->m_pCurrentWinApp = pThis;
+        return pThis;
+    }
+
     // CCmdTarget::BeginWaitCursor
     internal static void dfi(CCmdTarget* pThis)
     {
