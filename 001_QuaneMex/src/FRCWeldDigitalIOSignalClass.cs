@@ -40,30 +40,5 @@ namespace QuaneMex
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(253)]
         public virtual extern void Update();
-    
-
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void add_Delete(IIOSignalEvents_DeleteEventHandler handler);
-
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void remove_Delete(IIOSignalEvents_DeleteEventHandler handler);
-
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void add_Change(IIOSignalEvents_ChangeEventHandler handler);
-
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void remove_Change(IIOSignalEvents_ChangeEventHandler handler);
-
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void add_Simulate(IIOSignalEvents_SimulateEventHandler handler);
-
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void remove_Simulate(IIOSignalEvents_SimulateEventHandler handler);
-
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void add_Unsimulate(IIOSignalEvents_UnsimulateEventHandler handler);
-
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void remove_Unsimulate(IIOSignalEvents_UnsimulateEventHandler handler);
     }
 }

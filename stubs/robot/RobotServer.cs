@@ -78,12 +78,6 @@ namespace RobotStub
         public void OutputDebugMessage(string Message) => throw new NotImplementedException();
         public void ConnectEx(string HostName, bool NoWait, int NumRetries, int Period) => throw new NotImplementedException();
         public FRCIndPosition CreateIndependentPosition(FREGroupBitMaskConstants GroupBitMask) => throw new NotImplementedException();
-        public void add_Connect(IRobotEvents_ConnectEventHandler handler) => throw new NotImplementedException();
-        public void remove_Connect(IRobotEvents_ConnectEventHandler handler) => throw new NotImplementedException();
-        public void add_Disconnect(IRobotEvents_DisconnectEventHandler handler) => throw new NotImplementedException();
-        public void remove_Disconnect(IRobotEvents_DisconnectEventHandler handler) => throw new NotImplementedException();
-        public void add_Error(IRobotEvents_ErrorEventHandler handler) => throw new NotImplementedException();
-        public void remove_Error(IRobotEvents_ErrorEventHandler handler) => throw new NotImplementedException();
     }
 
     public class LoadedPrograms : FRCPrograms
@@ -101,15 +95,6 @@ namespace RobotStub
         public IProgram Add(string Name, FREProgramTypeConstants Type) => throw new NotImplementedException();
         public void Remove(string Name) => throw new NotImplementedException();
         public bool TryItem(string Name, object NewReference, object AccessMode, object RejectMode, out IProgram Program) => throw new NotImplementedException();
-        public event IProgramsEvents_CreateEventHandler Create;
-        public event IProgramsEvents_DeleteEventHandler Delete;
-        public event IProgramsEvents_AttrChangeEventHandler AttrChange;
-        public event IProgramsEvents_SelectEventHandler Select;
-        public event IProgramsEvents_RenameEventHandler Rename;
-        public event IProgramsEvents_SubTypeChangeEventHandler SubTypeChange;
-        public event IProgramsEvents_RefreshEventHandler Refresh;
-        public event IProgramsEvents_RefreshVarsEventHandler RefreshVars;
-        public event IProgramsEvents_SubTypeChange2EventHandler SubTypeChange2;
     }
 
     public class LoadedProgram : IProgram
@@ -152,18 +137,6 @@ namespace RobotStub
             this.variables.TryGetValue((string)Name, out ProgramVar variable) ? variable : throw new COMException("Unknown variable: " + Name, (int)FRERobotErrors.frInvVarName);
 
         public IEnumerator GetEnumerator() => throw new NotImplementedException();
-        public void add_Create(IVarsEvents_CreateEventHandler handler) => throw new NotImplementedException();
-        public void remove_Create(IVarsEvents_CreateEventHandler handler) => throw new NotImplementedException();
-        public void add_Delete(IVarsEvents_DeleteEventHandler handler) => throw new NotImplementedException();
-        public void remove_Delete(IVarsEvents_DeleteEventHandler handler) => throw new NotImplementedException();
-        public void add_Change(IVarsEvents_ChangeEventHandler handler) => throw new NotImplementedException();
-        public void remove_Change(IVarsEvents_ChangeEventHandler handler) => throw new NotImplementedException();
-        public void add_Rename(IVarsEvents_RenameEventHandler handler) => throw new NotImplementedException();
-        public void remove_Rename(IVarsEvents_RenameEventHandler handler) => throw new NotImplementedException();
-        public void add_Realloc(IVarsEvents_ReallocEventHandler handler) => throw new NotImplementedException();
-        public void remove_Realloc(IVarsEvents_ReallocEventHandler handler) => throw new NotImplementedException();
-        public void add_CommentChange(IVarsEvents_CommentChangeEventHandler handler) => throw new NotImplementedException();
-        public void remove_CommentChange(IVarsEvents_CommentChangeEventHandler handler) => throw new NotImplementedException();
     }
 
     /// <summary>
