@@ -59,9 +59,6 @@ namespace QuaneMexNeighborhood
         public virtual extern IEnumerator GetEnumerator();
         [DispId(5), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void DoScan();
-        public virtual extern event _IRNRDMResponsesEvents_OnChangeEventHandler OnChange;
-        public virtual extern event _IRNRDMResponsesEvents_OnExpireEventHandler OnExpire;
-        public virtual extern event _IRNRDMResponsesEvents_OnNewEventHandler OnNew;
     }
 
     /// <summary>

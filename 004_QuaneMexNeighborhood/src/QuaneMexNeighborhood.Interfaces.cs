@@ -62,8 +62,6 @@ namespace QuaneMexNeighborhood
     [ComEventInterface(typeof(_IRNRobotsEvents), typeof(_IRNRobotsEvents_EventProvider)), ComVisible(false), TypeLibType((short) 16)]
     public interface _IRNRobotsEvents_Event
     {
-        event _IRNRobotsEvents_OnOrganizationChangeEventHandler OnOrganizationChange;
-        event _IRNRobotsEvents_OnRobotConnectionStatusChangeEventHandler OnRobotConnectionStatusChange;
     }
 
     [ComEventInterface(typeof(_IRNRobotEvents), typeof(_IRNRobotEvents_EventProvider)), ComVisible(false), TypeLibType((short) 16)]
@@ -75,23 +73,15 @@ namespace QuaneMexNeighborhood
     [ComEventInterface(typeof(_IRNVirtualRobotEvents), typeof(_IRNVirtualRobotEvents_EventProvider)), ComVisible(false), TypeLibType((short) 16)]
     public interface _IRNVirtualRobotEvents_Event
     {
-        event _IRNVirtualRobotEvents_OnConnectionStatusChangeEventHandler OnConnectionStatusChange;
-        event _IRNVirtualRobotEvents_OnStartSequenceChangeEventHandler OnStartSequenceChange;
-        event _IRNVirtualRobotEvents_OnStartModeChangeEventHandler OnStartModeChange;
-        event _IRNVirtualRobotEvents_OnErrorEventHandler OnError;
     }
 
     [ComEventInterface(typeof(_IRNServiceEvents), typeof(_IRNServiceEvents_EventProvider)), ComVisible(false), TypeLibType((short) 16)]
     public interface _IRNServiceEvents_Event
     {
-        event _IRNServiceEvents_OnStateChangeEventHandler OnStateChange;
     }
 
     [ComEventInterface(typeof(_IRNRDMResponsesEvents), typeof(_IRNRDMResponsesEvents_EventProvider)), ComVisible(false), TypeLibType((short) 16)]
     public interface _IRNRDMResponsesEvents_Event
     {
-        event _IRNRDMResponsesEvents_OnChangeEventHandler OnChange;
-        event _IRNRDMResponsesEvents_OnExpireEventHandler OnExpire;
-        event _IRNRDMResponsesEvents_OnNewEventHandler OnNew;
     }
 }

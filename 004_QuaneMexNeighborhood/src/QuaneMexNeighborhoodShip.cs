@@ -56,8 +56,6 @@ namespace QuaneMexNeighborhood
         public virtual extern bool TryItem([In, MarshalAs(UnmanagedType.BStr)] string Name, [MarshalAs(UnmanagedType.IDispatch)] out object RobotsItem);
         public virtual extern string Name { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
         public virtual extern string PathName { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
-        public virtual extern event _IRNRobotsEvents_OnOrganizationChangeEventHandler OnOrganizationChange;
-        public virtual extern event _IRNRobotsEvents_OnRobotConnectionStatusChangeEventHandler OnRobotConnectionStatusChange;
     }
 
     /// <summary>
@@ -113,10 +111,6 @@ namespace QuaneMexNeighborhood
         public virtual extern FRERNStartModeConstants Start([In, ComAliasName("QuaneMexNeighborhood.FRERNStartModeConstants")] FRERNStartModeConstants RequestedStartMode, [In] bool AutoRecover = true, [In, MarshalAs(UnmanagedType.BStr)] string BackupPath = "");
         [DispId(0x17), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void Stop();
-        public virtual extern event _IRNVirtualRobotEvents_OnConnectionStatusChangeEventHandler OnConnectionStatusChange;
-        public virtual extern event _IRNVirtualRobotEvents_OnStartSequenceChangeEventHandler OnStartSequenceChange;
-        public virtual extern event _IRNVirtualRobotEvents_OnStartModeChangeEventHandler OnStartModeChange;
-        public virtual extern event _IRNVirtualRobotEvents_OnErrorEventHandler OnError;
     }
 
     /// <summary>

@@ -75,8 +75,6 @@ namespace RobotStub
             return item;
         }
 
-        public event _IRNRobotsEvents_OnOrganizationChangeEventHandler OnOrganizationChange;
-        public event _IRNRobotsEvents_OnRobotConnectionStatusChangeEventHandler OnRobotConnectionStatusChange;
         public FRCRNVirtualRobot AddVirtualRobot(string Name, string Location) => throw new NotImplementedException();
         public void Copy(string MultiSelectList = "") => throw new NotImplementedException();
         public string Paste() => throw new NotImplementedException();
