@@ -1,8 +1,5 @@
 namespace QuaneMex
 {
-    using System.Runtime.CompilerServices;
-    using System.Runtime.InteropServices;
-
     // Base and object interfaces that the type library declarations derive from or implement.
     // No Guid for them appears in the declarations, so none is a ComImport interface; each has
     // only the members that the declarations use.
@@ -26,10 +23,5 @@ namespace QuaneMex
     /// </summary>
     public interface IXyzWpr
     {
-        [DispId(307)]
-        void GetAll(out double X, out double Y, out double Z, out double W, out double P, out double R);
-
-        [DispId(308)]
-        void SetAll([In] double X, [In] double Y, [In] double Z, [In] double W, [In] double P, [In] double R);
     }
 }
