@@ -17,7 +17,7 @@ public class ZalleTroTests
     {
         // The stand-in keeps one neighbourhood per process: each test starts from an empty one.
         FRCRNRobots root = new Neighborhood().Robots;
-        while (root.Cast<object>().Any()) root.Remove("", 0);
+        foreach (NeighborhoodItem item in root.Cast<NeighborhoodItem>().ToList()) root.Remove(item.Name);
         GARSALIAFanucEventHandler eventHandler = this.handler;
         this.bridge.SetEventHandler(ref eventHandler);
     }

@@ -4,21 +4,15 @@ namespace RobotStub
 {
     using System;
     using System.Collections;
-    using System.Collections.Generic;
     using QuaneMex;
 
     public class AlarmList : FRCAlarms
     {
-        private readonly List<Alarm> alarms = new List<Alarm>();
         private IAlarmNotify_AlarmNotifyEventHandler alarmNotify;
 
-        internal void Raise(Alarm alarm)
-        {
-            this.alarms.Add(alarm);
-            this.alarmNotify?.Invoke(alarm);
-        }
+        internal void Raise(Alarm alarm) => this.alarmNotify?.Invoke(alarm);
 
-        public IEnumerator GetEnumerator() => this.alarms.GetEnumerator();
+        public IEnumerator GetEnumerator() => throw new NotImplementedException();
         public void add_AlarmNotify(IAlarmNotify_AlarmNotifyEventHandler handler) => this.alarmNotify += handler;
         public void remove_AlarmNotify(IAlarmNotify_AlarmNotifyEventHandler handler) => this.alarmNotify -= handler;
         public void Reset() => throw new NotImplementedException();

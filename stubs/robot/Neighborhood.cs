@@ -45,11 +45,11 @@ namespace RobotStub
 
         public FRCRNRobots AddRobots(string Name) => this.Add(new RobotGroup(Name, this.ChildPath(Name)));
 
-        /// <summary>Removes the first item of that name, or, without a name, the item at Index.</summary>
+        /// <summary>Removes the first item of that name.</summary>
         public void Remove(string Name = "", int Index = -1)
         {
-            int index = string.IsNullOrEmpty(Name) ? Index : this.items.FindIndex(item => item.Name == Name);
-            if (index < 0 || index >= this.items.Count)
+            int index = this.items.FindIndex(item => item.Name == Name);
+            if (index < 0)
             {
                 throw new COMException("Item not found: " + Name, (int)FRERNErrorConstants.frRNItemNotFound);
             }

@@ -14,7 +14,7 @@ namespace RobotStub
         public PacketEvent(object subSystemCode) => this.subSystemCode = subSystemCode;
 
         internal bool Accepts(FREPacketEventConstants subSystem) =>
-            this.subSystemCode == null || this.subSystemCode == Type.Missing || Convert.ToInt32(this.subSystemCode) == (int)FREPacketEventConstants.frSSC_Wild || Convert.ToInt32(this.subSystemCode) == (int)subSystem;
+            Convert.ToInt32(this.subSystemCode) == (int)subSystem;
 
         internal void Raise(FRCPacket packet) => this.receive?.Invoke(ref packet);
 

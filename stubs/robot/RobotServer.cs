@@ -41,7 +41,7 @@ namespace RobotStub
         }
 
         /// <summary>Loads a program onto the robot; variables of an earlier load are no longer valid.</summary>
-        public void LoadProgram(string name, IEnumerable<string> variableNames) => this.programs.Load(new LoadedProgram(this, name, variableNames));
+        public void LoadProgram(string name, IEnumerable<string> variableNames) => this.programs.Load(new LoadedProgram(name, variableNames));
 
         /// <summary>A packet from the robot's KAREL program reaches every packet event for that subsystem.</summary>
         public void SendPacket(params object[] body)
@@ -104,14 +104,12 @@ namespace RobotStub
         /// <summary>The values the robot holds, by variable name.</summary>
         public readonly Dictionary<string, object> Memory = new Dictionary<string, object>();
 
-        public LoadedProgram(RobotServer robotServer, string name, IEnumerable<string> variableNames)
+        public LoadedProgram(string name, IEnumerable<string> variableNames)
         {
-            this.RobotServer = robotServer;
             this.Name = name;
             this.variables = new ProgramVars(variableNames.Select(variableName => new ProgramVar(this, variableName)));
         }
 
-        public RobotServer RobotServer { get; }
         public string Name { get; }
         public FRCVars Variables => this.variables;
 
