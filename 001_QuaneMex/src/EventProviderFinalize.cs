@@ -3,8 +3,8 @@ namespace QuaneMex
     using System.Runtime.InteropServices;
 
     // The other halves of the event providers whose Dispose calls Finalize(): each Finalize
-    // unadvises every sink helper and releases the connection point. It is a plain method that
-    // Dispose calls, not a destructor, so warning 465 does not apply.
+    // unadvises every sink helper and releases the connection point.
+    // Warning 465 flags any method named Finalize; these are plain methods that Dispose calls.
 #pragma warning disable 465
     internal sealed partial class ICurGroupPositionEvents_EventProvider
     {

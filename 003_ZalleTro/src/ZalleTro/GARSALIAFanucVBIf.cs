@@ -168,10 +168,16 @@ namespace ZalleTro
             while (index <= 33);
             // Packets are taken only from the KAREL channel. Their body layout is decoded in
             // m_packetEvent_Receive.
-            if (this.m_packetEvent != null) this.m_packetEvent.remove_Receive(this.m_packetEvent_Receive);
+            if (this.m_packetEvent != null)
+            {
+                this.m_packetEvent.remove_Receive(this.m_packetEvent_Receive);
+            }
             this.m_packetEvent = this.m_rs.CreatePacketEvent(FREPacketEventConstants.frSSC_KAREL, Type.Missing, Type.Missing);
             this.m_packetEvent.add_Receive(this.m_packetEvent_Receive);
-            if (this.m_alarm != null) this.m_alarm.remove_AlarmNotify(this.m_alarm_AlarmNotify);
+            if (this.m_alarm != null)
+            {
+                this.m_alarm.remove_AlarmNotify(this.m_alarm_AlarmNotify);
+            }
             this.m_alarm = this.m_rs.Alarms;
             this.m_alarm.add_AlarmNotify(this.m_alarm_AlarmNotify);
             // The flag is set before the handler is notified, so IsConnected already reports true
@@ -469,9 +475,18 @@ namespace ZalleTro
             {
                 return;
             }
-            if (this.m_robot != null) this.m_robot.OnConnectionStatusChange -= this.m_rn_OnConnectionStatusChange;
-            if (this.m_packetEvent != null) this.m_packetEvent.remove_Receive(this.m_packetEvent_Receive);
-            if (this.m_alarm != null) this.m_alarm.remove_AlarmNotify(this.m_alarm_AlarmNotify);
+            if (this.m_robot != null)
+            {
+                this.m_robot.OnConnectionStatusChange -= this.m_rn_OnConnectionStatusChange;
+            }
+            if (this.m_packetEvent != null)
+            {
+                this.m_packetEvent.remove_Receive(this.m_packetEvent_Receive);
+            }
+            if (this.m_alarm != null)
+            {
+                this.m_alarm.remove_AlarmNotify(this.m_alarm_AlarmNotify);
+            }
             this.m_packetEvent = null;
             this.m_alarm = null;
             this.m_sa = null;
