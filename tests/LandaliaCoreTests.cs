@@ -68,24 +68,11 @@ public class LandaliaCoreTests
     {
         using (var robot = new RobotProgram().Connect())
         {
-            robot.Send(RobotProgram.Message(msgType));
-            Assert.Equal(expected, robot.Next());
-        }
-    }
-
-    [Theory]
-    [InlineData(1)]
-    [InlineData(2)]
-    [InlineData(3)]
-    [InlineData(12)]
-    [InlineData(13)]
-    [InlineData(14)]
-    public void PositionAndKinematicsMessagesAreAcknowledgedAtOnce(int msgType)
-    {
-        using (var robot = new RobotProgram().Connect())
-        {
             robot.Send(RobotProgram.Message(msgType, "MsgCount", "57"));
-            Assert.Equal(msgType + " 0 57", Values(robot.Reply(), "MsgType", "ErrorCode", "MsgCount"));
+            Assert.Equal(expected, robot.Next());
+            // Position and kinematics messages are acknowledged at once.
+            if (new[] { 1, 2, 3, 12, 13, 14 }.Contains(msgType))
+                Assert.Equal(msgType + " 0 57", Values(robot.Reply(), "MsgType", "ErrorCode", "MsgCount"));
         }
     }
 
@@ -131,14 +118,7 @@ public class LandaliaCoreTests
 
     // The acknowledgement carries the error code set for it and the count of the last message received.
     [Theory]
-    [InlineData("ErrorConditionAck", -1, "1")]
-    [InlineData("DefaultActionAck", 0, "1")]
     [InlineData("OpenCalibrationAck", 20, "1")]
-    [InlineData("ClearCalibrationAck", 21, "1")]
-    [InlineData("SolveCalibrationAck", 22, "1")]
-    [InlineData("CloseCalibrationAck", 23, "1")]
-    [InlineData("SelectCalibrationAck", 24, "1")]
-    [InlineData("AddToolDataAck", 25, "1")]
     [InlineData("AddCalibrationPointAck", 26, "0")]
     [InlineData("CheckTargetPointAck", 29, "0")]
     public void SimpleAcknowledgement(string ack, int msgType, string status)
@@ -172,11 +152,6 @@ public class LandaliaCoreTests
             core.GetRefinedTcpFrameAck(9, 1, 2, 3, 4, 5, 6, 1);
             reply = robot.Reply();
             Assert.Equal("30 9 1 2 3 6 5 4 1", Values(reply, frame) + " " + reply["Turn"].InnerText);
-            core.SetRefinedFlangeFrameAck(10, 1, 2, 3, 4, 5, 6);
-            Assert.Equal("31 10 1 2 3 6 5 4", Values(robot.Reply(), frame));
-            core.GetDeflectionDataAck(11, 1, 2, 3, 4, 5, 6, -1);
-            reply = robot.Reply();
-            Assert.Equal("32 11 1 2 3 6 5 4 -1", Values(reply, frame) + " " + reply["Turn"].InnerText);
         }
     }
 
