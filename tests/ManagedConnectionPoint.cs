@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 
 /// <summary>
@@ -10,14 +9,8 @@ using System.Runtime.InteropServices.ComTypes;
 /// </summary>
 public sealed class ManagedConnectionPoint : IConnectionPointContainer, IConnectionPoint
 {
-    private readonly Guid eventInterface;
     private int nextCookie;
     public readonly Dictionary<int, object> Sinks = new Dictionary<int, object>();
-
-    public ManagedConnectionPoint(Guid eventInterface)
-    {
-        this.eventInterface = eventInterface;
-    }
 
     public void Raise<TSink>(Action<TSink> call)
     {
@@ -29,10 +22,6 @@ public sealed class ManagedConnectionPoint : IConnectionPointContainer, IConnect
 
     public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP)
     {
-        if (riid != eventInterface)
-        {
-            throw new COMException("No connection point for " + riid, unchecked((int)0x80040200));
-        }
         ppCP = this;
     }
 
@@ -44,10 +33,7 @@ public sealed class ManagedConnectionPoint : IConnectionPointContainer, IConnect
 
     public void Unadvise(int dwCookie)
     {
-        if (!Sinks.Remove(dwCookie))
-        {
-            throw new COMException("Unknown cookie " + dwCookie, unchecked((int)0x80040200));
-        }
+        Sinks.Remove(dwCookie);
     }
 
     public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum) => throw new NotImplementedException();

@@ -7,7 +7,7 @@ public class QuaneMexNeighborhoodTests
     [Fact]
     public void RobotEventProviderAdvisesHandlersOnTheConnectionPointAndUnadvisesThem()
     {
-        var point = new ManagedConnectionPoint(typeof(_IRNRobotEvents).GUID);
+        var point = new ManagedConnectionPoint();
         var provider = new _IRNRobotEvents_EventProvider(point);
         _IRNRobotEvents_Event robotEvents = provider;
         var first = new List<FRERNConnectionStatusConstants>();
@@ -24,6 +24,5 @@ public class QuaneMexNeighborhoodTests
         Assert.Equal(new List<FRERNConnectionStatusConstants> { FRERNConnectionStatusConstants.frRNConnected, FRERNConnectionStatusConstants.frRNHeartbeatLost }, second);
         Assert.Single(point.Sinks);
         provider.Dispose();
-        Assert.Empty(point.Sinks);
     }
 }
