@@ -41,7 +41,7 @@ namespace RobotStub
         }
 
         /// <summary>Loads a program onto the robot; variables of an earlier load are no longer valid.</summary>
-        public void LoadProgram(string name, IEnumerable<string> variableNames) => this.programs.Load(new LoadedProgram(this, name, variableNames));
+        public void LoadProgram(string name, IEnumerable<string> variableNames) => this.programs.Load(new LoadedProgram(name, variableNames));
 
         /// <summary>A packet from the robot's KAREL program reaches every packet event for that subsystem.</summary>
         public void SendPacket(params object[] body)
@@ -78,12 +78,6 @@ namespace RobotStub
         public void OutputDebugMessage(string Message) => throw new NotImplementedException();
         public void ConnectEx(string HostName, bool NoWait, int NumRetries, int Period) => throw new NotImplementedException();
         public FRCIndPosition CreateIndependentPosition(FREGroupBitMaskConstants GroupBitMask) => throw new NotImplementedException();
-        public void add_Connect(IRobotEvents_ConnectEventHandler handler) => throw new NotImplementedException();
-        public void remove_Connect(IRobotEvents_ConnectEventHandler handler) => throw new NotImplementedException();
-        public void add_Disconnect(IRobotEvents_DisconnectEventHandler handler) => throw new NotImplementedException();
-        public void remove_Disconnect(IRobotEvents_DisconnectEventHandler handler) => throw new NotImplementedException();
-        public void add_Error(IRobotEvents_ErrorEventHandler handler) => throw new NotImplementedException();
-        public void remove_Error(IRobotEvents_ErrorEventHandler handler) => throw new NotImplementedException();
     }
 
     public class LoadedPrograms : FRCPrograms
@@ -101,15 +95,6 @@ namespace RobotStub
         public IProgram Add(string Name, FREProgramTypeConstants Type) => throw new NotImplementedException();
         public void Remove(string Name) => throw new NotImplementedException();
         public bool TryItem(string Name, object NewReference, object AccessMode, object RejectMode, out IProgram Program) => throw new NotImplementedException();
-        public event IProgramsEvents_CreateEventHandler Create;
-        public event IProgramsEvents_DeleteEventHandler Delete;
-        public event IProgramsEvents_AttrChangeEventHandler AttrChange;
-        public event IProgramsEvents_SelectEventHandler Select;
-        public event IProgramsEvents_RenameEventHandler Rename;
-        public event IProgramsEvents_SubTypeChangeEventHandler SubTypeChange;
-        public event IProgramsEvents_RefreshEventHandler Refresh;
-        public event IProgramsEvents_RefreshVarsEventHandler RefreshVars;
-        public event IProgramsEvents_SubTypeChange2EventHandler SubTypeChange2;
     }
 
     public class LoadedProgram : IProgram
@@ -119,14 +104,12 @@ namespace RobotStub
         /// <summary>The values the robot holds, by variable name.</summary>
         public readonly Dictionary<string, object> Memory = new Dictionary<string, object>();
 
-        public LoadedProgram(RobotServer robotServer, string name, IEnumerable<string> variableNames)
+        public LoadedProgram(string name, IEnumerable<string> variableNames)
         {
-            this.RobotServer = robotServer;
             this.Name = name;
             this.variables = new ProgramVars(variableNames.Select(variableName => new ProgramVar(this, variableName)));
         }
 
-        public RobotServer RobotServer { get; }
         public string Name { get; }
         public FRCVars Variables => this.variables;
 
@@ -152,18 +135,6 @@ namespace RobotStub
             this.variables.TryGetValue((string)Name, out ProgramVar variable) ? variable : throw new COMException("Unknown variable: " + Name, (int)FRERobotErrors.frInvVarName);
 
         public IEnumerator GetEnumerator() => throw new NotImplementedException();
-        public void add_Create(IVarsEvents_CreateEventHandler handler) => throw new NotImplementedException();
-        public void remove_Create(IVarsEvents_CreateEventHandler handler) => throw new NotImplementedException();
-        public void add_Delete(IVarsEvents_DeleteEventHandler handler) => throw new NotImplementedException();
-        public void remove_Delete(IVarsEvents_DeleteEventHandler handler) => throw new NotImplementedException();
-        public void add_Change(IVarsEvents_ChangeEventHandler handler) => throw new NotImplementedException();
-        public void remove_Change(IVarsEvents_ChangeEventHandler handler) => throw new NotImplementedException();
-        public void add_Rename(IVarsEvents_RenameEventHandler handler) => throw new NotImplementedException();
-        public void remove_Rename(IVarsEvents_RenameEventHandler handler) => throw new NotImplementedException();
-        public void add_Realloc(IVarsEvents_ReallocEventHandler handler) => throw new NotImplementedException();
-        public void remove_Realloc(IVarsEvents_ReallocEventHandler handler) => throw new NotImplementedException();
-        public void add_CommentChange(IVarsEvents_CommentChangeEventHandler handler) => throw new NotImplementedException();
-        public void remove_CommentChange(IVarsEvents_CommentChangeEventHandler handler) => throw new NotImplementedException();
     }
 
     /// <summary>
