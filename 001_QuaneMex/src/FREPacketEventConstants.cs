@@ -4,8 +4,6 @@ namespace QuaneMex
 #pragma warning disable 1591
 
     /// <summary>
-    /// Values are passed to CreatePacketEvent; the Wild values act as filters that match any
-    /// subsystem, request code or packet ID.
     /// Wildcards use -1 for the packet ID but 0xff for the byte-sized codes.
     /// </summary>
     [System.Runtime.InteropServices.GuidAttribute("223932BF-DAA1-11D1-B777-00C04FB99C75")]
