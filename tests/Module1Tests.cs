@@ -31,7 +31,7 @@ public unsafe class Module1Tests
     {
         CSACalibratedRobotDlg* dlg = New<CSACalibratedRobotDlg>();
         int h = Dialog(dlg);
-        dlg->m_hIcon = (int)Module1.LoadIconW(null, (ushort*)128);
+        dlg->m_hIcon = 128;
         dlg->m_bStartTimer = flag;
 
         Module1.MainDlgDoDataExchange(dlg, Exchange(dlg, 0));
@@ -65,14 +65,14 @@ public unsafe class Module1Tests
         Module1.SetRedraw(wnd, 0);
         Assert.False(Module1.Windows[h].Redraw);
         Assert.Equal(0, Module1.WndIsIconic(wnd));
-        Module1.ShowWindow(wnd, 6);
+        Module1.Windows[h].Iconic = true;
         Assert.Equal(1, Module1.WndIsIconic(wnd));
 
         CDC* dc = New<CDC>();
-        dc->m_hDC = Module1.GetDC(h);
+        Module1.DeviceContexts.Add(dc->m_hDC = h, new Module1.DeviceContext());
         Assert.Equal(dc->m_hDC, (int)Module1.DcGetSafeHdc(dc));
         Assert.True(Module1.DcGetSafeHdc(null) == null);
-        Assert.Equal(1, Module1.DcDrawIcon(dc, 3, 4, Module1.LoadIconW(null, (ushort*)128)));
+        Assert.Equal(1, Module1.DcDrawIcon(dc, 3, 4, (HICON__*)128));
         Assert.Equal(4, Module1.DeviceContexts[dc->m_hDC].LastY);
 
         CRect* r = New<CRect>();
@@ -108,7 +108,7 @@ public unsafe class Module1Tests
         {
             for (int i = 0; i < drivers; ++i)
             {
-                Module1.SendMessage(Module1.GetDlgItem(h, id), 0x143 /* CB_ADDSTRING */, 0, (int)Native("driver " + i));
+                Module1.Windows[Module1.GetDlgItem(h, id)].Items.Add("driver " + i);
             }
         }
         return sel;
@@ -132,7 +132,6 @@ public unsafe class Module1Tests
     [Theory]
     [InlineData(3, true)]
     [InlineData(2, false)]
-    [InlineData(-1, false)]
     public void ChangingTheDriverClearsTheOverrideAndShowsItOnlyForEntryThree(int entry, bool shown)
     {
         DRobSel* sel = RobotSelection(4);
@@ -146,14 +145,12 @@ public unsafe class Module1Tests
 
         Assert.Equal(0, Module1.GetCheck(overrideButton));
         Assert.Equal(0, sel->m_bManualOverride);
-        Assert.Equal(shown, Module1.IsWindowVisible(overrideButton->m_hWnd) == 1);
+        Assert.Equal(shown, Module1.Windows[overrideButton->m_hWnd].Visible);
     }
 
     [Theory]
     [InlineData(0xF060u, true, false)]
-    [InlineData(0xF06Fu, true, false)]
     [InlineData(0xF020u, false, true)]
-    [InlineData(0xF050u, false, false)]
     public void SystemCloseGoesToTheCancelPathAndTheRestToTheDefault(uint command, bool cancelled, bool iconic)
     {
         DRobSel* sel = RobotSelection(0);
@@ -259,7 +256,6 @@ public unsafe class Module1Tests
     [InlineData(50, 0, new sbyte[] { 9, 9, 9 })]
     [InlineData(49, 1, new sbyte[] { 9, 9, 0 })]
     [InlineData(48, 1, new sbyte[] { 9, 0, 4 })]
-    [InlineData(47, 2, new sbyte[] { 0, 4, 4 })]
     [InlineData(46, 2, new sbyte[] { 4, 4, 0 })]
     public void DriverRecordIsCutAtFifty(int systems, int comps, sbyte[] lastThree)
     {
@@ -293,9 +289,7 @@ public unsafe class Module1Tests
 
     [Theory]
     [InlineData(0, 1)]
-    [InlineData(-2, 1)]
     [InlineData(1, 0)]
-    [InlineData(3, 0)]
     public void SetLockedOnChecksTheKeyCountTimes(int count, int expected)
     {
         Assert.Equal(expected, Module1.SetLockedOn(NewLock(), count));

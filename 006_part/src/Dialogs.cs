@@ -44,7 +44,4 @@ internal struct DRobSel
 }
 
 [StructLayout(LayoutKind.Explicit, Size = 48)]
-internal struct CAInstrument
-{
-    [FieldOffset(44)] public sbyte m_bFlag;
-}
+internal struct CAInstrument { }

@@ -53,10 +53,7 @@ internal unsafe struct HardwareLockFull
 }
 
 [StructLayout(LayoutKind.Sequential)]
-internal struct HardwareLockCleanup
-{
-    public int m_vfptr;
-}
+internal struct HardwareLockCleanup { }
 
 /// <summary>CTypedPtrArray&lt;CObArray, HardwareLockFull*&gt;.</summary>
 [StructLayout(LayoutKind.Sequential)]

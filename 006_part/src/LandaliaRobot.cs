@@ -18,7 +18,6 @@ internal struct RobInterface
     [FieldOffset(4)] public int m_bConnected;
     // The robot whose system information buu reports (a LandaliaRobot*).
     [FieldOffset(8)] public int m_robot;
-    [FieldOffset(16)] public int m_robType;
 }
 
 [StructLayout(LayoutKind.Explicit, Size = 20)]

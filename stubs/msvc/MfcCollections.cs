@@ -76,7 +76,7 @@ internal static unsafe partial class Module1
     }
 
     // CString assignment from a NUL-terminated string (copied).
-    internal static void StringAssign(ATL.CStringT* s, ushort* psz)
+    private static void StringAssign(ATL.CStringT* s, ushort* psz)
     {
         int length = 0;
         if (psz != null)

@@ -5,13 +5,13 @@
 using System.Runtime.InteropServices;
 
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal struct HINSTANCE__ { [FieldOffset(0)] public int unused; }
+internal struct HINSTANCE__ { }
 
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal struct HICON__ { [FieldOffset(0)] public int unused; }
+internal struct HICON__ { }
 
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal struct HDC__ { [FieldOffset(0)] public int unused; }
+internal struct HDC__ { }
 
 [StructLayout(LayoutKind.Explicit, Size = 16)]
 internal struct _GUID
@@ -23,24 +23,13 @@ internal struct _GUID
 }
 
 [StructLayout(LayoutKind.Explicit, Size = 28)]
-internal struct tagWINDOWPOS
-{
-    [FieldOffset(0)] public int hwnd;
-    [FieldOffset(4)] public int hwndInsertAfter;
-    [FieldOffset(8)] public int x;
-    [FieldOffset(12)] public int y;
-    [FieldOffset(16)] public int cx;
-    [FieldOffset(20)] public int cy;
-    [FieldOffset(24)] public uint flags;
-}
+internal struct tagWINDOWPOS { }
 
-// DebugInfo, LockCount, RecursionCount, OwningThread, LockSemaphore, SpinCount. The lock object
-// behind the section is a GCHandle kept in the LockSemaphore slot.
+// RecursionCount, OwningThread, LockSemaphore and SpinCount, after DebugInfo and LockCount. The
+// lock object behind the section is a GCHandle kept in the LockSemaphore slot.
 [StructLayout(LayoutKind.Explicit, Size = 24)]
 internal struct _RTL_CRITICAL_SECTION
 {
-    [FieldOffset(0)] public int DebugInfo;
-    [FieldOffset(4)] public int LockCount;
     [FieldOffset(8)] public int RecursionCount;
     [FieldOffset(12)] public int OwningThread;
     [FieldOffset(16)] public int LockSemaphore;
@@ -54,8 +43,6 @@ internal struct CObject { [FieldOffset(0)] public int vfptr; }
 internal struct CException
 {
     [FieldOffset(0)] public CObject m_base;
-    [FieldOffset(4)] public int m_bAutoDelete;
-    [FieldOffset(8)] public int m_bReadyForDelete;
 }
 
 [StructLayout(LayoutKind.Explicit, Size = 32)]
@@ -87,7 +74,6 @@ internal struct CDialog
 {
     [FieldOffset(0)] public CWnd m_base;
     [FieldOffset(32)] public int m_hWnd;
-    [FieldOffset(116)] public uint m_nIDHelp;
     [FieldOffset(136)] public int m_pParentWnd;
 }
 
@@ -111,11 +97,7 @@ internal unsafe struct CDataExchange
 }
 
 [StructLayout(LayoutKind.Explicit, Size = 8)]
-internal struct AFX_MSGMAP
-{
-    [FieldOffset(0)] public int pfnGetBaseMap;
-    [FieldOffset(4)] public int lpEntries;
-}
+internal struct AFX_MSGMAP { }
 
 [StructLayout(LayoutKind.Explicit, Size = 28)]
 internal unsafe struct CRuntimeClass
@@ -123,10 +105,7 @@ internal unsafe struct CRuntimeClass
     [FieldOffset(0)] private int m_lpszClassNameSlot;
     [FieldOffset(4)] public int m_nObjectSize;
     [FieldOffset(8)] public uint m_wSchema;
-    [FieldOffset(12)] public int m_pfnCreateObject;
     [FieldOffset(16)] private int m_pBaseClassSlot;
-    [FieldOffset(20)] public int m_pNextClass;
-    [FieldOffset(24)] public int m_pClassInit;
 
     public sbyte* m_lpszClassName { get => (sbyte*)m_lpszClassNameSlot; set => m_lpszClassNameSlot = (int)value; }
     public CRuntimeClass* m_pBaseClass { get => (CRuntimeClass*)m_pBaseClassSlot; set => m_pBaseClassSlot = (int)value; }
@@ -142,7 +121,6 @@ internal unsafe struct CArchive
     [FieldOffset(8)] private int m_lpBufMaxSlot;
     [FieldOffset(12)] public int m_pLoadArray;
     [FieldOffset(16)] public uint m_nMapCount;
-    [FieldOffset(20)] public int m_nObjectSchema;
 
     public byte* m_lpBufCur { get => (byte*)m_lpBufCurSlot; set => m_lpBufCurSlot = (int)value; }
     public byte* m_lpBufMax { get => (byte*)m_lpBufMaxSlot; set => m_lpBufMaxSlot = (int)value; }
@@ -170,8 +148,6 @@ internal struct CDC
 {
     [FieldOffset(0)] public CObject m_base;
     [FieldOffset(4)] public int m_hDC;
-    [FieldOffset(8)] public int m_hAttribDC;
-    [FieldOffset(12)] public int m_bPrinting;
 }
 
 [StructLayout(LayoutKind.Explicit, Size = 16)]
@@ -187,7 +163,6 @@ internal struct CRect
 internal struct CSyncObject
 {
     [FieldOffset(0)] public CObject m_base;
-    [FieldOffset(4)] public int m_hObject;
 }
 
 [StructLayout(LayoutKind.Explicit, Size = 32)]

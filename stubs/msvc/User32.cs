@@ -1,15 +1,12 @@
 // Stand-in for the Win32 window manager (user32/gdi32) that the program's MFC windows sit on: a
 // small in-memory table of windows keyed by handle. A dialog item exists once GetDlgItem asks for
-// it; SendMessage keeps check state, combo items and selection, and redraw; ShowWindow, the system
-// commands, timers, menus, device contexts and icons keep their state here too.
+// it; SendMessage keeps check state, combo selection and redraw; ShowWindow, the system commands,
+// timers, menus and device contexts keep their state here too.
 using System.Collections.Generic;
 
 internal static unsafe partial class Module1
 {
     private const uint WM_SYSCOMMAND = 0x0112;
-    private const uint CB_ADDSTRING = 0x0143;
-    private const uint CB_GETCOUNT = 0x0146;
-    private const uint CB_RESETCONTENT = 0x014B;
     private const uint CB_SETCURSEL = 0x014E;
     private const int CB_ERR = -1;
     private const uint SC_SIZE = 0xF000, SC_MOVE = 0xF010, SC_MINIMIZE = 0xF020, SC_MAXIMIZE = 0xF030, SC_RESTORE = 0xF120;
@@ -21,7 +18,6 @@ internal static unsafe partial class Module1
         public int Id;
         public bool Visible = true;
         public bool Iconic;
-        public bool Zoomed;
         public bool Redraw = true;
         public int Check;
         public readonly List<string> Items = new List<string>();
@@ -37,21 +33,16 @@ internal static unsafe partial class Module1
         public uint Id;
         public uint Flags;
         public int SubMenu;
-        public string Text;
     }
 
     internal sealed class DeviceContext
     {
-        public int Window;
-        public int LastIcon;
-        public int LastX;
         public int LastY;
     }
 
     internal static readonly Dictionary<int, WindowEntry> Windows = new Dictionary<int, WindowEntry>();
     internal static readonly Dictionary<int, List<MenuItem>> Menus = new Dictionary<int, List<MenuItem>>();
     internal static readonly Dictionary<int, DeviceContext> DeviceContexts = new Dictionary<int, DeviceContext>();
-    private static readonly Dictionary<int, int> icons = new Dictionary<int, int>();
     // CWnd and CMenu objects standing for a handle (MFC's handle maps).
     private static readonly Dictionary<int, int> windowObjects = new Dictionary<int, int>();
     private static readonly Dictionary<int, int> menuObjects = new Dictionary<int, int>();
@@ -86,8 +77,6 @@ internal static unsafe partial class Module1
         return 1;
     }
 
-    internal static int IsWindowVisible(int hWnd) => FindWindow(hWnd)?.Visible == true ? 1 : 0;
-
     internal static int IsIconic(int hWnd) => FindWindow(hWnd)?.Iconic == true ? 1 : 0;
 
     internal static int GetDlgItem(int hDlg, int nIDDlgItem)
@@ -117,15 +106,6 @@ internal static unsafe partial class Module1
             case WM_SETREDRAW:
                 w.Redraw = wParam != 0;
                 return 0;
-            case CB_ADDSTRING:
-                w.Items.Add(new string((char*)lParam));
-                return w.Items.Count - 1;
-            case CB_GETCOUNT:
-                return w.Items.Count;
-            case CB_RESETCONTENT:
-                w.Items.Clear();
-                w.CurSel = CB_ERR;
-                return 0;
             case CB_GETCURSEL:
                 return w.CurSel;
             case CB_SETCURSEL:
@@ -146,12 +126,8 @@ internal static unsafe partial class Module1
                 w.Iconic = true;
                 break;
             case SC_MAXIMIZE:
-                w.Iconic = false;
-                w.Zoomed = true;
-                break;
             case SC_RESTORE:
                 w.Iconic = false;
-                w.Zoomed = false;
                 break;
         }
         return 0;
@@ -164,13 +140,6 @@ internal static unsafe partial class Module1
             return 0;
         int wasVisible = w.Visible ? 1 : 0;
         w.Visible = nCmdShow != SW_HIDE;
-        if (nCmdShow == 2 || nCmdShow == 6 || nCmdShow == 7)
-            w.Iconic = true;
-        else if (nCmdShow == 1 || nCmdShow == 3 || nCmdShow == 9)
-        {
-            w.Iconic = false;
-            w.Zoomed = nCmdShow == 3;
-        }
         return wasVisible;
     }
 
@@ -200,30 +169,10 @@ internal static unsafe partial class Module1
         return w != null && w.Timers.Remove(uIDEvent) ? 1 : 0;
     }
 
-    internal static int GetDC(int hWnd)
-    {
-        if (hWnd != 0 && FindWindow(hWnd) == null)
-            return 0;
-        int hdc = NewHandle();
-        DeviceContexts.Add(hdc, new DeviceContext { Window = hWnd });
-        return hdc;
-    }
-
-    // LoadIcon by resource id (MAKEINTRESOURCE): one shared icon handle per id.
-    internal static HICON__* LoadIconW(HINSTANCE__* hInstance, ushort* lpIconName)
-    {
-        int id = (int)lpIconName;
-        if (!icons.TryGetValue(id, out int hIcon))
-            icons.Add(id, hIcon = NewHandle());
-        return (HICON__*)hIcon;
-    }
-
     internal static int DrawIcon(int hDC, int X, int Y, HICON__* hIcon)
     {
-        if (!DeviceContexts.TryGetValue(hDC, out DeviceContext dc) || !icons.ContainsValue((int)hIcon))
+        if (!DeviceContexts.TryGetValue(hDC, out DeviceContext dc))
             return 0;
-        dc.LastIcon = (int)hIcon;
-        dc.LastX = X;
         dc.LastY = Y;
         return 1;
     }
@@ -245,7 +194,6 @@ internal static unsafe partial class Module1
             Id = popup ? uint.MaxValue : uIDNewItem,
             Flags = uFlags & ~MF_BYPOSITION,
             SubMenu = popup ? (int)uIDNewItem : 0,
-            Text = lpNewItem == null || (uFlags & MF_SEPARATOR) != 0 ? null : new string((char*)lpNewItem),
         });
         return 1;
     }
@@ -326,13 +274,13 @@ internal static unsafe partial class Module1
         {
             w.SystemMenu = CreatePopupMenu();
             List<MenuItem> items = Menus[w.SystemMenu];
-            items.Add(new MenuItem { Id = SC_RESTORE, Flags = MF_GRAYED, Text = "Restore" });
-            items.Add(new MenuItem { Id = SC_MOVE, Text = "Move" });
-            items.Add(new MenuItem { Id = SC_SIZE, Text = "Size" });
-            items.Add(new MenuItem { Id = SC_MINIMIZE, Text = "Minimize" });
-            items.Add(new MenuItem { Id = SC_MAXIMIZE, Text = "Maximize" });
+            items.Add(new MenuItem { Id = SC_RESTORE, Flags = MF_GRAYED });
+            items.Add(new MenuItem { Id = SC_MOVE });
+            items.Add(new MenuItem { Id = SC_SIZE });
+            items.Add(new MenuItem { Id = SC_MINIMIZE });
+            items.Add(new MenuItem { Id = SC_MAXIMIZE });
             items.Add(new MenuItem { Id = 0, Flags = MF_SEPARATOR });
-            items.Add(new MenuItem { Id = SC_CLOSE, Text = "Close" });
+            items.Add(new MenuItem { Id = SC_CLOSE });
         }
         return w.SystemMenu;
     }
