@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Xml;
 using Xunit;
@@ -28,15 +29,28 @@ public class LandaliaCoreTests
         return state;
     }
 
-    [Fact]
-    public void RobotProgramConnectsAndClosesTheLink()
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void RobotProgramConnectsAndClosesTheLink(bool reset)
     {
         using (var robot = new RobotProgram().Connect())
         {
             string state = "";
             WaitFor(() => robot.Core.IsConnected(ref state) && state == "Connection established.");
-            robot.Socket.Shutdown(SocketShutdown.Send);
+            if (reset)
+            {
+                // A reset link fails the receive: the link ends as it does when closed.
+                robot.Socket.LingerState = new LingerOption(true, 0);
+                robot.Socket.Close();
+                robot.Socket = null;
+            }
+            else
+            {
+                robot.Socket.Shutdown(SocketShutdown.Send);
+            }
             Assert.Equal("Connection False", robot.Next());
+            Assert.False(robot.Core.IsConnected(ref state));
         }
     }
 
@@ -113,6 +127,18 @@ public class LandaliaCoreTests
             Assert.Equal("15", robot.Reply()["MsgType"].InnerText);
             Assert.True(core.SetRobotTCPFrameInRobotFlangeFrame(1, 2, 3, 4, 5, 6));
             Assert.Equal("16 1 2 3 6 5 4", Values(robot.Reply(), "MsgType", "XPos", "YPos", "ZPos", "APos", "BPos", "CPos"));
+
+            // A command given while a message is being read goes out after it. In verbose mode the reader takes the
+            // log's lock before it parses a message: holding the lock holds the reader there.
+            var debugLock = (Mutex)typeof(VelveTix.LandaliaCore).GetField("debugLock", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            core.DebugVerbose = true;
+            debugLock.WaitOne();
+            robot.Send(RobotProgram.Message(20));
+            Thread.Sleep(300);
+            core.SetVelocityPct(90);
+            debugLock.ReleaseMutex();
+            Assert.Equal("Open 7", robot.Next());
+            Assert.Equal("10 90", Values(robot.Reply(), "MsgType", "Velocity"));
         }
     }
 

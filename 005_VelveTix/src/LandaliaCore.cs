@@ -989,9 +989,6 @@ namespace VelveTix
 							DebugMessage(sb.ToString());
 						}
 
-						// The following items will (flag) in the SendXML file on every received message
-						DataReadyToSend  = false;
-
                         // Latest error code from robot
 						RcvErrorCode     = Int32.Parse(ErrorCode[0].InnerText);
                         // Latest message count from robot
@@ -1262,8 +1259,7 @@ namespace VelveTix
 					if (se.ErrorCode != 10035)
 					{
 						DebugMessage("Try-catch: Receiver server thread terminated - " + se.Message);
-						handler.Close();
-						return;
+						break;
 					}
 				}
 				catch (System.Exception e)
@@ -1274,6 +1270,7 @@ namespace VelveTix
 			}
 			if (handler != null)
 				handler.Close();
+			Connected = false;
 			AbortRcvThread = true;
 			if (shuttingDown == false)
 			{
