@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using QuaneMexNeighborhood;
 using Xunit;
 
@@ -24,5 +26,15 @@ public class QuaneMexNeighborhoodTests
         Assert.Equal(new List<FRERNConnectionStatusConstants> { FRERNConnectionStatusConstants.frRNConnected, FRERNConnectionStatusConstants.frRNHeartbeatLost }, second);
         Assert.Single(point.Sinks);
         provider.Dispose();
+    }
+
+    // A failure's HResult cast to its error enum names that one error.
+    [Theory]
+    [InlineData(typeof(QuaneMex.FRERobotErrors))]
+    [InlineData(typeof(FRERNErrorConstants))]
+    [InlineData(typeof(__MIDL___MIDL_itf_QuaneMexNeighborhood_0000_0007))]
+    public void ErrorCodesNameOneErrorEach(Type errors)
+    {
+        Assert.Equal(Enum.GetNames(errors).Length, Enum.GetValues(errors).Cast<int>().Distinct().Count());
     }
 }

@@ -25,7 +25,7 @@ namespace QuaneMex
         frTimeoutStartupOfOfflineServer = -2147221493,
         frNotAvailableAsEventLogger = -2147221492,
         frInvLanguage = -2147221491,
-        frPCIFNotLoaded = -2147221489,
+        frPCIFNotLoaded = -2147221488,
         frObjectNotValid = -2147221490,
         frObjectNotSet = -2147221489,
         quaneMexError = -2147221484,

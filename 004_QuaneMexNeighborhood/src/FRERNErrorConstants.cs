@@ -5,8 +5,7 @@ namespace QuaneMexNeighborhood
 {
     /// <summary>
     /// Each value is a failing HRESULT, e.g. -2147209121 is 0x8004305F, and arrives as
-    /// COMException.HResult. frRNRDMNetworkError and frRNRDMResponsePacketIsCorrupt share
-    /// -2147209103, so that code alone cannot tell them apart.
+    /// COMException.HResult.
     /// </summary>
     [Guid("9682C405-B6B0-42E3-A719-B74FDCE67CAC")]
     public enum FRERNErrorConstants
@@ -25,7 +24,7 @@ namespace QuaneMexNeighborhood
         frRNNoIPAddress = -2147209104,
         frRNParameterIsOutOfRange = -2147209133,
         frRNRDMNetworkError = -2147209103,
-        frRNRDMResponsePacketIsCorrupt = -2147209103,
+        frRNRDMResponsePacketIsCorrupt = -2147209102,
         frRNRegistryAccessDenied = -2147209113,
         frRNRequestedStartModeNotSupported = -2147209116,
         frRNSystemError = -2147209120,

@@ -461,7 +461,7 @@ namespace QuaneMexNeighborhood {
     
     frRNRDMNetworkError = -2147209103,
     
-    frRNRDMResponsePacketIsCorrupt = -2147209103,
+    frRNRDMResponsePacketIsCorrupt = -2147209102,
   }
 
   /// <summary>
