@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using GARSALIAFanucEvents;
 using QuaneMexNeighborhood;
 using RobotStub;
@@ -147,6 +148,22 @@ public class ZalleTroTests
         // The robot's program is loaded in full while the bridge is away.
         this.handler.OnDisconnect = () => server.LoadProgram("GARSALIA_RUN", variables);
         this.Connected();
+        Assert.Equal(new[] { "Disconnect", "Connect" }, this.handler.Calls);
+        Assert.True(this.bridge.IsConnected());
+    }
+
+    [Fact]
+    public void MissingVariable_StillMissingAfterTheReconnect_KeepsTheRobotUntilItConnectsAgain()
+    {
+        this.bridge.AddRealRobot("R1", "127.0.0.1");
+        RobotServer server = (RobotServer)Neighborhood.RealRobot(Group + "R1").RobotServer;
+        List<string> variables = RobotServer.ProgramList().Select(line => line[1]).ToList();
+        server.LoadProgram("GARSALIA_RUN", variables.Where(variable => variable != "GARSALIA_RX.ErrorStr"));
+        RealRobot robot = null;
+        Assert.True(Task.Run(() => robot = this.Connected()).Wait(15000));
+        Assert.Equal(new[] { "Disconnect" }, this.handler.Calls);
+        server.LoadProgram("GARSALIA_RUN", variables);
+        robot.SetConnectionStatus(FRERNConnectionStatusConstants.frRNConnected);
         Assert.Equal(new[] { "Disconnect", "Connect" }, this.handler.Calls);
         Assert.True(this.bridge.IsConnected());
     }

@@ -56,6 +56,11 @@ namespace ZalleTro
         /// </summary>
         private object m_pathName;
         private object m_robotName;
+        /// <summary>
+        /// Set while InitializeConnection reconnects after a failed mapping, so the reconnect's own
+        /// initialisation does not reconnect again.
+        /// </summary>
+        private bool m_reconnecting;
 
         #endregion CLASS VARIABLES
 
@@ -123,13 +128,21 @@ namespace ZalleTro
                 // Recovery path: drop every handle, wait 0x1388 ms (5000), then reconnect by the
                 // saved path and name. Connect returns early while m_rn is set, so the Disconnect
                 // call must come first. The ref strings are written back because Connect may
-                // replace them with the robot actually chosen.
+                // replace them with the robot actually chosen. A failure inside that reconnect
+                // keeps the robot and leaves the retry to a later Connected status.
                 ProjectData.SetProjectError(ex);
+                if (this.m_reconnecting)
+                {
+                    ProjectData.ClearProjectError();
+                    return;
+                }
+                this.m_reconnecting = true;
                 this.Disconnect();
                 Thread.Sleep(0x1388);
                 string pathStr = Conversions.ToString(this.m_pathName);
                 string robotStr = Conversions.ToString(this.m_robotName);
                 this.Connect(ref pathStr, ref robotStr);
+                this.m_reconnecting = false;
                 this.m_robotName = robotStr;
                 this.m_pathName = pathStr;
                 ProjectData.ClearProjectError();
