@@ -28,7 +28,7 @@ public class QuaneMexNeighborhoodTests
         provider.Dispose();
     }
 
-    // A failure's HResult cast to its error enum names that one error.
+    // A failure's HResult cast to its error enum names that one error, and each is a failure code.
     [Theory]
     [InlineData(typeof(QuaneMex.FRERobotErrors))]
     [InlineData(typeof(FRERNErrorConstants))]
@@ -36,5 +36,6 @@ public class QuaneMexNeighborhoodTests
     public void ErrorCodesNameOneErrorEach(Type errors)
     {
         Assert.Equal(Enum.GetNames(errors).Length, Enum.GetValues(errors).Cast<int>().Distinct().Count());
+        Assert.All(Enum.GetValues(errors).Cast<int>(), code => Assert.True(code < 0));
     }
 }

@@ -138,7 +138,7 @@ namespace QuaneMex
         frScattAccNoItems = -2147219104,
         frScattAccInvType = -2147219103,
         frInvStartMode = -2147219054,
-        frSynchLoadErr = 1000,
+        frSynchLoadErr = -2147220504,
         frPipeBadPipeID = -2147219029,
         frPipeBadPipeIndex = -2147219028,
         frPipeInvalidDataType = -2147219027,
