@@ -7,12 +7,12 @@ public interface FRURNSelect : _FRURNSelect, __FRURNSelect_Event
 {
 }
 
-[ComImport, Guid("987F230F-D7A8-4DB5-A4EF-93CFD0A16B7B"), TypeLibType((short) 4096), InterfaceType((short) 2)]
+[ComImport, Guid("987F230F-D7A8-4DB5-A4EF-93CFD0A16B7B"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 public interface __FRURNSelect
 {
 }
 
-[ComEventInterface(typeof(__FRURNSelect), typeof(__FRURNSelect_EventProvider)), ComVisible(false), TypeLibType((short) 16)]
+[ComEventInterface(typeof(__FRURNSelect), typeof(__FRURNSelect_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
 public interface __FRURNSelect_Event
 {
 }

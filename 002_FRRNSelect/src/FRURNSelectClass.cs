@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 /// ComSourceInterfaces names __FRURNSelect as the event source; the string is
 /// double-null-terminated as that attribute requires.
 /// </summary>
-[ClassInterface((short) 0), Guid("5B57468F-085E-4C31-8761-BD00BBA6B160"), ComImport, TypeLibType((short) 32), ComSourceInterfaces("FRRNSelect.__FRURNSelect\0\0")]
+[ClassInterface(ClassInterfaceType.None), Guid("5B57468F-085E-4C31-8761-BD00BBA6B160"), ComImport, TypeLibType(TypeLibTypeFlags.FControl), ComSourceInterfaces("FRRNSelect.__FRURNSelect\0\0")]
 public class FRURNSelectClass : _FRURNSelect, FRURNSelect, __FRURNSelect_Event
 {
 	[return: MarshalAs(UnmanagedType.IDispatch)]

@@ -4,7 +4,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-[ComImport, Guid("6BB6C5F1-5669-40ED-BD8C-1BAB31A0BA7D"), TypeLibType((short) 16)]
+[ComImport, Guid("6BB6C5F1-5669-40ED-BD8C-1BAB31A0BA7D"), TypeLibType(TypeLibTypeFlags.FHidden)]
 public interface FRURNSelect___v0
 {
 	/// <summary>

@@ -4,7 +4,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-[TypeLibType((short) 4304), ComImport, Guid("DD3522EB-7CE1-4FFB-B3E8-95882825C393")]
+[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), ComImport, Guid("DD3522EB-7CE1-4FFB-B3E8-95882825C393")]
 public interface _FRURNSelect
 {
 	[return: MarshalAs(UnmanagedType.IDispatch)]
