@@ -12,7 +12,7 @@ namespace FRRNSelect
             // Looks up the connection point for the event source interface identified by this
             // GUID.
             m_ConnectionPointContainer.FindConnectionPoint(ref __uuid_of_src, out cp);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)cp;
+            m_ConnectionPoint = cp;
             // Holds one sink helper per attached listener.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
