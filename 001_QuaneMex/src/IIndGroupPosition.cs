@@ -6,7 +6,7 @@ namespace QuaneMex;
 /// </summary>
 [System.Runtime.InteropServices.ComImport]
 [System.Runtime.InteropServices.Guid("1F6F314A-F81F-4B6D-AEDE-5AFD558256E8")]
-[System.Runtime.InteropServices.TypeLibType(4176)]
+[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
 public interface IIndGroupPosition : QuaneMex.IPosition
 {
   /// <summary>

@@ -5,9 +5,9 @@ namespace QuaneMex;
 /// keep that number.
 /// </summary>
 [System.Runtime.InteropServices.ComImport]
-[System.Runtime.InteropServices.InterfaceType(2)]
+[System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
 [System.Runtime.InteropServices.Guid("82DDCEA2-3608-404D-90B2-E636F7E7DDD8")]
-[System.Runtime.InteropServices.TypeLibType(4112)]
+[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
 public interface IIndGroupPositionEvents
 {
   /// <summary>

@@ -5,7 +5,7 @@ namespace QuaneMex;
 /// </summary>
 [System.Runtime.InteropServices.ComImport]
 [System.Runtime.InteropServices.Guid("D21DF523-8D4A-4A7C-B367-5725E53A21A1")]
-[System.Runtime.InteropServices.TypeLibType(4176)]
+[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
 public interface IIndPosition : QuaneMex.IRobotObject
 {
   /// <summary>

@@ -4,9 +4,9 @@ namespace QuaneMex;
 /// Its Change carries the group number, unlike IIndGroupPositionEvents.
 /// </summary>
 [System.Runtime.InteropServices.ComImport]
-[System.Runtime.InteropServices.InterfaceType(2)]
+[System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
 [System.Runtime.InteropServices.Guid("0872A5E4-398C-46A3-989D-1E9B1BCA72DC")]
-[System.Runtime.InteropServices.TypeLibType(4112)]
+[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
 public interface IIndPositionEvents
 {
   /// <summary>

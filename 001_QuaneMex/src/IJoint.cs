@@ -5,7 +5,7 @@ namespace QuaneMex;
 /// </summary>
 [System.Runtime.InteropServices.ComImport]
 [System.Runtime.InteropServices.Guid("A47A5886-056D-11D0-8901-0020AF68F0A3")]
-[System.Runtime.InteropServices.TypeLibType(4176)]
+[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
 public interface IJoint : QuaneMex.IRobotObject, System.Collections.IEnumerable
 {
   /// <summary>

@@ -5,7 +5,7 @@ namespace QuaneMex;
 /// </summary>
 [System.Runtime.InteropServices.ComImport]
 [System.Runtime.InteropServices.Guid("73FF06C4-7178-11D1-B762-00C04FBBE42A")]
-[System.Runtime.InteropServices.TypeLibType(4176)]
+[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
 public interface IKARELProgram : QuaneMex.IProgram
 {
   /// <summary>

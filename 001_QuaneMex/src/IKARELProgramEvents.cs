@@ -4,9 +4,9 @@ namespace QuaneMex;
 /// Dispatch event source for program changes, with DispIds 1 to 5 fixed to the order below.
 /// </summary>
 [System.Runtime.InteropServices.ComImport]
-[System.Runtime.InteropServices.InterfaceType(2)]
+[System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
 [System.Runtime.InteropServices.Guid("44E3D090-7178-11D1-B762-00C04FBBE42A")]
-[System.Runtime.InteropServices.TypeLibType(4112)]
+[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
 public interface IKARELProgramEvents
 {
   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

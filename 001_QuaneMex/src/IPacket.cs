@@ -5,7 +5,7 @@ namespace QuaneMex;
 /// </summary>
 [System.Runtime.InteropServices.ComImport]
 [System.Runtime.InteropServices.Guid("7B125AAE-9330-11D1-B751-00C04FB99C75")]
-[System.Runtime.InteropServices.TypeLibType(4176)]
+[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
 public interface IPacket : QuaneMex.IRobotObject
 {
   /// <summary>

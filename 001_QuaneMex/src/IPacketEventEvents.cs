@@ -5,8 +5,8 @@ namespace QuaneMex;
 /// </summary>
 [System.Runtime.InteropServices.ComImport]
 [System.Runtime.InteropServices.Guid("298DEBD5-9976-11D1-B753-00C04FB99C75")]
-[System.Runtime.InteropServices.InterfaceType(2)]
-[System.Runtime.InteropServices.TypeLibType(4112)]
+[System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
 public interface IPacketEventEvents
 {
   /// <summary>

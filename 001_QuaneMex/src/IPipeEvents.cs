@@ -2,8 +2,8 @@ namespace QuaneMex;
 
 [System.Runtime.InteropServices.ComImport]
 [System.Runtime.InteropServices.Guid("B475BC93-3AF1-11D4-9F66-00105AE428C3")]
-[System.Runtime.InteropServices.InterfaceType(2)]
-[System.Runtime.InteropServices.TypeLibType(4112)]
+[System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
 public interface IPipeEvents
 {
   /// <summary>

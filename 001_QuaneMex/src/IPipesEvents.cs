@@ -5,8 +5,8 @@ namespace QuaneMex;
 /// </summary>
 [System.Runtime.InteropServices.ComImport]
 [System.Runtime.InteropServices.Guid("B475BC92-3AF1-11D4-9F66-00105AE428C3")]
-[System.Runtime.InteropServices.InterfaceType(2)]
-[System.Runtime.InteropServices.TypeLibType(4112)]
+[System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
 public interface IPipesEvents
 {
   /// <summary>

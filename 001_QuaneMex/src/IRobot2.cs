@@ -7,7 +7,7 @@ namespace QuaneMex {
     /// runtime routes each call through COM to the component; the DispId values must match the type
     /// library exactly or late-bound callers reach the wrong member.
     /// </summary>
-    [ComImport(), Guid("A6861F10-5F34-4053-ABE4-55C55F595814"), TypeLibType(((short)(4176)))]
+    [ComImport(), Guid("A6861F10-5F34-4053-ABE4-55C55F595814"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IRobot2 {
         
         /// <summary>

@@ -3,10 +3,10 @@ namespace QuaneMex {
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Dispatch-only source interface (InterfaceType 2) for connection events. PreserveSig on each
+    /// Dispatch-only source interface (InterfaceIsIDispatch) for connection events. PreserveSig on each
     /// member means the runtime makes no HRESULT-to-exception conversion on these callbacks.
     /// </summary>
-    [ComImport(), TypeLibType(((short)(4112))), Guid("52A6CF60-4732-11D2-8738-00C04F98D092"), InterfaceType(((short)(2)))]
+    [ComImport(), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable), Guid("52A6CF60-4732-11D2-8738-00C04F98D092"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IRobotEvents {
         
         [DispId(1)]

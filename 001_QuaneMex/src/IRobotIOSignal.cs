@@ -6,7 +6,7 @@ namespace QuaneMex {
     /// Monitoring extension of an I/O signal. Refresh and Update use DispIds 252 and 253, which
     /// must not clash with ids inherited from IIOSignal.
     /// </summary>
-    [ComImport(), Guid("714CC926-B4E5-11D0-A073-00A02436CF7E"), TypeLibType(((short)(4176)))]
+    [ComImport(), Guid("714CC926-B4E5-11D0-A073-00A02436CF7E"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IRobotIOSignal : IIOSignal {
         
         /// <summary>

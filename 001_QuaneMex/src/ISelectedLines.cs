@@ -2,7 +2,7 @@ namespace QuaneMex {
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComImport(), Guid("12585150-9394-11D2-877C-00C04FB9C401"), TypeLibType(((short)(4176)))]
+    [ComImport(), Guid("12585150-9394-11D2-877C-00C04FB9C401"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface ISelectedLines : IRobotObject {
         
         /// <summary>

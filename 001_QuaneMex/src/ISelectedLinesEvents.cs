@@ -6,7 +6,7 @@ namespace QuaneMex {
     /// Events for selected-line editing. Cut and Paste each raise a Begin/End pair, while Copy
     /// raises a single event.
     /// </summary>
-    [ComImport(), TypeLibType(((short)(4112))), InterfaceType(((short)(2))), Guid("26466EE1-9393-11D2-877C-00C04FB9C401")]
+    [ComImport(), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("26466EE1-9393-11D2-877C-00C04FB9C401")]
     public interface ISelectedLinesEvents {
         
         [DispId(1)]

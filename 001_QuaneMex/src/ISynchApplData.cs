@@ -5,7 +5,7 @@ namespace QuaneMex {
     /// <summary>
     /// Collection of application data items that can be enumerated with foreach.
     /// </summary>
-    [ComImport(), TypeLibType(((short)(4176))), Guid("8FAFC8E7-B2B8-11D1-B705-00C04FA3BD85")]
+    [ComImport(), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("8FAFC8E7-B2B8-11D1-B705-00C04FA3BD85")]
     public interface ISynchApplData : IRobotObject, System.Collections.IEnumerable {
         
         /// <summary>

@@ -3,12 +3,12 @@
 namespace QuaneMex
 {
     /// <summary>
-    /// COM interface for one motion group's part of a system position. TypeLibType 4176 marks it
+    /// COM interface for one motion group's part of a system position. Its TypeLibType flags mark it
     /// dual and dispatchable, so late-bound callers depend on the DispIds below staying fixed.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport()]
     [global::System.Runtime.InteropServices.Guid("DC2FA0C7-FFAB-11D0-B6F4-00C04FB9C401")]
-    [global::System.Runtime.InteropServices.TypeLibType(((short)(4176)))]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface ISysGroupPosition : IPosition
     {
         

@@ -3,13 +3,13 @@
 namespace QuaneMex
 {
     /// <summary>
-    /// Outgoing event interface. InterfaceType 2 makes it dispatch-only, so the server calls these
+    /// Outgoing event interface. InterfaceIsIDispatch makes it dispatch-only, so the server calls these
     /// by DispId, not by vtable slot.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport()]
     [global::System.Runtime.InteropServices.Guid("6EA7D4AD-381C-11D1-B6FE-00C04FB9E76B")]
-    [global::System.Runtime.InteropServices.InterfaceType(((short)(2)))]
-    [global::System.Runtime.InteropServices.TypeLibType(((short)(4112)))]
+    [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface ISysGroupPositionEvents
     {
         

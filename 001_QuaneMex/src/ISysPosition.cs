@@ -6,7 +6,7 @@ namespace QuaneMex
     /// System position for a whole robot. Per-group data is reached through get_Group.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport()]
-    [global::System.Runtime.InteropServices.TypeLibType(((short)(4176)))]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [global::System.Runtime.InteropServices.Guid("6055D698-FFAE-11D0-B6F4-00C04FB9C401")]
     public interface ISysPosition : IRobotObject
     {

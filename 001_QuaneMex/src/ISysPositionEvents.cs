@@ -8,8 +8,8 @@ namespace QuaneMex
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport()]
     [global::System.Runtime.InteropServices.Guid("3AC7EA79-381C-11D1-B6FE-00C04FB9E76B")]
-    [global::System.Runtime.InteropServices.InterfaceType(((short)(2)))]
-    [global::System.Runtime.InteropServices.TypeLibType(((short)(4112)))]
+    [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface ISysPositionEvents
     {
         

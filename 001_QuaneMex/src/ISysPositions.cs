@@ -6,7 +6,7 @@ namespace QuaneMex
     /// Collection of system positions. It is enumerable through the standard DISPID_NEWENUM.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport()]
-    [global::System.Runtime.InteropServices.TypeLibType(((short)(4176)))]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [global::System.Runtime.InteropServices.Guid("6055D69A-FFAE-11D0-B6F4-00C04FB9C401")]
     public interface ISysPositions : IRobotObject, global::System.Collections.IEnumerable
     {

@@ -8,7 +8,7 @@ namespace QuaneMex
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport()]
     [global::System.Runtime.InteropServices.Guid("A7E095A2-DCDE-11D0-A083-00A02436CF7E")]
-    [global::System.Runtime.InteropServices.TypeLibType(((short)(4176)))]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface ITPApplDataCollection : IRobotObject, global::System.Collections.IEnumerable
     {
 

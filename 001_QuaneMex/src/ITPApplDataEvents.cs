@@ -7,8 +7,8 @@ namespace QuaneMex
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport()]
     [global::System.Runtime.InteropServices.Guid("9728B471-DCE0-11D0-A083-00A02436CF7E")]
-    [global::System.Runtime.InteropServices.InterfaceType(((short)(2)))]
-    [global::System.Runtime.InteropServices.TypeLibType(((short)(4112)))]
+    [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface ITPApplDataEvents
     {
 

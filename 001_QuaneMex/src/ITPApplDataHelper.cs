@@ -6,7 +6,7 @@ namespace QuaneMex
     /// Helper interface whose only member signals that application data has changed.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport()]
-    [global::System.Runtime.InteropServices.TypeLibType(((short)(4176)))]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [global::System.Runtime.InteropServices.Guid("343D8EB1-DCE1-11D0-A083-00A02436CF7E")]
     public interface ITPApplDataHelper : IRobotObject
     {

@@ -7,7 +7,7 @@ namespace QuaneMex
     /// enumeration.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport()]
-    [global::System.Runtime.InteropServices.TypeLibType(((short)(4176)))]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [global::System.Runtime.InteropServices.Guid("C3FB0D00-58D6-11D0-8901-0020AF68F0A3")]
     public interface ITPLabels : IRobotObject, global::System.Collections.IEnumerable
     {

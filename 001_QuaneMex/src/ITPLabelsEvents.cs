@@ -8,8 +8,8 @@ namespace QuaneMex
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport()]
     [global::System.Runtime.InteropServices.Guid("90E827A1-DCDB-11D0-A083-00A02436CF7E")]
-    [global::System.Runtime.InteropServices.InterfaceType(((short)(2)))]
-    [global::System.Runtime.InteropServices.TypeLibType(((short)(4112)))]
+    [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface ITPLabelsEvents
     {
         

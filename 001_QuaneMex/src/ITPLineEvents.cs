@@ -5,13 +5,13 @@ using System.Runtime.CompilerServices;
 namespace QuaneMex
 {
 	/// <summary>
-	/// Dispatch-only source interface (InterfaceType 2): the server fires these by DispId, so the
+	/// Dispatch-only source interface (InterfaceIsIDispatch): the server fires these by DispId, so the
 	/// DispIds must stay 1 to 3 in this order.
 	/// </summary>
 	[ComImport]
-	[InterfaceType(2)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	[Guid("0277AC51-DCDB-11D0-A083-00A02436CF7E")]
-	[TypeLibType(4112)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
 	public interface ITPLineEvents
 	{
 		/// <summary>

@@ -5,11 +5,11 @@ using System.Runtime.CompilerServices;
 namespace QuaneMex
 {
 	/// <summary>
-	/// Dual interface (TypeLibType 4176); members are callable both by vtable and by DispId.
+	/// Dual interface; members are callable both by vtable and by DispId.
 	/// </summary>
 	[ComImport]
 	[Guid("FC761640-4CEA-11D0-8901-0020AF68F0A3")]
-	[TypeLibType(4176)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface ITPLineHelper : IRobotObject
 	{
 		/// <summary>

@@ -9,7 +9,7 @@ namespace QuaneMex
 	/// Collection of program lines; enumeration goes through DispId -4, the standard COM NewEnum
 	/// slot.
 	/// </summary>
-	[TypeLibType(4176)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[ComImport]
 	[Guid("F5C31106-46AE-11D0-8901-0020AF68F0A3")]
 	public interface ITPLines : IRobotObject, IEnumerable

@@ -10,8 +10,8 @@ namespace QuaneMex
 	/// </summary>
 	[ComImport]
 	[Guid("2D9F8871-DCDA-11D0-A083-00A02436CF7E")]
-	[TypeLibType(4112)]
-	[InterfaceType(2)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface ITPLinesEvents
 	{
 		/// <summary>

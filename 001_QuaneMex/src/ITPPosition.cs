@@ -8,7 +8,7 @@ namespace QuaneMex
 	/// A taught position; per-group data is reached through the Group indexer.
 	/// </summary>
 	[ComImport]
-	[TypeLibType(4176)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[Guid("3A49BE60-F5B9-11CF-8901-0020AF68F0A3")]
 	public interface ITPPosition : IRobotObject
 	{

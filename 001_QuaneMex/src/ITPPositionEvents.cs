@@ -8,8 +8,8 @@ namespace QuaneMex
 	/// Dispatch-only events raised on a single position.
 	/// </summary>
 	[ComImport]
-	[InterfaceType(2)]
-	[TypeLibType(4112)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
 	[Guid("21CB68D1-DCDE-11D0-A083-00A02436CF7E")]
 	public interface ITPPositionEvents
 	{

@@ -10,7 +10,7 @@ namespace QuaneMex
 	/// </summary>
 	[ComImport]
 	[Guid("A16AD1C6-F45A-11CF-8901-0020AF68F0A3")]
-	[TypeLibType(4176)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface ITPPositions : IRobotObject, IEnumerable
 	{
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

@@ -8,8 +8,8 @@ namespace QuaneMex
 	/// Dispatch-only events for the position collection; each event carries the affected position.
 	/// </summary>
 	[ComImport]
-	[TypeLibType(4112)]
-	[InterfaceType(2)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	[Guid("10CB2FD0-DCDC-11D0-A083-00A02436CF7E")]
 	public interface ITPPositionsEvents
 	{

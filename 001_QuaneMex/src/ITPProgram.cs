@@ -9,7 +9,7 @@ namespace QuaneMex
 	/// succeed.
 	/// </summary>
 	[Guid("D42AB5D3-8FFB-11D0-94CC-0020AF68F0A3")]
-	[TypeLibType(4176)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[ComImport]
 	public interface ITPProgram : IRobotObject
 	{

@@ -8,8 +8,8 @@ namespace QuaneMex
 	/// Dispatch-only events for a program; DispIds 1 to 6 must stay in this order.
 	/// </summary>
 	[ComImport]
-	[InterfaceType(2)]
-	[TypeLibType(4112)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
 	[Guid("F96C81C1-DCD9-11D0-A083-00A02436CF7E")]
 	public interface ITPProgramEvents
 	{

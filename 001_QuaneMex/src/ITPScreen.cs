@@ -8,7 +8,7 @@ namespace QuaneMex
 	/// Simulates the teach pendant: reads the current screen, sends keys and forces menus.
 	/// </summary>
 	[ComImport]
-	[TypeLibType(4176)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[Guid("DEE5EAE0-E283-11D0-8BB6-0020AF39BE5A")]
 	public interface ITPScreen : IRobotObject
 	{

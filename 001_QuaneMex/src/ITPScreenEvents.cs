@@ -9,8 +9,8 @@ namespace QuaneMex
 	/// </summary>
 	[ComImport]
 	[Guid("797CEA11-DD7B-11D2-8A28-00105AE42A59")]
-	[TypeLibType(4112)]
-	[InterfaceType(2)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface ITPScreenEvents
 	{
 		/// <summary>
