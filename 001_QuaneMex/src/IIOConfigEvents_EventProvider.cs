@@ -13,7 +13,7 @@ namespace QuaneMex
         {
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
 			// Interface ID of the event interface whose connection point is looked up.
-			Guid tempid = new Guid(0x051d0ee2, unchecked((short)0xf930), (short)0x11d0, 0xb6, 0xee, 0x00, 0xc0, 0x4f, 0xb9, 0xe7, 0x6b);
+			Guid tempid = new Guid(0x051d0ee2, unchecked((short)0xf930), 0x11d0, 0xb6, 0xee, 0x00, 0xc0, 0x4f, 0xb9, 0xe7, 0x6b);
 			m_ConnectionPointContainer.FindConnectionPoint(ref tempid, out tempConnectionPoint);
 				
 			m_ConnectionPoint = tempConnectionPoint;

@@ -13,7 +13,7 @@ namespace QuaneMex
         {
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
 			// Interface ID of the event interface whose connection point is looked up.
-			Guid tempid = new Guid(0x0872a5e4, (short)0x398c, (short)0x46a3, 0x98, 0x9d, 0x1e, 0x9b, 0x1b, 0xca, 0x72, 0xdc);
+			Guid tempid = new Guid(0x0872a5e4, 0x398c, 0x46a3, 0x98, 0x9d, 0x1e, 0x9b, 0x1b, 0xca, 0x72, 0xdc);
 			m_ConnectionPointContainer.FindConnectionPoint(ref tempid, out tempConnectionPoint);
 				
 			m_ConnectionPoint = tempConnectionPoint;

@@ -17,7 +17,7 @@ namespace QuaneMex
         {
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
 			// Interface ID of the event interface whose connection point is looked up.
-			Guid tempid = new Guid(0x6ea7d4ad, (short)0x381c, (short)0x11d1, 0xb6, 0xfe, 0x00, 0xc0, 0x4f, 0xb9, 0xe7, 0x6b);
+			Guid tempid = new Guid(0x6ea7d4ad, 0x381c, 0x11d1, 0xb6, 0xfe, 0x00, 0xc0, 0x4f, 0xb9, 0xe7, 0x6b);
 			m_ConnectionPointContainer.FindConnectionPoint(ref tempid, out tempConnectionPoint);
 				
 			m_ConnectionPoint = tempConnectionPoint;

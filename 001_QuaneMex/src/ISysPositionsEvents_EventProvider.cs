@@ -21,7 +21,7 @@ namespace QuaneMex
         {
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
 			// Interface ID of the event interface whose connection point is looked up.
-			Guid tempid = new Guid(unchecked((int)0x94f57ce7), (short)0x381b, (short)0x11d1, 0xb6, 0xfe, 0x00, 0xc0, 0x4f, 0xb9, 0xe7, 0x6b);
+			Guid tempid = new Guid(unchecked((int)0x94f57ce7), 0x381b, 0x11d1, 0xb6, 0xfe, 0x00, 0xc0, 0x4f, 0xb9, 0xe7, 0x6b);
 			m_ConnectionPointContainer.FindConnectionPoint(ref tempid, out tempConnectionPoint);
 				
 			m_ConnectionPoint = tempConnectionPoint;

@@ -17,7 +17,7 @@ namespace QuaneMex
         {
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
 			// Interface ID of the event interface whose connection point is looked up.
-			Guid tempid = new Guid(0x2d9f8871, unchecked((short)0xdcda), (short)0x11d0, 0xa0, 0x83, 0x00, 0xa0, 0x24, 0x36, 0xcf, 0x7e);
+			Guid tempid = new Guid(0x2d9f8871, unchecked((short)0xdcda), 0x11d0, 0xa0, 0x83, 0x00, 0xa0, 0x24, 0x36, 0xcf, 0x7e);
 			m_ConnectionPointContainer.FindConnectionPoint(ref tempid, out tempConnectionPoint);
 				
 			m_ConnectionPoint = tempConnectionPoint;
