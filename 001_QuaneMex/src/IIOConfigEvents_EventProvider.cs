@@ -2,7 +2,8 @@ using System;
 using System.Runtime.InteropServices;
 using System.Collections;
 namespace QuaneMex
-{    internal sealed partial class IIOConfigEvents_EventProvider : IIOConfigEvents_Event, IDisposable
+{
+    internal sealed partial class IIOConfigEvents_EventProvider : IIOConfigEvents_Event, IDisposable
     {
         private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
 

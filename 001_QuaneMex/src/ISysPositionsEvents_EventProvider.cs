@@ -2,7 +2,8 @@ using System;
 using System.Runtime.InteropServices;
 using System.Collections;
 namespace QuaneMex
-{    internal sealed partial class ISysPositionsEvents_EventProvider : ISysPositionsEvents_Event, IDisposable
+{
+    internal sealed partial class ISysPositionsEvents_EventProvider : ISysPositionsEvents_Event, IDisposable
     {
         /// <summary>
         /// Set only by the constructor and read only by Init, which asks it for this interface's
