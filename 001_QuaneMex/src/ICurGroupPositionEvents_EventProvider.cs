@@ -33,7 +33,7 @@ namespace QuaneMex
             IConnectionPoint tmp;
             Guid guid = new Guid(new byte[] { 0x86,0xe3,0xf7,0x2b,0xa9,0x87,0xd1,0x11,0xb7,0x65,0x00,0xc0,0x4f,0xbb,0xe4,0x2a });
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out tmp);
-            m_ConnectionPoint = (IConnectionPoint)tmp;
+            m_ConnectionPoint = tmp;
             m_aEventSinkHelpers = new ArrayList();
         }
 

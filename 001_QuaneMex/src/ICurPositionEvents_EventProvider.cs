@@ -22,7 +22,7 @@ namespace QuaneMex
  
 			// If this lookup throws, m_ConnectionPoint stays null and the next add repeats it.
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out pConnectionPoint);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pConnectionPoint;
+			this.m_ConnectionPoint = pConnectionPoint;
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 		

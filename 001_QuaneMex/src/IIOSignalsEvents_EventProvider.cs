@@ -47,7 +47,7 @@ namespace QuaneMex
             // set, so the provider stays unsubscribed and the next add tries again.
             m_ConnectionPointContainer.FindConnectionPoint(ref aGuid, out aConnectionPoint);
             // Remember the connection point, so we can unregister ourselves
-            m_ConnectionPoint = ((IConnectionPoint)(aConnectionPoint));
+            m_ConnectionPoint = aConnectionPoint;
             // Create the list to hold each client's sink
             m_aEventSinkHelpers = new ArrayList();
         }

@@ -18,7 +18,7 @@ namespace QuaneMex
             IConnectionPoint pCP = null ;
             Guid IID_IIOTypesEvents = new Guid ( new Byte[] { 113 , 61 , 63 , 178 , 106 , 248 , 208 , 17 , 160 , 147 , 0 , 160 , 36 , 54 , 207 , 126 } ) ;
             m_ConnectionPointContainer.FindConnectionPoint ( ref IID_IIOTypesEvents , out pCP ) ;
-            m_ConnectionPoint = (IConnectionPoint)pCP ;
+            m_ConnectionPoint = pCP ;
 
 			m_aEventSinkHelpers = new ArrayList ( ) ;
         }

@@ -33,7 +33,7 @@ namespace QuaneMex
             IConnectionPoint tmp;
             Guid guid = new Guid(new byte[] { 0xa2,0xce,0xdd,0x82,0x08,0x36,0x4d,0x40,0x90,0xb2,0xe6,0x36,0xf7,0xe7,0xdd,0xd8 });
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out tmp);
-            m_ConnectionPoint = (IConnectionPoint)tmp;
+            m_ConnectionPoint = tmp;
             m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -20,7 +20,7 @@ namespace QuaneMex
 			Guid tmp_guid = new Guid(new byte[] {0xd5, 0xeb, 0x8d, 0x29, 0x76, 0x99, 0xd1, 0x11, 0xb7, 0x53, 0x0, 0xc0, 0x4f, 0xb9, 0x9c, 0x75});
  
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out pConnectionPoint);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pConnectionPoint;
+			this.m_ConnectionPoint = pConnectionPoint;
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 		

@@ -18,7 +18,7 @@ namespace QuaneMex
             IConnectionPoint pCP = null ;
             Guid IID_IPipesEvents = new Guid ( new Byte[] { 146 , 188 , 117 , 180 , 241 , 58 , 212 , 17 , 159 , 102 , 0 , 16 , 90 , 228 , 40 , 195 } ) ;
             m_ConnectionPointContainer.FindConnectionPoint ( ref IID_IPipesEvents , out pCP ) ;
-            m_ConnectionPoint = (IConnectionPoint)pCP ;
+            m_ConnectionPoint = pCP ;
 
 			m_aEventSinkHelpers = new ArrayList ( ) ;
         }

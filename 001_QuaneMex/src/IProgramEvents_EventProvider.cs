@@ -38,7 +38,7 @@ namespace QuaneMex
             IConnectionPoint tmp;
             Guid guid = new Guid(new byte[] { 0x11,0x45,0x25,0x18,0x4c,0xdc,0xd0,0x11,0xa0,0x83,0x00,0xa0,0x24,0x36,0xcf,0x7e });
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out tmp);
-            m_ConnectionPoint = (IConnectionPoint)tmp;
+            m_ConnectionPoint = tmp;
             m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -51,7 +51,7 @@ namespace QuaneMex
                         207,
                         126});
             m_ConnectionPointContainer.FindConnectionPoint(ref eventGUID, out pRetUnknown);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pRetUnknown;
+            m_ConnectionPoint = pRetUnknown;
             // The list is created only here, together with the connection point, so the two fields
             // are either both set or both null.
             m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -25,12 +25,12 @@ namespace QuaneMex
 		private void Init(){
 			IConnectionPoint tmp = null;
 			Guid g_IID = new Guid(new byte[]{
-										  (byte)211, (byte)229, (byte)214, (byte)83, 
-											(byte)226, (byte)245, (byte)211, (byte)17, 
-											(byte)159, (byte)53, (byte)0, (byte)80, 
-											(byte)4, (byte)9, (byte)255, (byte)6});
+										  211, 229, 214, 83, 
+											226, 245, 211, 17, 
+											159, 53, 0, 80, 
+											4, 9, 255, 6});
 			m_ConnectionPointContainer.FindConnectionPoint( ref g_IID, out tmp );
-			m_ConnectionPoint = (IConnectionPoint)tmp;
+			m_ConnectionPoint = tmp;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 		public void add_TerminateRobot(IRobManProxyEvents_TerminateRobotEventHandler handler){

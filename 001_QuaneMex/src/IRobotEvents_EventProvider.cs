@@ -45,7 +45,7 @@ namespace QuaneMex
             // the provider remains unsubscribed.
             m_ConnectionPointContainer.FindConnectionPoint(ref aGuid, out aConnectionPoint);
             // Remember the connection point, so we can unregister ourselves
-            m_ConnectionPoint = ((IConnectionPoint)(aConnectionPoint));
+            m_ConnectionPoint = aConnectionPoint;
             // Create the list to hold each client's sink
             m_aEventSinkHelpers = new ArrayList();
         }

@@ -17,7 +17,7 @@ namespace QuaneMex
             IConnectionPoint pCP = null ;
             Guid IID_ISelectedLinesEvents = new Guid ( new Byte[] { 225 , 110 , 70 , 38 , 147 , 147 , 210 , 17 , 135 , 124 , 0 , 192 , 79 , 185 , 196 , 1 } ) ;
             m_ConnectionPointContainer.FindConnectionPoint ( ref IID_ISelectedLinesEvents , out pCP ) ;
-            m_ConnectionPoint = (IConnectionPoint)pCP ;
+            m_ConnectionPoint = pCP ;
 
 			m_aEventSinkHelpers = new ArrayList ( ) ;
         }

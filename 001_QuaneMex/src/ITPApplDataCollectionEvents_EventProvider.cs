@@ -33,7 +33,7 @@ namespace QuaneMex
             IConnectionPoint tmp;
             Guid guid = new Guid(new byte[] { 0xa1,0x95,0xe0,0xa7,0xde,0xdc,0xd0,0x11,0xa0,0x83,0x00,0xa0,0x24,0x36,0xcf,0x7e });
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out tmp);
-            m_ConnectionPoint = (IConnectionPoint)tmp;
+            m_ConnectionPoint = tmp;
             m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -20,12 +20,12 @@ namespace QuaneMex
 		private void Init(){
 			IConnectionPoint tmp = null;
 			Guid g_IID = new Guid(new byte[]{
-										  (byte)161, (byte)39, (byte)232, (byte)144, 
-											(byte)219, (byte)220, (byte)208, (byte)17, 
-											(byte)160, (byte)131, (byte)0, (byte)160, 
-											(byte)36, (byte)54, (byte)207, (byte)126});
+										  161, 39, 232, 144, 
+											219, 220, 208, 17, 
+											160, 131, 0, 160, 
+											36, 54, 207, 126});
 			m_ConnectionPointContainer.FindConnectionPoint( ref g_IID, out tmp );
-			m_ConnectionPoint = (IConnectionPoint)tmp;
+			m_ConnectionPoint = tmp;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 		public void add_Create(ITPLabelsEvents_CreateEventHandler handler){

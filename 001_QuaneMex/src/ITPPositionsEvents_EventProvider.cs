@@ -29,12 +29,12 @@ namespace QuaneMex
 		private void Init(){
 			IConnectionPoint tmp = null;
 			Guid g_IID = new Guid(new byte[]{
-										  (byte)208, (byte)47, (byte)203, (byte)16, 
-											(byte)220, (byte)220, (byte)208, (byte)17, 
-											(byte)160, (byte)131, (byte)0, (byte)160, 
-											(byte)36, (byte)54, (byte)207, (byte)126});
+										  208, 47, 203, 16, 
+											220, 220, 208, 17, 
+											160, 131, 0, 160, 
+											36, 54, 207, 126});
 			m_ConnectionPointContainer.FindConnectionPoint( ref g_IID, out tmp );
-			m_ConnectionPoint = (IConnectionPoint)tmp;
+			m_ConnectionPoint = tmp;
 			// A fresh list goes with each new connection point. Helpers advised on an earlier,
 			// released connection are never carried over.
 			m_aEventSinkHelpers = new ArrayList();

@@ -23,7 +23,7 @@ namespace QuaneMex
 			// If the container has no such connection point, the call throws before the list is
 			// created, and the next add retries Init.
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out pConnectionPoint);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pConnectionPoint;
+			this.m_ConnectionPoint = pConnectionPoint;
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 		

@@ -21,7 +21,7 @@ namespace QuaneMex
 			Guid tmp_guid = new Guid(new byte[] {0x11, 0xea, 0x7c, 0x79, 0x7b, 0xdd, 0xd2, 0x11, 0x8a, 0x28, 0x0, 0x10, 0x5a, 0xe4, 0x2a, 0x59});
  
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out pConnectionPoint);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pConnectionPoint;
+			this.m_ConnectionPoint = pConnectionPoint;
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 		

@@ -33,7 +33,7 @@ namespace QuaneMex
             IConnectionPoint tmp;
             Guid guid = new Guid(new byte[] { 0x48,0x69,0x2a,0xf2,0x10,0xa3,0xd1,0x11,0xb7,0x7a,0x00,0xc0,0x4f,0xbb,0xe4,0x2a });
             m_ConnectionPointContainer.FindConnectionPoint(ref guid, out tmp);
-            m_ConnectionPoint = (IConnectionPoint)tmp;
+            m_ConnectionPoint = tmp;
             m_aEventSinkHelpers = new ArrayList();
         }
 

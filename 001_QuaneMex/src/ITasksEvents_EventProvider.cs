@@ -18,7 +18,7 @@ namespace QuaneMex
             IConnectionPoint pCP = null ;
             Guid IID_ITasksEvents = new Guid ( new Byte[] { 248 , 117 , 240 , 72 , 38 , 70 , 209 , 17 , 183 , 69 , 0 , 192 , 79 , 187 , 228 , 42 } ) ;
             m_ConnectionPointContainer.FindConnectionPoint ( ref IID_ITasksEvents , out pCP ) ;
-            m_ConnectionPoint = (IConnectionPoint)pCP ;
+            m_ConnectionPoint = pCP ;
 
 			m_aEventSinkHelpers = new ArrayList ( ) ;
         }

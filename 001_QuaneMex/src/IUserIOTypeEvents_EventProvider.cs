@@ -45,7 +45,7 @@ namespace QuaneMex
                         231,
                         107});
             m_ConnectionPointContainer.FindConnectionPoint(ref eventGUID, out pRetUnknown);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pRetUnknown;
+            m_ConnectionPoint = pRetUnknown;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -33,7 +33,7 @@ namespace QuaneMex
             // subscribes nothing.
             m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
 
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+            m_ConnectionPoint = tmp;
 
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
