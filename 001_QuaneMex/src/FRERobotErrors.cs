@@ -5,7 +5,7 @@ namespace QuaneMex
     /// <summary>
     /// Each value is a COM HRESULT with the failure bit set. -2147221504 is 0x80040000, and the
     /// codes are grouped in blocks of about one hundred, so frProgramNotLoaded at -2147221404 is
-    /// 0x80040064. A COMException raised by the interfaces below can be matched by casting its
+    /// 0x80040064. A COMException raised by the robot's interfaces can be matched by casting its
     /// HResult to this enum. The Guid ties the enum to its type-library entry, so it must not
     /// change.
     /// </summary>

@@ -18,7 +18,7 @@ namespace QuaneMex {
     }
 
     /// <summary>
-    /// This delegate must keep the signature of IIOConfigsEvents.Delete in step.
+    /// This delegate must keep the signature of IIOConfigEvents.Delete in step.
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void IIOConfigEvents_DeleteEventHandler();

@@ -302,13 +302,13 @@ namespace QuaneMex {
         }
         
         /// <summary>
-        /// Default argument 0 is cast to the enum, so a caller who omits it passes an empty group
+        /// The default argument is 0, so a caller who omits it passes an empty group
         /// mask.
         /// </summary>
         [DispId(166)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        FRCIndPosition CreateIndependentPosition([In()] FREGroupBitMaskConstants GroupBitMask = ((FREGroupBitMaskConstants)(0)));
+        FRCIndPosition CreateIndependentPosition([In()] FREGroupBitMaskConstants GroupBitMask = 0);
         
         [DispId(167)]
         int ProcessID {

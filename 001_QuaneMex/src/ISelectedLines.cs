@@ -6,8 +6,8 @@ namespace QuaneMex {
     public interface ISelectedLines : IRobotObject {
         
         /// <summary>
-        /// EndLine is marked Optional but is a value type, so a managed caller must still supply
-        /// it; only late-bound callers can leave it out.
+        /// EndLine is marked Optional but is a plain int, not a VARIANT, so a caller that leaves it
+        /// out passes 0 rather than a missing value.
         /// </summary>
         [DispId(251)]
         [MethodImpl(MethodImplOptions.InternalCall)]
