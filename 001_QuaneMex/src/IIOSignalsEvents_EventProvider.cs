@@ -8,8 +8,8 @@ namespace QuaneMex
 
     #region IIOSignalsEvents_EventProvider
     /// <summary>
-    /// Provides access to IIOSignalsEvents_Event Sink interface functional-
-    /// ity by implementing the COM connection point protocol.
+    /// Provides access to IIOSignalsEvents_Event Sink interface functionality by
+    /// implementing the COM connection point protocol.
     /// </summary>
     internal sealed partial class IIOSignalsEvents_EventProvider : IIOSignalsEvents_Event, IDisposable
     {
@@ -55,8 +55,7 @@ namespace QuaneMex
         /// <summary>
         /// Subscribe (advise) the Sink interface.
         /// </summary>
-        /// <param name = ""a"">Object that implements the 'Event'
-        /// interface and wants to receive events.</param>
+        /// <param name="a">Handler that is to receive the event.</param>
         public void add_Create(IIOSignalsEvents_CreateEventHandler a)
         {
             // Every add and remove method of this provider locks on the same object. Subscriptions
@@ -101,8 +100,7 @@ namespace QuaneMex
         /// <summary>
         /// Unsubscribe (unadvise) the sink.
         /// </summary>
-        /// <param name = ""a"">Object that implements the 'Event'
-        /// interface was wants to stop receiving events.</param>
+        /// <param name="a">Handler that is to stop receiving the event.</param>
         public void remove_Create(IIOSignalsEvents_CreateEventHandler a)
         {
             System.Threading.Monitor.Enter(this);
@@ -178,8 +176,7 @@ namespace QuaneMex
         /// <summary>
         /// Subscribe (advise) the Sink interface.
         /// </summary>
-        /// <param name = ""a"">Object that implements the 'Event'
-        /// interface and wants to receive events.</param>
+        /// <param name="a">Handler that is to receive the event.</param>
         public void add_Delete(IIOSignalsEvents_DeleteEventHandler a)
         {
             System.Threading.Monitor.Enter(this);
@@ -210,8 +207,7 @@ namespace QuaneMex
         /// <summary>
         /// Unsubscribe (unadvise) the sink.
         /// </summary>
-        /// <param name = ""a"">Object that implements the 'Event'
-        /// interface was wants to stop receiving events.</param>
+        /// <param name="a">Handler that is to stop receiving the event.</param>
         public void remove_Delete(IIOSignalsEvents_DeleteEventHandler a)
         {
             System.Threading.Monitor.Enter(this);
@@ -265,8 +261,7 @@ namespace QuaneMex
         /// <summary>
         /// Subscribe (advise) the Sink interface.
         /// </summary>
-        /// <param name = ""a"">Object that implements the 'Event'
-        /// interface and wants to receive events.</param>
+        /// <param name="a">Handler that is to receive the event.</param>
         public void add_Change(IIOSignalsEvents_ChangeEventHandler a)
         {
             System.Threading.Monitor.Enter(this);
@@ -296,8 +291,7 @@ namespace QuaneMex
         /// <summary>
         /// Unsubscribe (unadvise) the sink.
         /// </summary>
-        /// <param name = ""a"">Object that implements the 'Event'
-        /// interface was wants to stop receiving events.</param>
+        /// <param name="a">Handler that is to stop receiving the event.</param>
         public void remove_Change(IIOSignalsEvents_ChangeEventHandler a)
         {
             System.Threading.Monitor.Enter(this);
@@ -348,8 +342,7 @@ namespace QuaneMex
         /// <summary>
         /// Subscribe (advise) the Sink interface.
         /// </summary>
-        /// <param name = ""a"">Object that implements the 'Event'
-        /// interface and wants to receive events.</param>
+        /// <param name="a">Handler that is to receive the event.</param>
         public void add_Simulate(IIOSignalsEvents_SimulateEventHandler a)
         {
             System.Threading.Monitor.Enter(this);
@@ -379,8 +372,7 @@ namespace QuaneMex
         /// <summary>
         /// Unsubscribe (unadvise) the sink.
         /// </summary>
-        /// <param name = ""a"">Object that implements the 'Event'
-        /// interface was wants to stop receiving events.</param>
+        /// <param name="a">Handler that is to stop receiving the event.</param>
         public void remove_Simulate(IIOSignalsEvents_SimulateEventHandler a)
         {
             System.Threading.Monitor.Enter(this);
@@ -431,8 +423,7 @@ namespace QuaneMex
         /// <summary>
         /// Subscribe (advise) the Sink interface.
         /// </summary>
-        /// <param name = ""a"">Object that implements the 'Event'
-        /// interface and wants to receive events.</param>
+        /// <param name="a">Handler that is to receive the event.</param>
         public void add_Unsimulate(IIOSignalsEvents_UnsimulateEventHandler a)
         {
             System.Threading.Monitor.Enter(this);
@@ -462,8 +453,7 @@ namespace QuaneMex
         /// <summary>
         /// Unsubscribe (unadvise) the sink.
         /// </summary>
-        /// <param name = ""a"">Object that implements the 'Event'
-        /// interface was wants to stop receiving events.</param>
+        /// <param name="a">Handler that is to stop receiving the event.</param>
         public void remove_Unsimulate(IIOSignalsEvents_UnsimulateEventHandler a)
         {
             System.Threading.Monitor.Enter(this);
@@ -514,7 +504,7 @@ namespace QuaneMex
         /// <summary>
         /// Constructor.
         /// </summary>
-        /// <param name = ""a"">Container for connection points.</param>
+        /// <param name="a">Container for connection points.</param>
         public IIOSignalsEvents_EventProvider(Object a)
         {
             // Cache the connection point container...

@@ -8,8 +8,8 @@ namespace QuaneMex
 
     #region IKARELProgramEvents_EventProvider
     /// <summary>
-    /// Provides access to IKARELProgramEvents_Event Sink interface functional-
-    /// ity by implementing the COM connection point protocol.
+    /// Provides access to IKARELProgramEvents_Event Sink interface functionality by
+    /// implementing the COM connection point protocol.
     /// </summary>
     internal sealed partial class IKARELProgramEvents_EventProvider : IKARELProgramEvents_Event, IDisposable
     {
@@ -53,8 +53,7 @@ namespace QuaneMex
         /// <summary>
         /// Subscribe (advise) the Sink interface.
         /// </summary>
-        /// <param name = ""a"">Object that implements the 'Event'
-        /// interface and wants to receive events.</param>
+        /// <param name="a">Handler that is to receive the event.</param>
         public void add_Delete(IKARELProgramEvents_DeleteEventHandler a)
         {
             // Shared lock for all add and remove methods of this provider, so Init, Advise and the
@@ -88,8 +87,7 @@ namespace QuaneMex
         /// <summary>
         /// Unsubscribe (unadvise) the sink.
         /// </summary>
-        /// <param name = ""a"">Object that implements the 'Event'
-        /// interface was wants to stop receiving events.</param>
+        /// <param name="a">Handler that is to stop receiving the event.</param>
         public void remove_Delete(IKARELProgramEvents_DeleteEventHandler a)
         {
             System.Threading.Monitor.Enter(this);
@@ -146,8 +144,7 @@ namespace QuaneMex
         /// <summary>
         /// Subscribe (advise) the Sink interface.
         /// </summary>
-        /// <param name = ""a"">Object that implements the 'Event'
-        /// interface and wants to receive events.</param>
+        /// <param name="a">Handler that is to receive the event.</param>
         public void add_AttrChange(IKARELProgramEvents_AttrChangeEventHandler a)
         {
             System.Threading.Monitor.Enter(this);
@@ -177,8 +174,7 @@ namespace QuaneMex
         /// <summary>
         /// Unsubscribe (unadvise) the sink.
         /// </summary>
-        /// <param name = ""a"">Object that implements the 'Event'
-        /// interface was wants to stop receiving events.</param>
+        /// <param name="a">Handler that is to stop receiving the event.</param>
         public void remove_AttrChange(IKARELProgramEvents_AttrChangeEventHandler a)
         {
             System.Threading.Monitor.Enter(this);
@@ -228,8 +224,7 @@ namespace QuaneMex
         /// <summary>
         /// Subscribe (advise) the Sink interface.
         /// </summary>
-        /// <param name = ""a"">Object that implements the 'Event'
-        /// interface and wants to receive events.</param>
+        /// <param name="a">Handler that is to receive the event.</param>
         public void add_Refresh(IKARELProgramEvents_RefreshEventHandler a)
         {
             System.Threading.Monitor.Enter(this);
@@ -259,8 +254,7 @@ namespace QuaneMex
         /// <summary>
         /// Unsubscribe (unadvise) the sink.
         /// </summary>
-        /// <param name = ""a"">Object that implements the 'Event'
-        /// interface was wants to stop receiving events.</param>
+        /// <param name="a">Handler that is to stop receiving the event.</param>
         public void remove_Refresh(IKARELProgramEvents_RefreshEventHandler a)
         {
             System.Threading.Monitor.Enter(this);
@@ -311,8 +305,7 @@ namespace QuaneMex
         /// <summary>
         /// Subscribe (advise) the Sink interface.
         /// </summary>
-        /// <param name = ""a"">Object that implements the 'Event'
-        /// interface and wants to receive events.</param>
+        /// <param name="a">Handler that is to receive the event.</param>
         public void add_RefreshVars(IKARELProgramEvents_RefreshVarsEventHandler a)
         {
             System.Threading.Monitor.Enter(this);
@@ -343,8 +336,7 @@ namespace QuaneMex
         /// <summary>
         /// Unsubscribe (unadvise) the sink.
         /// </summary>
-        /// <param name = ""a"">Object that implements the 'Event'
-        /// interface was wants to stop receiving events.</param>
+        /// <param name="a">Handler that is to stop receiving the event.</param>
         public void remove_RefreshVars(IKARELProgramEvents_RefreshVarsEventHandler a)
         {
             System.Threading.Monitor.Enter(this);
@@ -395,8 +387,7 @@ namespace QuaneMex
         /// <summary>
         /// Subscribe (advise) the Sink interface.
         /// </summary>
-        /// <param name = ""a"">Object that implements the 'Event'
-        /// interface and wants to receive events.</param>
+        /// <param name="a">Handler that is to receive the event.</param>
         public void add_SubTypeChange(IKARELProgramEvents_SubTypeChangeEventHandler a)
         {
             System.Threading.Monitor.Enter(this);
@@ -427,8 +418,7 @@ namespace QuaneMex
         /// <summary>
         /// Unsubscribe (unadvise) the sink.
         /// </summary>
-        /// <param name = ""a"">Object that implements the 'Event'
-        /// interface was wants to stop receiving events.</param>
+        /// <param name="a">Handler that is to stop receiving the event.</param>
         public void remove_SubTypeChange(IKARELProgramEvents_SubTypeChangeEventHandler a)
         {
             System.Threading.Monitor.Enter(this);
@@ -479,7 +469,7 @@ namespace QuaneMex
         /// <summary>
         /// Constructor.
         /// </summary>
-        /// <param name = ""a"">Container for connection points.</param>
+        /// <param name="a">Container for connection points.</param>
         public IKARELProgramEvents_EventProvider(Object a)
         {
             // Cache the connection point container...

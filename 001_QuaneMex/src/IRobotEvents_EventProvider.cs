@@ -8,8 +8,8 @@ namespace QuaneMex
 
     #region IRobotEvents_EventProvider
     /// <summary>
-    /// Provides access to IRobotEvents_Event Sink interface functional-
-    /// ity by implementing the COM connection point protocol.
+    /// Provides access to IRobotEvents_Event Sink interface functionality by
+    /// implementing the COM connection point protocol.
     /// </summary>
     internal sealed partial class IRobotEvents_EventProvider : IRobotEvents_Event, IDisposable
     {
@@ -53,8 +53,7 @@ namespace QuaneMex
         /// <summary>
         /// Subscribe (advise) the Sink interface.
         /// </summary>
-        /// <param name = ""a"">Object that implements the 'Event'
-        /// interface and wants to receive events.</param>
+        /// <param name="a">Handler that is to receive the event.</param>
         public void add_Connect(IRobotEvents_ConnectEventHandler a)
         {
             // One lock covers Connect, Disconnect and Error subscriptions alike, so they never
@@ -87,8 +86,7 @@ namespace QuaneMex
         /// <summary>
         /// Unsubscribe (unadvise) the sink.
         /// </summary>
-        /// <param name = ""a"">Object that implements the 'Event'
-        /// interface was wants to stop receiving events.</param>
+        /// <param name="a">Handler that is to stop receiving the event.</param>
         public void remove_Connect(IRobotEvents_ConnectEventHandler a)
         {
             System.Threading.Monitor.Enter(this);
@@ -146,8 +144,7 @@ namespace QuaneMex
         /// <summary>
         /// Subscribe (advise) the Sink interface.
         /// </summary>
-        /// <param name = ""a"">Object that implements the 'Event'
-        /// interface and wants to receive events.</param>
+        /// <param name="a">Handler that is to receive the event.</param>
         public void add_Disconnect(IRobotEvents_DisconnectEventHandler a)
         {
             System.Threading.Monitor.Enter(this);
@@ -177,8 +174,7 @@ namespace QuaneMex
         /// <summary>
         /// Unsubscribe (unadvise) the sink.
         /// </summary>
-        /// <param name = ""a"">Object that implements the 'Event'
-        /// interface was wants to stop receiving events.</param>
+        /// <param name="a">Handler that is to stop receiving the event.</param>
         public void remove_Disconnect(IRobotEvents_DisconnectEventHandler a)
         {
             System.Threading.Monitor.Enter(this);
@@ -228,8 +224,7 @@ namespace QuaneMex
         /// <summary>
         /// Subscribe (advise) the Sink interface.
         /// </summary>
-        /// <param name = ""a"">Object that implements the 'Event'
-        /// interface and wants to receive events.</param>
+        /// <param name="a">Handler that is to receive the event.</param>
         public void add_Error(IRobotEvents_ErrorEventHandler a)
         {
             System.Threading.Monitor.Enter(this);
@@ -259,8 +254,7 @@ namespace QuaneMex
         /// <summary>
         /// Unsubscribe (unadvise) the sink.
         /// </summary>
-        /// <param name = ""a"">Object that implements the 'Event'
-        /// interface was wants to stop receiving events.</param>
+        /// <param name="a">Handler that is to stop receiving the event.</param>
         public void remove_Error(IRobotEvents_ErrorEventHandler a)
         {
             System.Threading.Monitor.Enter(this);
@@ -311,7 +305,7 @@ namespace QuaneMex
         /// <summary>
         /// Constructor.
         /// </summary>
-        /// <param name = ""a"">Container for connection points.</param>
+        /// <param name="a">Container for connection points.</param>
         public IRobotEvents_EventProvider(Object a)
         {
             // Cache the connection point container...
