@@ -16,7 +16,7 @@ namespace QuaneMex {
     }
 
     /// <summary>
-    /// ComVisible(false) keeps these delegates out of the exported type library; they are only the
+    /// ComVisible(false) keeps this delegate out of the exported type library; it is only the
     /// managed shape for event subscriptions.
     /// </summary>
     [ComVisible(false)]
