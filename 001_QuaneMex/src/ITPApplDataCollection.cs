@@ -8,7 +8,7 @@ namespace QuaneMex
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport()]
     [global::System.Runtime.InteropServices.Guid("A7E095A2-DCDE-11D0-A083-00A02436CF7E")]
-    [global::System.Runtime.InteropServices.TypeLibType(((short)(4176)))]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface ITPApplDataCollection : IRobotObject, global::System.Collections.IEnumerable
     {
 
@@ -17,8 +17,7 @@ namespace QuaneMex
         /// string is split only across lines; the two parts join into one assembly-qualified name.
         /// </summary>
         [global::System.Runtime.InteropServices.DispId(-4)]
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a" +
-            "")]
+        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new global::System.Collections.IEnumerator GetEnumerator();
 
         /// <summary>
