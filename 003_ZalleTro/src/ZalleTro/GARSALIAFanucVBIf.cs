@@ -35,7 +35,7 @@ namespace ZalleTro
         /// the same order as the packet body indices. Slot 33 is GARSALIA_NEW_DATA. The fixed bound
         /// 33 in every loop depends on this length.
         /// </summary>
-        private FRCVar[] m_object;
+        private FRCVar[] m_vars;
         private int m_newData;
         private GARSALIAFanucEventHandler m_eventHandler;
         private FRCPacketEvent m_packetEvent;
@@ -86,42 +86,42 @@ namespace ZalleTro
                 // The array index must match both the packet body index in m_packetEvent_Receive
                 // and the m_txMsg field written in SendData. Reordering any one of these three
                 // shifts values into the wrong fields.
-                this.m_object[0] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.MsgType", Type.Missing];
-                this.m_object[1] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.CalId", Type.Missing];
-                this.m_object[2] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.ToolId", Type.Missing];
-                this.m_object[3] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.PosData[1]", Type.Missing];
-                this.m_object[4] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.PosData[2]", Type.Missing];
-                this.m_object[5] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.PosData[3]", Type.Missing];
-                this.m_object[6] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.PosData[4]", Type.Missing];
-                this.m_object[7] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.PosData[5]", Type.Missing];
-                this.m_object[8] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.PosData[6]", Type.Missing];
-                this.m_object[9] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointData[1]", Type.Missing];
-                this.m_object[10] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointData[2]", Type.Missing];
-                this.m_object[11] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointData[3]", Type.Missing];
-                this.m_object[12] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointData[4]", Type.Missing];
-                this.m_object[13] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointData[5]", Type.Missing];
-                this.m_object[14] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointData[6]", Type.Missing];
-                this.m_object[15] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.Velocity", Type.Missing];
-                this.m_object[16] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.Acceleration", Type.Missing];
-                this.m_object[17] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointVel", Type.Missing];
-                this.m_object[18] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointAcc", Type.Missing];
-                this.m_object[19] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.AtHome", Type.Missing];
-                this.m_object[20] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.AtStart", Type.Missing];
-                this.m_object[21] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.MsgCount", Type.Missing];
-                this.m_object[22] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.ErrorCode", Type.Missing];
-                this.m_object[23] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.Measurement", Type.Missing];
-                this.m_object[24] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.Solution", Type.Missing];
-                this.m_object[25] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.StatusOK", Type.Missing];
-                this.m_object[26] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.RealVal1", Type.Missing];
-                this.m_object[27] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.RealVal2", Type.Missing];
-                this.m_object[28] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.RealVal3", Type.Missing];
-                this.m_object[29] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.RealVal4", Type.Missing];
-                this.m_object[30] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.IntVal1", Type.Missing];
-                this.m_object[31] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.IntVal2", Type.Missing];
-                this.m_object[32] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.ErrorStr", Type.Missing];
+                this.m_vars[0] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.MsgType", Type.Missing];
+                this.m_vars[1] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.CalId", Type.Missing];
+                this.m_vars[2] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.ToolId", Type.Missing];
+                this.m_vars[3] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.PosData[1]", Type.Missing];
+                this.m_vars[4] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.PosData[2]", Type.Missing];
+                this.m_vars[5] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.PosData[3]", Type.Missing];
+                this.m_vars[6] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.PosData[4]", Type.Missing];
+                this.m_vars[7] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.PosData[5]", Type.Missing];
+                this.m_vars[8] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.PosData[6]", Type.Missing];
+                this.m_vars[9] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointData[1]", Type.Missing];
+                this.m_vars[10] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointData[2]", Type.Missing];
+                this.m_vars[11] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointData[3]", Type.Missing];
+                this.m_vars[12] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointData[4]", Type.Missing];
+                this.m_vars[13] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointData[5]", Type.Missing];
+                this.m_vars[14] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointData[6]", Type.Missing];
+                this.m_vars[15] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.Velocity", Type.Missing];
+                this.m_vars[16] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.Acceleration", Type.Missing];
+                this.m_vars[17] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointVel", Type.Missing];
+                this.m_vars[18] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointAcc", Type.Missing];
+                this.m_vars[19] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.AtHome", Type.Missing];
+                this.m_vars[20] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.AtStart", Type.Missing];
+                this.m_vars[21] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.MsgCount", Type.Missing];
+                this.m_vars[22] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.ErrorCode", Type.Missing];
+                this.m_vars[23] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.Measurement", Type.Missing];
+                this.m_vars[24] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.Solution", Type.Missing];
+                this.m_vars[25] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.StatusOK", Type.Missing];
+                this.m_vars[26] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.RealVal1", Type.Missing];
+                this.m_vars[27] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.RealVal2", Type.Missing];
+                this.m_vars[28] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.RealVal3", Type.Missing];
+                this.m_vars[29] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.RealVal4", Type.Missing];
+                this.m_vars[30] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.IntVal1", Type.Missing];
+                this.m_vars[31] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.IntVal2", Type.Missing];
+                this.m_vars[32] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.ErrorStr", Type.Missing];
                 // This is a separate program variable, not part of the GARSALIA_RX record. SendData
                 // sets it last as the new-data flag.
-                this.m_object[33] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_NEW_DATA", Type.Missing];
+                this.m_vars[33] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_NEW_DATA", Type.Missing];
             }
             catch (Exception ex)
             {
@@ -155,7 +155,7 @@ namespace ZalleTro
             {
                 // NoUpdate is set on every variable so individual Value assignments are held
                 // locally. They are then written together by m_sa.Update() in SendData.
-                this.m_object[index].NoUpdate = true;
+                this.m_vars[index].NoUpdate = true;
                 index += 1;
             }
             while (index <= 33);
@@ -165,7 +165,7 @@ namespace ZalleTro
             index = 0;
             do
             {
-                accessVars[index] = this.m_object[index];
+                accessVars[index] = this.m_vars[index];
                 index += 1;
             }
             while (index <= 33);
@@ -175,7 +175,7 @@ namespace ZalleTro
             {
                 // The flag is set again after the scattered access is created. This keeps NoUpdate
                 // in force on every slot after CreateScatteredAccess has run.
-                this.m_object[index].NoUpdate = true;
+                this.m_vars[index].NoUpdate = true;
                 index += 1;
             }
             while (index <= 33);
@@ -209,7 +209,7 @@ namespace ZalleTro
         /// </summary>
         public GARSALIAFanucVBIf()
         {
-            this.m_object = new FRCVar[34];
+            this.m_vars = new FRCVar[34];
             this.m_connectionInitialized = false;
             this.m_retryCount = 0;
             this.m_rn = null;
@@ -221,7 +221,7 @@ namespace ZalleTro
             int index = 0;
             do
             {
-                this.m_object[index] = null;
+                this.m_vars[index] = null;
                 index++;
             }
             while (index <= 33);
@@ -506,7 +506,7 @@ namespace ZalleTro
             int index = 0;
             do
             {
-                this.m_object[index] = null;
+                this.m_vars[index] = null;
                 index += 1;
             }
             while (index <= 33);
@@ -547,7 +547,7 @@ namespace ZalleTro
         }
 
         /// <summary>
-        /// Decodes body items 0 to 32 into m_rxMsg, in the same order as the m_object slots. For
+        /// Decodes body items 0 to 32 into m_rxMsg, in the same order as the m_vars slots. For
         /// example, item 3 becomes PosData[0], and items 9 to 14 become JointData[0] to
         /// JointData[5]. The handler runs first so it can fill m_txMsg, and then that reply is
         /// sent. A conversion failure throws before the handler is called.
@@ -599,42 +599,42 @@ namespace ZalleTro
         {
             try
             {
-                this.m_object[0].Value = this.m_txMsg.MsgType;
-                this.m_object[1].Value = this.m_txMsg.CalId;
-                this.m_object[2].Value = this.m_txMsg.ToolId;
-                this.m_object[3].Value = this.m_txMsg.PosData[0];
-                this.m_object[4].Value = this.m_txMsg.PosData[1];
-                this.m_object[5].Value = this.m_txMsg.PosData[2];
-                this.m_object[6].Value = this.m_txMsg.PosData[3];
-                this.m_object[7].Value = this.m_txMsg.PosData[4];
-                this.m_object[8].Value = this.m_txMsg.PosData[5];
-                this.m_object[9].Value = this.m_txMsg.JointData[0];
-                this.m_object[10].Value = this.m_txMsg.JointData[1];
-                this.m_object[11].Value = this.m_txMsg.JointData[2];
-                this.m_object[12].Value = this.m_txMsg.JointData[3];
-                this.m_object[13].Value = this.m_txMsg.JointData[4];
-                this.m_object[14].Value = this.m_txMsg.JointData[5];
-                this.m_object[15].Value = this.m_txMsg.Velocity;
-                this.m_object[0x10].Value = this.m_txMsg.Acceleration;
-                this.m_object[0x11].Value = this.m_txMsg.JointVel;
-                this.m_object[0x12].Value = this.m_txMsg.JointAcc;
-                this.m_object[0x13].Value = this.m_txMsg.AtHome;
-                this.m_object[20].Value = this.m_txMsg.AtStart;
-                this.m_object[0x15].Value = this.m_txMsg.MsgCount;
-                this.m_object[0x16].Value = this.m_txMsg.ErrorCode;
-                this.m_object[0x17].Value = this.m_txMsg.Measurement;
-                this.m_object[0x18].Value = this.m_txMsg.Solution;
-                this.m_object[0x19].Value = this.m_txMsg.StatusOK;
-                this.m_object[0x1a].Value = this.m_txMsg.RealVal1;
-                this.m_object[0x1b].Value = this.m_txMsg.RealVal2;
-                this.m_object[0x1c].Value = this.m_txMsg.RealVal3;
-                this.m_object[0x1d].Value = this.m_txMsg.RealVal4;
-                this.m_object[30].Value = this.m_txMsg.IntVal1;
-                this.m_object[0x1f].Value = this.m_txMsg.IntVal2;
-                this.m_object[0x20].Value = this.m_txMsg.ErrorStr;
+                this.m_vars[0].Value = this.m_txMsg.MsgType;
+                this.m_vars[1].Value = this.m_txMsg.CalId;
+                this.m_vars[2].Value = this.m_txMsg.ToolId;
+                this.m_vars[3].Value = this.m_txMsg.PosData[0];
+                this.m_vars[4].Value = this.m_txMsg.PosData[1];
+                this.m_vars[5].Value = this.m_txMsg.PosData[2];
+                this.m_vars[6].Value = this.m_txMsg.PosData[3];
+                this.m_vars[7].Value = this.m_txMsg.PosData[4];
+                this.m_vars[8].Value = this.m_txMsg.PosData[5];
+                this.m_vars[9].Value = this.m_txMsg.JointData[0];
+                this.m_vars[10].Value = this.m_txMsg.JointData[1];
+                this.m_vars[11].Value = this.m_txMsg.JointData[2];
+                this.m_vars[12].Value = this.m_txMsg.JointData[3];
+                this.m_vars[13].Value = this.m_txMsg.JointData[4];
+                this.m_vars[14].Value = this.m_txMsg.JointData[5];
+                this.m_vars[15].Value = this.m_txMsg.Velocity;
+                this.m_vars[0x10].Value = this.m_txMsg.Acceleration;
+                this.m_vars[0x11].Value = this.m_txMsg.JointVel;
+                this.m_vars[0x12].Value = this.m_txMsg.JointAcc;
+                this.m_vars[0x13].Value = this.m_txMsg.AtHome;
+                this.m_vars[20].Value = this.m_txMsg.AtStart;
+                this.m_vars[0x15].Value = this.m_txMsg.MsgCount;
+                this.m_vars[0x16].Value = this.m_txMsg.ErrorCode;
+                this.m_vars[0x17].Value = this.m_txMsg.Measurement;
+                this.m_vars[0x18].Value = this.m_txMsg.Solution;
+                this.m_vars[0x19].Value = this.m_txMsg.StatusOK;
+                this.m_vars[0x1a].Value = this.m_txMsg.RealVal1;
+                this.m_vars[0x1b].Value = this.m_txMsg.RealVal2;
+                this.m_vars[0x1c].Value = this.m_txMsg.RealVal3;
+                this.m_vars[0x1d].Value = this.m_txMsg.RealVal4;
+                this.m_vars[30].Value = this.m_txMsg.IntVal1;
+                this.m_vars[0x1f].Value = this.m_txMsg.IntVal2;
+                this.m_vars[0x20].Value = this.m_txMsg.ErrorStr;
                 // The flag is written last among the slots, but it reaches the robot together with
                 // the data in the single Update below.
-                this.m_object[0x21].Value = 1;
+                this.m_vars[0x21].Value = 1;
                 this.m_sa.Update();
                 this.m_retryCount = 0;
             }
