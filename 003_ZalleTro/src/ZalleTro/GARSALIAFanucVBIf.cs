@@ -125,7 +125,7 @@ namespace ZalleTro
             }
             catch (Exception ex)
             {
-                // Recovery path: drop every handle, wait 0x1388 ms (5000), then reconnect by the
+                // Recovery path: drop every handle, wait 5000 ms, then reconnect by the
                 // saved path and name. Connect returns early while m_rn is set, so the Disconnect
                 // call must come first. The ref strings are written back because Connect may
                 // replace them with the robot actually chosen. A failure inside that reconnect
@@ -138,7 +138,7 @@ namespace ZalleTro
                 }
                 this.m_reconnecting = true;
                 this.Disconnect();
-                Thread.Sleep(0x1388);
+                Thread.Sleep(5000);
                 string pathStr = Conversions.ToString(this.m_pathName);
                 string robotStr = Conversions.ToString(this.m_robotName);
                 this.Connect(ref pathStr, ref robotStr);
@@ -456,11 +456,9 @@ namespace ZalleTro
             {
                 this.m_robot.AutoReconnectEnable = true;
                 this.m_robot.HeartbeatEnable = true;
-                // 0x3e8 is 1000 and 0xea60 below is 60000, given in the units the robot object
-                // uses.
-                this.m_robot.HeartbeatPeriod = 0x3e8;
+                this.m_robot.HeartbeatPeriod = 1000;
                 this.m_robot.KeepAliveEnable = true;
-                this.m_robot.KeepAliveDuration = 0xea60;
+                this.m_robot.KeepAliveDuration = 60000;
                 this.m_rs = (FRCRobot) this.m_robot.RobotServer;
                 pathStr = this.m_robot.PathName;
                 robotStr = this.m_robot.Name;
