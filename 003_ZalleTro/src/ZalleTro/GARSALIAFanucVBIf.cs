@@ -464,10 +464,10 @@ namespace ZalleTro
                 robotStr = this.m_robot.Name;
                 this.m_pathName = this.m_robot.PathName;
                 this.m_robotName = this.m_robot.Name;
-                this.m_robot.OnConnectionStatusChange += this.m_rn_OnConnectionStatusChange;
+                this.m_robot.OnConnectionStatusChange += this.m_robot_OnConnectionStatusChange;
                 // The current status is forwarded by hand. A robot that is already connected
                 // therefore initialises now, without waiting for a change event.
-                this.m_rn_OnConnectionStatusChange(this.m_robot.ConnectionStatus);
+                this.m_robot_OnConnectionStatusChange(this.m_robot.ConnectionStatus);
             }
             else
             {
@@ -488,7 +488,7 @@ namespace ZalleTro
             }
             if (this.m_robot != null)
             {
-                this.m_robot.OnConnectionStatusChange -= this.m_rn_OnConnectionStatusChange;
+                this.m_robot.OnConnectionStatusChange -= this.m_robot_OnConnectionStatusChange;
             }
             if (this.m_packetEvent != null)
             {
@@ -524,7 +524,7 @@ namespace ZalleTro
         /// Connected triggers initialisation and Connecting is passed to the handler. Disconnecting
         /// only clears the initialised flag. Available and every other status are ignored.
         /// </summary>
-        private void m_rn_OnConnectionStatusChange(FRERNConnectionStatusConstants NewStatus)
+        private void m_robot_OnConnectionStatusChange(FRERNConnectionStatusConstants NewStatus)
         {
             FRERNConnectionStatusConstants constants = NewStatus;
             if (constants != FRERNConnectionStatusConstants.frRNAvailable)
