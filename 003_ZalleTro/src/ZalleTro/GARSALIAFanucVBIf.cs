@@ -285,8 +285,7 @@ namespace ZalleTro
         /// </summary>
         public bool IsConnected()
         {
-            bool mConnectionInitialized = this.m_connectionInitialized;
-            return mConnectionInitialized;
+            return this.m_connectionInitialized;
         }
 
         /// <summary>
@@ -420,8 +419,7 @@ namespace ZalleTro
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exception = ex;
-                MessageBox.Show("FANUC connection error: \r\n" + exception.Message);
+                MessageBox.Show("FANUC connection error: \r\n" + ex.Message);
                 this.Disconnect();
                 ProjectData.ClearProjectError();
                 return;
@@ -526,18 +524,17 @@ namespace ZalleTro
         /// </summary>
         private void m_robot_OnConnectionStatusChange(FRERNConnectionStatusConstants NewStatus)
         {
-            FRERNConnectionStatusConstants constants = NewStatus;
-            if (constants != FRERNConnectionStatusConstants.frRNAvailable)
+            if (NewStatus != FRERNConnectionStatusConstants.frRNAvailable)
             {
-                if (constants == FRERNConnectionStatusConstants.frRNConnected)
+                if (NewStatus == FRERNConnectionStatusConstants.frRNConnected)
                 {
                     this.InitializeConnection();
                 }
-                else if (constants == FRERNConnectionStatusConstants.frRNConnecting)
+                else if (NewStatus == FRERNConnectionStatusConstants.frRNConnecting)
                 {
                     this.m_eventHandler.Connecting();
                 }
-                else if (constants == FRERNConnectionStatusConstants.frRNDisconnecting)
+                else if (NewStatus == FRERNConnectionStatusConstants.frRNDisconnecting)
                 {
                     this.m_connectionInitialized = false;
                 }
@@ -662,11 +659,8 @@ namespace ZalleTro
         /// </summary>
         private void m_alarm_AlarmNotify(object Alarm)
         {
-            string str;
-            object alarmObject = Alarm;
-            str = string.Format("{0} {1}", RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(alarmObject, null, "ErrorMnemonic", new object[0], null, null, null)), RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(alarmObject, null, "ErrorMessage", new object[0], null, null, null)));
+            string str = string.Format("{0} {1}", RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(Alarm, null, "ErrorMnemonic", new object[0], null, null, null)), RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(Alarm, null, "ErrorMessage", new object[0], null, null, null)));
             this.m_eventHandler.AlarmEvent(str);
-            alarmObject = null;
         }
 
         #endregion PRIVATE EVENTS
@@ -794,8 +788,7 @@ namespace ZalleTro
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exception = ex;
-                MessageBox.Show("FANUC add robot error: \r\n" + exception.Message);
+                MessageBox.Show("FANUC add robot error: \r\n" + ex.Message);
                 ProjectData.ClearProjectError();
             }
         }
@@ -919,8 +912,7 @@ namespace ZalleTro
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exception = ex;
-                MessageBox.Show("FANUC remove robot error: \r\n" + exception.Message);
+                MessageBox.Show("FANUC remove robot error: \r\n" + ex.Message);
                 ProjectData.ClearProjectError();
             }
         }
@@ -1045,8 +1037,7 @@ namespace ZalleTro
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exception = ex;
-                MessageBox.Show("FANUC list robot error: \r\n" + exception.Message);
+                MessageBox.Show("FANUC list robot error: \r\n" + ex.Message);
                 ProjectData.ClearProjectError();
             }
         }
