@@ -146,8 +146,8 @@ namespace ZalleTro
                 this.m_robotName = robotStr;
                 this.m_pathName = pathStr;
                 ProjectData.ClearProjectError();
-                // m_connectionInitialized stays false here. Initialisation is retried only through
-                // a later Connected status or a failed send.
+                // The reconnect has initialised the connection if the robot reported Connected and
+                // the mapping succeeded this time; otherwise a later Connected status retries it.
                 return;
             }
             int index = 0;
@@ -642,8 +642,8 @@ namespace ZalleTro
                 if (this.m_retryCount == 0)
                 {
                     this.m_connectionInitialized = false;
-                    // Both must be cleared, or InitializeConnection would return at its guard
-                    // without rebuilding the scattered access.
+                    // Clearing the flag lets InitializeConnection past its guard, so it maps the
+                    // variables again and rebuilds the scattered access.
                     this.m_sa = null;
                     this.InitializeConnection();
                     this.m_retryCount++;
@@ -918,7 +918,7 @@ namespace ZalleTro
         }
 
         /// <summary>
-        /// Fills the caller's list with an GARSALIAFanucRobot for every real robot in the GARSALIA
+        /// Fills the caller's list with a GARSALIAFanucRobot for every real robot in the GARSALIA
         /// group. The list is cleared first. If either group is missing, the list is left empty; if
         /// the list is null, nothing is done.
         /// </summary>
