@@ -431,22 +431,22 @@ namespace ZalleTro
                 FRURNSelect selectDialog = (FRURNSelect) Interaction.CreateObject("FRRNSelect.FRURNSelect");
                 selectDialog.Caption = "Select any item from the neighborhood";
                 object Robots = this.m_rn.Robots;
-                object objectValue = RuntimeHelpers.GetObjectValue(selectDialog.ShowSelect(ref Robots));
-                if (objectValue != null)
+                object selection = RuntimeHelpers.GetObjectValue(selectDialog.ShowSelect(ref Robots));
+                if (selection != null)
                 {
-                    if (objectValue is FRCRNRobots)
+                    if (selection is FRCRNRobots)
                     {
                         // Picking a group in the dialog counts as no selection, which ends in
                         // Disconnect.
                         this.m_robot = null;
                     }
-                    else if (objectValue is FRCRNRealRobot)
+                    else if (selection is FRCRNRealRobot)
                     {
-                        this.m_robot = (FRCRNRobot) objectValue;
+                        this.m_robot = (FRCRNRobot) selection;
                     }
                     else
                     {
-                        this.m_robot = (FRCRNRobot) objectValue;
+                        this.m_robot = (FRCRNRobot) selection;
                     }
                 }
             }
