@@ -35,7 +35,7 @@ namespace ZalleTro
         /// the same order as the packet body indices. Slot 33 is GARSALIA_NEW_DATA. The fixed bound
         /// 33 in every loop depends on this length.
         /// </summary>
-        private FRCVar[] m_object;
+        private FRCVar[] m_vars;
         private int m_newData;
         private GARSALIAFanucEventHandler m_eventHandler;
         private FRCPacketEvent m_packetEvent;
@@ -86,46 +86,46 @@ namespace ZalleTro
                 // The array index must match both the packet body index in m_packetEvent_Receive
                 // and the m_txMsg field written in SendData. Reordering any one of these three
                 // shifts values into the wrong fields.
-                this.m_object[0] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.MsgType", Type.Missing];
-                this.m_object[1] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.CalId", Type.Missing];
-                this.m_object[2] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.ToolId", Type.Missing];
-                this.m_object[3] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.PosData[1]", Type.Missing];
-                this.m_object[4] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.PosData[2]", Type.Missing];
-                this.m_object[5] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.PosData[3]", Type.Missing];
-                this.m_object[6] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.PosData[4]", Type.Missing];
-                this.m_object[7] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.PosData[5]", Type.Missing];
-                this.m_object[8] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.PosData[6]", Type.Missing];
-                this.m_object[9] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointData[1]", Type.Missing];
-                this.m_object[10] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointData[2]", Type.Missing];
-                this.m_object[11] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointData[3]", Type.Missing];
-                this.m_object[12] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointData[4]", Type.Missing];
-                this.m_object[13] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointData[5]", Type.Missing];
-                this.m_object[14] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointData[6]", Type.Missing];
-                this.m_object[15] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.Velocity", Type.Missing];
-                this.m_object[16] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.Acceleration", Type.Missing];
-                this.m_object[17] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointVel", Type.Missing];
-                this.m_object[18] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointAcc", Type.Missing];
-                this.m_object[19] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.AtHome", Type.Missing];
-                this.m_object[20] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.AtStart", Type.Missing];
-                this.m_object[21] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.MsgCount", Type.Missing];
-                this.m_object[22] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.ErrorCode", Type.Missing];
-                this.m_object[23] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.Measurement", Type.Missing];
-                this.m_object[24] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.Solution", Type.Missing];
-                this.m_object[25] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.StatusOK", Type.Missing];
-                this.m_object[26] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.RealVal1", Type.Missing];
-                this.m_object[27] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.RealVal2", Type.Missing];
-                this.m_object[28] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.RealVal3", Type.Missing];
-                this.m_object[29] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.RealVal4", Type.Missing];
-                this.m_object[30] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.IntVal1", Type.Missing];
-                this.m_object[31] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.IntVal2", Type.Missing];
-                this.m_object[32] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.ErrorStr", Type.Missing];
+                this.m_vars[0] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.MsgType", Type.Missing];
+                this.m_vars[1] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.CalId", Type.Missing];
+                this.m_vars[2] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.ToolId", Type.Missing];
+                this.m_vars[3] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.PosData[1]", Type.Missing];
+                this.m_vars[4] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.PosData[2]", Type.Missing];
+                this.m_vars[5] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.PosData[3]", Type.Missing];
+                this.m_vars[6] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.PosData[4]", Type.Missing];
+                this.m_vars[7] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.PosData[5]", Type.Missing];
+                this.m_vars[8] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.PosData[6]", Type.Missing];
+                this.m_vars[9] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointData[1]", Type.Missing];
+                this.m_vars[10] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointData[2]", Type.Missing];
+                this.m_vars[11] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointData[3]", Type.Missing];
+                this.m_vars[12] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointData[4]", Type.Missing];
+                this.m_vars[13] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointData[5]", Type.Missing];
+                this.m_vars[14] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointData[6]", Type.Missing];
+                this.m_vars[15] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.Velocity", Type.Missing];
+                this.m_vars[16] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.Acceleration", Type.Missing];
+                this.m_vars[17] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointVel", Type.Missing];
+                this.m_vars[18] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.JointAcc", Type.Missing];
+                this.m_vars[19] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.AtHome", Type.Missing];
+                this.m_vars[20] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.AtStart", Type.Missing];
+                this.m_vars[21] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.MsgCount", Type.Missing];
+                this.m_vars[22] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.ErrorCode", Type.Missing];
+                this.m_vars[23] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.Measurement", Type.Missing];
+                this.m_vars[24] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.Solution", Type.Missing];
+                this.m_vars[25] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.StatusOK", Type.Missing];
+                this.m_vars[26] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.RealVal1", Type.Missing];
+                this.m_vars[27] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.RealVal2", Type.Missing];
+                this.m_vars[28] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.RealVal3", Type.Missing];
+                this.m_vars[29] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.RealVal4", Type.Missing];
+                this.m_vars[30] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.IntVal1", Type.Missing];
+                this.m_vars[31] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.IntVal2", Type.Missing];
+                this.m_vars[32] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_RX.ErrorStr", Type.Missing];
                 // This is a separate program variable, not part of the GARSALIA_RX record. SendData
                 // sets it last as the new-data flag.
-                this.m_object[33] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_NEW_DATA", Type.Missing];
+                this.m_vars[33] = (FRCVar)((IVars)((IPrograms)this.m_rs.Programs)["GARSALIA_RUN", Type.Missing, Type.Missing, Type.Missing].Variables)["GARSALIA_NEW_DATA", Type.Missing];
             }
             catch (Exception ex)
             {
-                // Recovery path: drop every handle, wait 0x1388 ms (5000), then reconnect by the
+                // Recovery path: drop every handle, wait 5000 ms, then reconnect by the
                 // saved path and name. Connect returns early while m_rn is set, so the Disconnect
                 // call must come first. The ref strings are written back because Connect may
                 // replace them with the robot actually chosen. A failure inside that reconnect
@@ -138,7 +138,7 @@ namespace ZalleTro
                 }
                 this.m_reconnecting = true;
                 this.Disconnect();
-                Thread.Sleep(0x1388);
+                Thread.Sleep(5000);
                 string pathStr = Conversions.ToString(this.m_pathName);
                 string robotStr = Conversions.ToString(this.m_robotName);
                 this.Connect(ref pathStr, ref robotStr);
@@ -146,8 +146,8 @@ namespace ZalleTro
                 this.m_robotName = robotStr;
                 this.m_pathName = pathStr;
                 ProjectData.ClearProjectError();
-                // m_connectionInitialized stays false here. Initialisation is retried only through
-                // a later Connected status or a failed send.
+                // The reconnect has initialised the connection if the robot reported Connected and
+                // the mapping succeeded this time; otherwise a later Connected status retries it.
                 return;
             }
             int index = 0;
@@ -155,7 +155,7 @@ namespace ZalleTro
             {
                 // NoUpdate is set on every variable so individual Value assignments are held
                 // locally. They are then written together by m_sa.Update() in SendData.
-                this.m_object[index].NoUpdate = true;
+                this.m_vars[index].NoUpdate = true;
                 index += 1;
             }
             while (index <= 33);
@@ -165,7 +165,7 @@ namespace ZalleTro
             index = 0;
             do
             {
-                accessVars[index] = this.m_object[index];
+                accessVars[index] = this.m_vars[index];
                 index += 1;
             }
             while (index <= 33);
@@ -175,7 +175,7 @@ namespace ZalleTro
             {
                 // The flag is set again after the scattered access is created. This keeps NoUpdate
                 // in force on every slot after CreateScatteredAccess has run.
-                this.m_object[index].NoUpdate = true;
+                this.m_vars[index].NoUpdate = true;
                 index += 1;
             }
             while (index <= 33);
@@ -209,7 +209,7 @@ namespace ZalleTro
         /// </summary>
         public GARSALIAFanucVBIf()
         {
-            this.m_object = new FRCVar[34];
+            this.m_vars = new FRCVar[34];
             this.m_connectionInitialized = false;
             this.m_retryCount = 0;
             this.m_rn = null;
@@ -221,7 +221,7 @@ namespace ZalleTro
             int index = 0;
             do
             {
-                this.m_object[index] = null;
+                this.m_vars[index] = null;
                 index++;
             }
             while (index <= 33);
@@ -285,8 +285,7 @@ namespace ZalleTro
         /// </summary>
         public bool IsConnected()
         {
-            bool mConnectionInitialized = this.m_connectionInitialized;
-            return mConnectionInitialized;
+            return this.m_connectionInitialized;
         }
 
         /// <summary>
@@ -420,8 +419,7 @@ namespace ZalleTro
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exception = ex;
-                MessageBox.Show("FANUC connection error: \r\n" + exception.Message);
+                MessageBox.Show("FANUC connection error: \r\n" + ex.Message);
                 this.Disconnect();
                 ProjectData.ClearProjectError();
                 return;
@@ -433,22 +431,22 @@ namespace ZalleTro
                 FRURNSelect selectDialog = (FRURNSelect) Interaction.CreateObject("FRRNSelect.FRURNSelect");
                 selectDialog.Caption = "Select any item from the neighborhood";
                 object Robots = this.m_rn.Robots;
-                object objectValue = RuntimeHelpers.GetObjectValue(selectDialog.ShowSelect(ref Robots));
-                if (objectValue != null)
+                object selection = RuntimeHelpers.GetObjectValue(selectDialog.ShowSelect(ref Robots));
+                if (selection != null)
                 {
-                    if (objectValue is FRCRNRobots)
+                    if (selection is FRCRNRobots)
                     {
                         // Picking a group in the dialog counts as no selection, which ends in
                         // Disconnect.
                         this.m_robot = null;
                     }
-                    else if (objectValue is FRCRNRealRobot)
+                    else if (selection is FRCRNRealRobot)
                     {
-                        this.m_robot = (FRCRNRobot) objectValue;
+                        this.m_robot = (FRCRNRobot) selection;
                     }
                     else
                     {
-                        this.m_robot = (FRCRNRobot) objectValue;
+                        this.m_robot = (FRCRNRobot) selection;
                     }
                 }
             }
@@ -456,20 +454,18 @@ namespace ZalleTro
             {
                 this.m_robot.AutoReconnectEnable = true;
                 this.m_robot.HeartbeatEnable = true;
-                // 0x3e8 is 1000 and 0xea60 below is 60000, given in the units the robot object
-                // uses.
-                this.m_robot.HeartbeatPeriod = 0x3e8;
+                this.m_robot.HeartbeatPeriod = 1000;
                 this.m_robot.KeepAliveEnable = true;
-                this.m_robot.KeepAliveDuration = 0xea60;
+                this.m_robot.KeepAliveDuration = 60000;
                 this.m_rs = (FRCRobot) this.m_robot.RobotServer;
                 pathStr = this.m_robot.PathName;
                 robotStr = this.m_robot.Name;
                 this.m_pathName = this.m_robot.PathName;
                 this.m_robotName = this.m_robot.Name;
-                this.m_robot.OnConnectionStatusChange += this.m_rn_OnConnectionStatusChange;
+                this.m_robot.OnConnectionStatusChange += this.m_robot_OnConnectionStatusChange;
                 // The current status is forwarded by hand. A robot that is already connected
                 // therefore initialises now, without waiting for a change event.
-                this.m_rn_OnConnectionStatusChange(this.m_robot.ConnectionStatus);
+                this.m_robot_OnConnectionStatusChange(this.m_robot.ConnectionStatus);
             }
             else
             {
@@ -490,7 +486,7 @@ namespace ZalleTro
             }
             if (this.m_robot != null)
             {
-                this.m_robot.OnConnectionStatusChange -= this.m_rn_OnConnectionStatusChange;
+                this.m_robot.OnConnectionStatusChange -= this.m_robot_OnConnectionStatusChange;
             }
             if (this.m_packetEvent != null)
             {
@@ -506,7 +502,7 @@ namespace ZalleTro
             int index = 0;
             do
             {
-                this.m_object[index] = null;
+                this.m_vars[index] = null;
                 index += 1;
             }
             while (index <= 33);
@@ -526,20 +522,19 @@ namespace ZalleTro
         /// Connected triggers initialisation and Connecting is passed to the handler. Disconnecting
         /// only clears the initialised flag. Available and every other status are ignored.
         /// </summary>
-        private void m_rn_OnConnectionStatusChange(FRERNConnectionStatusConstants NewStatus)
+        private void m_robot_OnConnectionStatusChange(FRERNConnectionStatusConstants NewStatus)
         {
-            FRERNConnectionStatusConstants constants = NewStatus;
-            if (constants != FRERNConnectionStatusConstants.frRNAvailable)
+            if (NewStatus != FRERNConnectionStatusConstants.frRNAvailable)
             {
-                if (constants == FRERNConnectionStatusConstants.frRNConnected)
+                if (NewStatus == FRERNConnectionStatusConstants.frRNConnected)
                 {
                     this.InitializeConnection();
                 }
-                else if (constants == FRERNConnectionStatusConstants.frRNConnecting)
+                else if (NewStatus == FRERNConnectionStatusConstants.frRNConnecting)
                 {
                     this.m_eventHandler.Connecting();
                 }
-                else if (constants == FRERNConnectionStatusConstants.frRNDisconnecting)
+                else if (NewStatus == FRERNConnectionStatusConstants.frRNDisconnecting)
                 {
                     this.m_connectionInitialized = false;
                 }
@@ -547,7 +542,7 @@ namespace ZalleTro
         }
 
         /// <summary>
-        /// Decodes body items 0 to 32 into m_rxMsg, in the same order as the m_object slots. For
+        /// Decodes body items 0 to 32 into m_rxMsg, in the same order as the m_vars slots. For
         /// example, item 3 becomes PosData[0], and items 9 to 14 become JointData[0] to
         /// JointData[5]. The handler runs first so it can fill m_txMsg, and then that reply is
         /// sent. A conversion failure throws before the handler is called.
@@ -570,23 +565,23 @@ namespace ZalleTro
             this.m_rxMsg.JointData[4] = Conversions.ToSingle(Packet.DecodeBody(13));
             this.m_rxMsg.JointData[5] = Conversions.ToSingle(Packet.DecodeBody(14));
             this.m_rxMsg.Velocity = Conversions.ToSingle(Packet.DecodeBody(15));
-            this.m_rxMsg.Acceleration = Conversions.ToSingle(Packet.DecodeBody(0x10));
-            this.m_rxMsg.JointVel = Conversions.ToSingle(Packet.DecodeBody(0x11));
-            this.m_rxMsg.JointAcc = Conversions.ToSingle(Packet.DecodeBody(0x12));
-            this.m_rxMsg.AtHome = Conversions.ToInteger(Packet.DecodeBody(0x13));
+            this.m_rxMsg.Acceleration = Conversions.ToSingle(Packet.DecodeBody(16));
+            this.m_rxMsg.JointVel = Conversions.ToSingle(Packet.DecodeBody(17));
+            this.m_rxMsg.JointAcc = Conversions.ToSingle(Packet.DecodeBody(18));
+            this.m_rxMsg.AtHome = Conversions.ToInteger(Packet.DecodeBody(19));
             this.m_rxMsg.AtStart = Conversions.ToInteger(Packet.DecodeBody(20));
-            this.m_rxMsg.MsgCount = Conversions.ToInteger(Packet.DecodeBody(0x15));
-            this.m_rxMsg.ErrorCode = Conversions.ToInteger(Packet.DecodeBody(0x16));
-            this.m_rxMsg.Measurement = Conversions.ToInteger(Packet.DecodeBody(0x17));
-            this.m_rxMsg.Solution = Conversions.ToInteger(Packet.DecodeBody(0x18));
-            this.m_rxMsg.StatusOK = Conversions.ToInteger(Packet.DecodeBody(0x19));
-            this.m_rxMsg.RealVal1 = Conversions.ToSingle(Packet.DecodeBody(0x1a));
-            this.m_rxMsg.RealVal2 = Conversions.ToSingle(Packet.DecodeBody(0x1b));
-            this.m_rxMsg.RealVal3 = Conversions.ToSingle(Packet.DecodeBody(0x1c));
-            this.m_rxMsg.RealVal4 = Conversions.ToSingle(Packet.DecodeBody(0x1d));
+            this.m_rxMsg.MsgCount = Conversions.ToInteger(Packet.DecodeBody(21));
+            this.m_rxMsg.ErrorCode = Conversions.ToInteger(Packet.DecodeBody(22));
+            this.m_rxMsg.Measurement = Conversions.ToInteger(Packet.DecodeBody(23));
+            this.m_rxMsg.Solution = Conversions.ToInteger(Packet.DecodeBody(24));
+            this.m_rxMsg.StatusOK = Conversions.ToInteger(Packet.DecodeBody(25));
+            this.m_rxMsg.RealVal1 = Conversions.ToSingle(Packet.DecodeBody(26));
+            this.m_rxMsg.RealVal2 = Conversions.ToSingle(Packet.DecodeBody(27));
+            this.m_rxMsg.RealVal3 = Conversions.ToSingle(Packet.DecodeBody(28));
+            this.m_rxMsg.RealVal4 = Conversions.ToSingle(Packet.DecodeBody(29));
             this.m_rxMsg.IntVal1 = Conversions.ToInteger(Packet.DecodeBody(30));
-            this.m_rxMsg.IntVal2 = Conversions.ToInteger(Packet.DecodeBody(0x1f));
-            this.m_rxMsg.ErrorStr = Conversions.ToString(Packet.DecodeBody(0x20));
+            this.m_rxMsg.IntVal2 = Conversions.ToInteger(Packet.DecodeBody(31));
+            this.m_rxMsg.ErrorStr = Conversions.ToString(Packet.DecodeBody(32));
             this.m_eventHandler.PacketEvent();
             this.SendData();
         }
@@ -599,42 +594,42 @@ namespace ZalleTro
         {
             try
             {
-                this.m_object[0].Value = this.m_txMsg.MsgType;
-                this.m_object[1].Value = this.m_txMsg.CalId;
-                this.m_object[2].Value = this.m_txMsg.ToolId;
-                this.m_object[3].Value = this.m_txMsg.PosData[0];
-                this.m_object[4].Value = this.m_txMsg.PosData[1];
-                this.m_object[5].Value = this.m_txMsg.PosData[2];
-                this.m_object[6].Value = this.m_txMsg.PosData[3];
-                this.m_object[7].Value = this.m_txMsg.PosData[4];
-                this.m_object[8].Value = this.m_txMsg.PosData[5];
-                this.m_object[9].Value = this.m_txMsg.JointData[0];
-                this.m_object[10].Value = this.m_txMsg.JointData[1];
-                this.m_object[11].Value = this.m_txMsg.JointData[2];
-                this.m_object[12].Value = this.m_txMsg.JointData[3];
-                this.m_object[13].Value = this.m_txMsg.JointData[4];
-                this.m_object[14].Value = this.m_txMsg.JointData[5];
-                this.m_object[15].Value = this.m_txMsg.Velocity;
-                this.m_object[0x10].Value = this.m_txMsg.Acceleration;
-                this.m_object[0x11].Value = this.m_txMsg.JointVel;
-                this.m_object[0x12].Value = this.m_txMsg.JointAcc;
-                this.m_object[0x13].Value = this.m_txMsg.AtHome;
-                this.m_object[20].Value = this.m_txMsg.AtStart;
-                this.m_object[0x15].Value = this.m_txMsg.MsgCount;
-                this.m_object[0x16].Value = this.m_txMsg.ErrorCode;
-                this.m_object[0x17].Value = this.m_txMsg.Measurement;
-                this.m_object[0x18].Value = this.m_txMsg.Solution;
-                this.m_object[0x19].Value = this.m_txMsg.StatusOK;
-                this.m_object[0x1a].Value = this.m_txMsg.RealVal1;
-                this.m_object[0x1b].Value = this.m_txMsg.RealVal2;
-                this.m_object[0x1c].Value = this.m_txMsg.RealVal3;
-                this.m_object[0x1d].Value = this.m_txMsg.RealVal4;
-                this.m_object[30].Value = this.m_txMsg.IntVal1;
-                this.m_object[0x1f].Value = this.m_txMsg.IntVal2;
-                this.m_object[0x20].Value = this.m_txMsg.ErrorStr;
+                this.m_vars[0].Value = this.m_txMsg.MsgType;
+                this.m_vars[1].Value = this.m_txMsg.CalId;
+                this.m_vars[2].Value = this.m_txMsg.ToolId;
+                this.m_vars[3].Value = this.m_txMsg.PosData[0];
+                this.m_vars[4].Value = this.m_txMsg.PosData[1];
+                this.m_vars[5].Value = this.m_txMsg.PosData[2];
+                this.m_vars[6].Value = this.m_txMsg.PosData[3];
+                this.m_vars[7].Value = this.m_txMsg.PosData[4];
+                this.m_vars[8].Value = this.m_txMsg.PosData[5];
+                this.m_vars[9].Value = this.m_txMsg.JointData[0];
+                this.m_vars[10].Value = this.m_txMsg.JointData[1];
+                this.m_vars[11].Value = this.m_txMsg.JointData[2];
+                this.m_vars[12].Value = this.m_txMsg.JointData[3];
+                this.m_vars[13].Value = this.m_txMsg.JointData[4];
+                this.m_vars[14].Value = this.m_txMsg.JointData[5];
+                this.m_vars[15].Value = this.m_txMsg.Velocity;
+                this.m_vars[16].Value = this.m_txMsg.Acceleration;
+                this.m_vars[17].Value = this.m_txMsg.JointVel;
+                this.m_vars[18].Value = this.m_txMsg.JointAcc;
+                this.m_vars[19].Value = this.m_txMsg.AtHome;
+                this.m_vars[20].Value = this.m_txMsg.AtStart;
+                this.m_vars[21].Value = this.m_txMsg.MsgCount;
+                this.m_vars[22].Value = this.m_txMsg.ErrorCode;
+                this.m_vars[23].Value = this.m_txMsg.Measurement;
+                this.m_vars[24].Value = this.m_txMsg.Solution;
+                this.m_vars[25].Value = this.m_txMsg.StatusOK;
+                this.m_vars[26].Value = this.m_txMsg.RealVal1;
+                this.m_vars[27].Value = this.m_txMsg.RealVal2;
+                this.m_vars[28].Value = this.m_txMsg.RealVal3;
+                this.m_vars[29].Value = this.m_txMsg.RealVal4;
+                this.m_vars[30].Value = this.m_txMsg.IntVal1;
+                this.m_vars[31].Value = this.m_txMsg.IntVal2;
+                this.m_vars[32].Value = this.m_txMsg.ErrorStr;
                 // The flag is written last among the slots, but it reaches the robot together with
                 // the data in the single Update below.
-                this.m_object[0x21].Value = 1;
+                this.m_vars[33].Value = 1;
                 this.m_sa.Update();
                 this.m_retryCount = 0;
             }
@@ -647,8 +642,8 @@ namespace ZalleTro
                 if (this.m_retryCount == 0)
                 {
                     this.m_connectionInitialized = false;
-                    // Both must be cleared, or InitializeConnection would return at its guard
-                    // without rebuilding the scattered access.
+                    // Clearing the flag lets InitializeConnection past its guard, so it maps the
+                    // variables again and rebuilds the scattered access.
                     this.m_sa = null;
                     this.InitializeConnection();
                     this.m_retryCount++;
@@ -664,11 +659,8 @@ namespace ZalleTro
         /// </summary>
         private void m_alarm_AlarmNotify(object Alarm)
         {
-            string str;
-            object alarmObject = Alarm;
-            str = string.Format("{0} {1}", RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(alarmObject, null, "ErrorMnemonic", new object[0], null, null, null)), RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(alarmObject, null, "ErrorMessage", new object[0], null, null, null)));
+            string str = string.Format("{0} {1}", RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(Alarm, null, "ErrorMnemonic", new object[0], null, null, null)), RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(Alarm, null, "ErrorMessage", new object[0], null, null, null)));
             this.m_eventHandler.AlarmEvent(str);
-            alarmObject = null;
         }
 
         #endregion PRIVATE EVENTS
@@ -796,8 +788,7 @@ namespace ZalleTro
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exception = ex;
-                MessageBox.Show("FANUC add robot error: \r\n" + exception.Message);
+                MessageBox.Show("FANUC add robot error: \r\n" + ex.Message);
                 ProjectData.ClearProjectError();
             }
         }
@@ -921,14 +912,13 @@ namespace ZalleTro
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exception = ex;
-                MessageBox.Show("FANUC remove robot error: \r\n" + exception.Message);
+                MessageBox.Show("FANUC remove robot error: \r\n" + ex.Message);
                 ProjectData.ClearProjectError();
             }
         }
 
         /// <summary>
-        /// Fills the caller's list with an GARSALIAFanucRobot for every real robot in the GARSALIA
+        /// Fills the caller's list with a GARSALIAFanucRobot for every real robot in the GARSALIA
         /// group. The list is cleared first. If either group is missing, the list is left empty; if
         /// the list is null, nothing is done.
         /// </summary>
@@ -1047,8 +1037,7 @@ namespace ZalleTro
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exception = ex;
-                MessageBox.Show("FANUC list robot error: \r\n" + exception.Message);
+                MessageBox.Show("FANUC list robot error: \r\n" + ex.Message);
                 ProjectData.ClearProjectError();
             }
         }
