@@ -8,7 +8,7 @@ namespace QuaneMexNeighborhood {
   ///</summary>
   [ComImport()]
   [Guid("6B117BF8-3A13-4FAF-BFC1-40CC2716B92E")]
-  [TypeLibType(((short)(4160)))]
+  [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
   public interface IRNServices : System.Collections.IEnumerable {
     /// <summary>
     /// DispId -4 is the standard COM enumerator slot. The custom marshaler wraps the returned
@@ -27,7 +27,7 @@ namespace QuaneMexNeighborhood {
   ///</summary>
   [ComImport()]
   [Guid("67909ED3-ECFC-4AAF-886C-38B74F321E09")]
-  [TypeLibType(((short)(4160)))]
+  [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
   public interface IRNVirtualRobot {
     
     /// <summary>
@@ -68,12 +68,12 @@ namespace QuaneMexNeighborhood {
   ///</summary>
   [ComImport()]
   [Guid("A62511CC-B61C-4F50-BC6D-996622C48078")]
-  [TypeLibType(((short)(4096)))]
-  [InterfaceType(((short)(2)))]
+  [TypeLibType(TypeLibTypeFlags.FDispatchable)]
+  [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
   public interface _IRNRDMResponsesEvents {
     
     /// <summary>
-    /// Source interfaces are dispatch-only (InterfaceType 2), so events are delivered by DispId.
+    /// Source interfaces are dispatch-only (InterfaceIsIDispatch): events are delivered by DispId.
     /// The three handlers must keep IDs 1 to 3 to line up with the RDMResponses event IDs in the
     /// identifier enum.
     /// </summary>
@@ -96,8 +96,8 @@ namespace QuaneMexNeighborhood {
   ///</summary>
   [ComImport()]
   [Guid("10F4DC48-EEA4-48D4-8E2B-A71124817484")]
-  [TypeLibType(((short)(4096)))]
-  [InterfaceType(((short)(2)))]
+  [TypeLibType(TypeLibTypeFlags.FDispatchable)]
+  [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
   public interface _IRNRobotEvents {
     
     /// <summary>
@@ -115,8 +115,8 @@ namespace QuaneMexNeighborhood {
   ///</summary>
   [ComImport()]
   [Guid("06E0C937-6AC1-4C34-9254-9F9882F9A5BB")]
-  [TypeLibType(((short)(4096)))]
-  [InterfaceType(((short)(2)))]
+  [TypeLibType(TypeLibTypeFlags.FDispatchable)]
+  [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
   public interface _IRNRobotsEvents {
     
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -138,8 +138,8 @@ namespace QuaneMexNeighborhood {
   ///</summary>
   [ComImport()]
   [Guid("1F9317DE-1A2F-4705-AEBD-7BAE4BCB2FD6")]
-  [TypeLibType(((short)(4096)))]
-  [InterfaceType(((short)(2)))]
+  [TypeLibType(TypeLibTypeFlags.FDispatchable)]
+  [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
   public interface _IRNServiceEvents {
     
     /// <summary>
@@ -155,8 +155,8 @@ namespace QuaneMexNeighborhood {
   ///</summary>
   [ComImport()]
   [Guid("9FB97FB3-4F01-49B6-B23A-69E87E0FF2FC")]
-  [TypeLibType(((short)(4096)))]
-  [InterfaceType(((short)(2)))]
+  [TypeLibType(TypeLibTypeFlags.FDispatchable)]
+  [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
   public interface _IRNVirtualRobotEvents {
     
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

@@ -49,38 +49,38 @@ namespace QuaneMexNeighborhood
     {
     }
 
-    [ComImport, Guid("F96CA340-8EDA-4F8E-AD44-A71BAFAE2A66"), TypeLibType((short) 4096), InterfaceType((short) 2)]
+    [ComImport, Guid("F96CA340-8EDA-4F8E-AD44-A71BAFAE2A66"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _IRobotNeighborhoodEvents
     {
     }
 
-    [ComEventInterface(typeof(_IRobotNeighborhoodEvents), typeof(_IRobotNeighborhoodEvents_EventProvider)), ComVisible(false), TypeLibType((short) 16)]
+    [ComEventInterface(typeof(_IRobotNeighborhoodEvents), typeof(_IRobotNeighborhoodEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IRobotNeighborhoodEvents_Event
     {
     }
 
-    [ComEventInterface(typeof(_IRNRobotsEvents), typeof(_IRNRobotsEvents_EventProvider)), ComVisible(false), TypeLibType((short) 16)]
+    [ComEventInterface(typeof(_IRNRobotsEvents), typeof(_IRNRobotsEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IRNRobotsEvents_Event
     {
     }
 
-    [ComEventInterface(typeof(_IRNRobotEvents), typeof(_IRNRobotEvents_EventProvider)), ComVisible(false), TypeLibType((short) 16)]
+    [ComEventInterface(typeof(_IRNRobotEvents), typeof(_IRNRobotEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IRNRobotEvents_Event
     {
         event _IRNRobotEvents_OnConnectionStatusChangeEventHandler OnConnectionStatusChange;
     }
 
-    [ComEventInterface(typeof(_IRNVirtualRobotEvents), typeof(_IRNVirtualRobotEvents_EventProvider)), ComVisible(false), TypeLibType((short) 16)]
+    [ComEventInterface(typeof(_IRNVirtualRobotEvents), typeof(_IRNVirtualRobotEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IRNVirtualRobotEvents_Event
     {
     }
 
-    [ComEventInterface(typeof(_IRNServiceEvents), typeof(_IRNServiceEvents_EventProvider)), ComVisible(false), TypeLibType((short) 16)]
+    [ComEventInterface(typeof(_IRNServiceEvents), typeof(_IRNServiceEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IRNServiceEvents_Event
     {
     }
 
-    [ComEventInterface(typeof(_IRNRDMResponsesEvents), typeof(_IRNRDMResponsesEvents_EventProvider)), ComVisible(false), TypeLibType((short) 16)]
+    [ComEventInterface(typeof(_IRNRDMResponsesEvents), typeof(_IRNRDMResponsesEvents_EventProvider)), ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IRNRDMResponsesEvents_Event
     {
     }

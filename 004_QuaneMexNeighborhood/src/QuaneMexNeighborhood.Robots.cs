@@ -9,7 +9,7 @@ namespace QuaneMexNeighborhood
     /// Coclass for a robot collection. It raises _IRNRobotsEvents events and can be walked with
     /// foreach through DISPID_NEWENUM.
     /// </summary>
-    [Guid("BCECA03B-3CFD-4510-BA75-4304347BB55B"), ClassInterface((short) 0), ComImport, ComSourceInterfaces("QuaneMexNeighborhood._IRNRobotsEvents\0\0"), TypeLibType((short) 2)]
+    [Guid("BCECA03B-3CFD-4510-BA75-4304347BB55B"), ClassInterface(ClassInterfaceType.None), ComImport, ComSourceInterfaces("QuaneMexNeighborhood._IRNRobotsEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class FRCRNRobotsClass : IRNRobots, FRCRNRobots, _IRNRobotsEvents_Event, System.Collections.IEnumerable
     {
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -61,7 +61,7 @@ namespace QuaneMexNeighborhood
     /// <summary>
     /// Plain robot entry. Its Copy shares DispId 0x11 with the real and virtual robot classes.
     /// </summary>
-    [TypeLibType((short) 2), Guid("801CE09E-9BEE-4CD8-A3E2-9050648B8A44"), ComSourceInterfaces("QuaneMexNeighborhood._IRNRobotEvents\0\0"), ClassInterface((short) 0), ComImport]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("801CE09E-9BEE-4CD8-A3E2-9050648B8A44"), ComSourceInterfaces("QuaneMexNeighborhood._IRNRobotEvents\0\0"), ClassInterface(ClassInterfaceType.None), ComImport]
     public class FRCRNRobotClass : IRNRobot, FRCRNRobot, _IRNRobotEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x11)]
@@ -78,7 +78,7 @@ namespace QuaneMexNeighborhood
         public virtual extern event _IRNRobotEvents_OnConnectionStatusChangeEventHandler OnConnectionStatusChange;
     }
 
-    [Guid("AD89CAA8-F912-4638-954A-3EDDE19DC8E5"), ComImport, TypeLibType((short) 0x1040)]
+    [Guid("AD89CAA8-F912-4638-954A-3EDDE19DC8E5"), ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IRNRobot
     {
         [DispId(0x11), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -94,7 +94,7 @@ namespace QuaneMexNeighborhood
         string PathName { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
     }
 
-    [Guid("64E6E8C4-D936-4E84-A93B-62C2723C74D1"), ComSourceInterfaces("QuaneMexNeighborhood._IRNVirtualRobotEvents\0\0"), ClassInterface((short) 0), ComImport, TypeLibType((short) 2)]
+    [Guid("64E6E8C4-D936-4E84-A93B-62C2723C74D1"), ComSourceInterfaces("QuaneMexNeighborhood._IRNVirtualRobotEvents\0\0"), ClassInterface(ClassInterfaceType.None), ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class FRCRNVirtualRobotClass : IRNVirtualRobot, FRCRNVirtualRobot, _IRNVirtualRobotEvents_Event, IRNVirtualRobotInternal
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x15)]
@@ -117,7 +117,7 @@ namespace QuaneMexNeighborhood
     /// DispIds here (-4, 2, 3, 6, 9 to 14) match the class methods. Late-bound calls go by ID, so
     /// the two lists must stay in step.
     /// </summary>
-    [Guid("2EB0E3B0-268B-484F-BEC3-3B9B55E5D170"), ComImport, TypeLibType((short) 0x1040)]
+    [Guid("2EB0E3B0-268B-484F-BEC3-3B9B55E5D170"), ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IRNRobots : System.Collections.IEnumerable
     {
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]

@@ -10,10 +10,9 @@ namespace QuaneMexNeighborhood
 
     /// <summary>
     /// Runtime-callable wrapper for a COM coclass. The extern members have no managed body, so
-    /// every call goes to the COM object. ClassInterface 0 is ClassInterfaceType.None and
-    /// TypeLibType 2 is FCanCreate.
+    /// every call goes to the COM object.
     /// </summary>
-    [Guid("AC1F68B0-7EC4-4C12-8629-A82CE7C9F5AF"), ClassInterface((short) 0), TypeLibType((short) 2), ComImport]
+    [Guid("AC1F68B0-7EC4-4C12-8629-A82CE7C9F5AF"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport]
     public class FRCRNServicesClass : IRNServices, FRCRNServices, System.Collections.IEnumerable
     {
         /// <summary>
@@ -26,10 +25,10 @@ namespace QuaneMexNeighborhood
     }
 
     /// <summary>
-    /// TypeLibType 0x1040 marks a dual, dispatchable interface. In a ComImport interface the
-    /// declaration order sets the vtable slots, so members must keep their order.
+    /// In a ComImport interface the declaration order sets the vtable slots, so members must keep
+    /// their order.
     /// </summary>
-    [Guid("FCAA0182-4A1C-4FAA-8053-AB61B90D8755"), ComImport, TypeLibType((short) 0x1040)]
+    [Guid("FCAA0182-4A1C-4FAA-8053-AB61B90D8755"), ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IRNRDMResponses : System.Collections.IEnumerable
     {
         /// <summary>
@@ -51,7 +50,7 @@ namespace QuaneMexNeighborhood
     /// The ComSourceInterfaces string lists event interface names separated by nulls and ends with
     /// two nulls.
     /// </summary>
-    [Guid("802FB8A4-AD51-4B5E-9B96-94CDBCB7BC91"), ComSourceInterfaces("QuaneMexNeighborhood._IRNRDMResponsesEvents\0\0"), ClassInterface((short) 0), TypeLibType((short) 2), ComImport]
+    [Guid("802FB8A4-AD51-4B5E-9B96-94CDBCB7BC91"), ComSourceInterfaces("QuaneMexNeighborhood._IRNRDMResponsesEvents\0\0"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport]
     public class FRCRNRDMResponsesClass : IRNRDMResponses, FRCRNRDMResponses, _IRNRDMResponsesEvents_Event, System.Collections.IEnumerable
     {
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
@@ -65,7 +64,7 @@ namespace QuaneMexNeighborhood
     /// Copy has DispId 0x11 (17) on every robot type here, so late-bound callers reach it by the
     /// same ID whatever entry they hold.
     /// </summary>
-    [Guid("D7436665-9C06-47E2-8818-AB94F7A2477C"), ComImport, TypeLibType((short) 0x1040)]
+    [Guid("D7436665-9C06-47E2-8818-AB94F7A2477C"), ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IRNRealRobot
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x11)]
@@ -78,7 +77,7 @@ namespace QuaneMexNeighborhood
     /// <summary>
     /// Events come through _IRNRobotEvents, the same source interface FRCRNRobotClass uses.
     /// </summary>
-    [TypeLibType((short) 2), ClassInterface((short) 0), Guid("CCFF177E-2846-4BF2-9906-20F29C990546"), ComSourceInterfaces("QuaneMexNeighborhood._IRNRobotEvents\0\0"), ComImport]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("CCFF177E-2846-4BF2-9906-20F29C990546"), ComSourceInterfaces("QuaneMexNeighborhood._IRNRobotEvents\0\0"), ComImport]
     public class FRCRNRealRobotClass : IRNRealRobot, FRCRNRealRobot, _IRNRobotEvents_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x11)]
