@@ -20,7 +20,7 @@ namespace QuaneMexNeighborhood
                         for (int i = 0; (i < this.m_aEventSinkHelpers.Count); i++)
                         {
                             _IRNRobotsEvents_SinkHelper oSink = ((_IRNRobotsEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
-                            this.m_ConnectionPoint.Unadvise((int)oSink.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
                         }
                         Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     }
@@ -48,7 +48,7 @@ namespace QuaneMexNeighborhood
                         for (int i = 0; (i < this.m_aEventSinkHelpers.Count); i++)
                         {
                             _IRNRobotEvents_SinkHelper oSink = ((_IRNRobotEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
-                            this.m_ConnectionPoint.Unadvise((int)oSink.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
                         }
                         Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     }
@@ -76,7 +76,7 @@ namespace QuaneMexNeighborhood
                         for (int i = 0; (i < this.m_aEventSinkHelpers.Count); i++)
                         {
                             _IRobotNeighborhoodEvents_SinkHelper oSink = ((_IRobotNeighborhoodEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
-                            this.m_ConnectionPoint.Unadvise((int)oSink.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
                         }
                         Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     }
@@ -104,7 +104,7 @@ namespace QuaneMexNeighborhood
                         for (int i = 0; (i < this.m_aEventSinkHelpers.Count); i++)
                         {
                             _IRNVirtualRobotEvents_SinkHelper oSink = ((_IRNVirtualRobotEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
-                            this.m_ConnectionPoint.Unadvise((int)oSink.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
                         }
                         Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     }
@@ -132,7 +132,7 @@ namespace QuaneMexNeighborhood
                         for (int i = 0; (i < this.m_aEventSinkHelpers.Count); i++)
                         {
                             _IRNServiceEvents_SinkHelper oSink = ((_IRNServiceEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
-                            this.m_ConnectionPoint.Unadvise((int)oSink.m_dwCookie);
+                            this.m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
                         }
                         Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     }

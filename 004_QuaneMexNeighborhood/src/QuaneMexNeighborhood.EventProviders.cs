@@ -105,7 +105,7 @@ namespace QuaneMexNeighborhood
             // A failing HRESULT surfaces as an exception. m_ConnectionPoint then stays null and no
             // list is created, so the add that called Init fails as well.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref aGuid, out oConnectionPoint);
-            this.m_ConnectionPoint = ((IConnectionPoint)(oConnectionPoint));
+            this.m_ConnectionPoint = oConnectionPoint;
             // A fresh list on every Init. Sinks listed before a release are never carried over.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
@@ -155,8 +155,8 @@ namespace QuaneMexNeighborhood
                             {
                                 // The sink leaves the list first; it is then detached with the
                                 // cookie that Advise wrote into it.
-                                this.m_aEventSinkHelpers.RemoveAt((int)i);
-                                this.m_ConnectionPoint.Unadvise((int)oSink.m_dwCookie);
+                                this.m_aEventSinkHelpers.RemoveAt(i);
+                                this.m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
                                 // When the last sink goes, the connection point is released and
                                 // both fields are cleared. The next subscription then runs Init
                                 // again, and the point is looked up afresh from the container.
@@ -214,8 +214,8 @@ namespace QuaneMexNeighborhood
                             // OnOrganizationChange handler have a null delegate here.
                             if (((oSink.m_OnRobotConnectionStatusChangeDelegate != null) && oSink.m_OnRobotConnectionStatusChangeDelegate.Equals(value)))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt((int)i);
-                                this.m_ConnectionPoint.Unadvise((int)oSink.m_dwCookie);
+                                this.m_aEventSinkHelpers.RemoveAt(i);
+                                this.m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
                                 // The count covers sinks of both events, so the point stays alive
                                 // while any OnOrganizationChange handler remains.
                                 if ((this.m_aEventSinkHelpers.Count == 0))
@@ -336,7 +336,7 @@ namespace QuaneMexNeighborhood
             // The IID names this provider's own event interface. A failure throws before the point
             // or list is set.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref aGuid, out oConnectionPoint);
-            this.m_ConnectionPoint = ((IConnectionPoint)(oConnectionPoint));
+            this.m_ConnectionPoint = oConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -375,8 +375,8 @@ namespace QuaneMexNeighborhood
                             // removes.
                             if (((oSink.m_OnConnectionStatusChangeDelegate != null) && oSink.m_OnConnectionStatusChangeDelegate.Equals(value)))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt((int)i);
-                                this.m_ConnectionPoint.Unadvise((int)oSink.m_dwCookie);
+                                this.m_aEventSinkHelpers.RemoveAt(i);
+                                this.m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
                                 // With this single event, an empty list means no handler is left,
                                 // so the point is released and Init will run again.
                                 if ((this.m_aEventSinkHelpers.Count == 0))
@@ -483,7 +483,7 @@ namespace QuaneMexNeighborhood
                                     0x66});
             // Throws if the container offers no point for this IID, leaving both fields unset.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref aGuid, out oConnectionPoint);
-            this.m_ConnectionPoint = ((IConnectionPoint)(oConnectionPoint));
+            this.m_ConnectionPoint = oConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -627,7 +627,7 @@ namespace QuaneMexNeighborhood
             // The lookup runs when the first of the four events gains a handler, and again after
             // all of them have been emptied.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref aGuid, out oConnectionPoint);
-            this.m_ConnectionPoint = ((IConnectionPoint)(oConnectionPoint));
+            this.m_ConnectionPoint = oConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -666,8 +666,8 @@ namespace QuaneMexNeighborhood
                             // handlers of the other three events never match.
                             if (((oSink.m_OnConnectionStatusChangeDelegate != null) && oSink.m_OnConnectionStatusChangeDelegate.Equals(value)))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt((int)i);
-                                this.m_ConnectionPoint.Unadvise((int)oSink.m_dwCookie);
+                                this.m_aEventSinkHelpers.RemoveAt(i);
+                                this.m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
                                 // The list counts sinks of all four events. The point is released
                                 // only when none of them has a handler left.
                                 if ((this.m_aEventSinkHelpers.Count == 0))
@@ -720,8 +720,8 @@ namespace QuaneMexNeighborhood
                             // changes nothing.
                             if (((oSink.m_OnStartSequenceChangeDelegate != null) && oSink.m_OnStartSequenceChangeDelegate.Equals(value)))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt((int)i);
-                                this.m_ConnectionPoint.Unadvise((int)oSink.m_dwCookie);
+                                this.m_aEventSinkHelpers.RemoveAt(i);
+                                this.m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
                                 // Sinks of the other three events keep the point alive.
                                 if ((this.m_aEventSinkHelpers.Count == 0))
                                 {
@@ -771,8 +771,8 @@ namespace QuaneMexNeighborhood
                             // Only the first equal handler is detached per remove.
                             if (((oSink.m_OnStartModeChangeDelegate != null) && oSink.m_OnStartModeChangeDelegate.Equals(value)))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt((int)i);
-                                this.m_ConnectionPoint.Unadvise((int)oSink.m_dwCookie);
+                                this.m_aEventSinkHelpers.RemoveAt(i);
+                                this.m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
                                 if ((this.m_aEventSinkHelpers.Count == 0))
                                 {
                                     Marshal.ReleaseComObject(this.m_ConnectionPoint);
@@ -822,8 +822,8 @@ namespace QuaneMexNeighborhood
                             // A sink holds one delegate, so the match below is unambiguous.
                             if (((oSink.m_OnErrorDelegate != null) && oSink.m_OnErrorDelegate.Equals(value)))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt((int)i);
-                                this.m_ConnectionPoint.Unadvise((int)oSink.m_dwCookie);
+                                this.m_aEventSinkHelpers.RemoveAt(i);
+                                this.m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
                                 if ((this.m_aEventSinkHelpers.Count == 0))
                                 {
                                     Marshal.ReleaseComObject(this.m_ConnectionPoint);
@@ -938,7 +938,7 @@ namespace QuaneMexNeighborhood
             // Fails with an exception if the container has no point for this IID, so the add that
             // called Init fails too.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref aGuid, out oConnectionPoint);
-            this.m_ConnectionPoint = ((IConnectionPoint)(oConnectionPoint));
+            this.m_ConnectionPoint = oConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -976,8 +976,8 @@ namespace QuaneMexNeighborhood
                             // a matching number of removes.
                             if (((oSink.m_OnStateChangeDelegate != null) && oSink.m_OnStateChangeDelegate.Equals(value)))
                             {
-                                this.m_aEventSinkHelpers.RemoveAt((int)i);
-                                this.m_ConnectionPoint.Unadvise((int)oSink.m_dwCookie);
+                                this.m_aEventSinkHelpers.RemoveAt(i);
+                                this.m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
                                 // With its only event emptied, the provider releases the point,
                                 // and the next add looks it up again.
                                 if ((this.m_aEventSinkHelpers.Count == 0))

@@ -325,7 +325,7 @@ namespace QuaneMexNeighborhood
             // Throws COMException if the container has no connection point for that IID. The
             // fields then stay unset and the add fails.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out point);
-            this.m_ConnectionPoint = (IConnectionPoint) point;
+            this.m_ConnectionPoint = point;
             // The list is created only here, so it is non-null exactly when m_ConnectionPoint is.
             this.m_aEventSinkHelpers = new ArrayList();
         }
