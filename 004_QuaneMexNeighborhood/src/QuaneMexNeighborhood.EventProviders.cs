@@ -255,7 +255,7 @@ namespace QuaneMexNeighborhood
         {
             // Runs the finalization logic now, while the caller decides when.
             this.Finalize();
-            // Keeps the GC from running the same finalization a second time for this object.
+            // The GC never calls this Finalize (it hides Object.Finalize), so this has no effect.
             System.GC.SuppressFinalize(this);
         }
     }
@@ -503,7 +503,7 @@ namespace QuaneMexNeighborhood
         [SuppressMessage("Microsoft.Usage", "CA1816:CallGCSuppressFinalizeCorrectly")]
         public void Dispose()
         {
-            // Finalization logic runs now, and the GC is then told to skip it.
+            // Finalization logic runs now. The GC never calls it, as it hides Object.Finalize.
             this.Finalize();
             System.GC.SuppressFinalize(this);
         }
@@ -1011,7 +1011,7 @@ namespace QuaneMexNeighborhood
         [SuppressMessage("Microsoft.Usage", "CA1816:CallGCSuppressFinalizeCorrectly")]
         public void Dispose()
         {
-            // Runs finalization now, then suppresses the GC's own call.
+            // Runs finalization now. The GC never calls it, as it hides Object.Finalize.
             this.Finalize();
             System.GC.SuppressFinalize(this);
         }

@@ -303,8 +303,8 @@ namespace QuaneMexNeighborhood
         }
 
         /// <summary>
-        /// MethodInfo.Invoke dispatches virtually, so this runs the type's own Finalize override.
-        /// SuppressFinalize then stops the GC from running it a second time.
+        /// MethodInfo.Invoke dispatches virtually, but this class declares no finalizer, so this
+        /// runs Object.Finalize, which does nothing, and SuppressFinalize has nothing to suppress.
         /// </summary>
         public void Dispose()
         {
