@@ -35,13 +35,13 @@ namespace QuaneMexNeighborhood
             }
         }
 
-        public void OnRobotConnectionStatusChange(string Name, FRERNConnectionStatusConstants Status)
+        public void OnRobotConnectionStatusChange(string PathName, FRERNConnectionStatusConstants Status)
         {
-            // Name and Status are passed on unchanged. A sink created for OnOrganizationChange
-            // ignores this call.
+            // PathName and Status are passed on unchanged. A sink created for
+            // OnOrganizationChange ignores this call.
             if ((this.m_OnRobotConnectionStatusChangeDelegate != null))
             {
-                this.m_OnRobotConnectionStatusChangeDelegate(Name, Status);
+                this.m_OnRobotConnectionStatusChangeDelegate(PathName, Status);
             }
         }
 
@@ -538,33 +538,33 @@ namespace QuaneMexNeighborhood
         }
 
         /// <summary>
-        /// Change is forwarded as received; no range is checked here.
+        /// SequenceNumber is forwarded as received; no range is checked here.
         /// </summary>
-        public void OnStartSequenceChange(int Change)
+        public void OnStartSequenceChange(int SequenceNumber)
         {
             if ((this.m_OnStartSequenceChangeDelegate != null))
             {
-                this.m_OnStartSequenceChangeDelegate(Change);
+                this.m_OnStartSequenceChangeDelegate(SequenceNumber);
             }
         }
 
-        public void OnStartModeChange(FRERNStartModeConstants Change)
+        public void OnStartModeChange(FRERNStartModeConstants StartMode)
         {
             if ((this.m_OnStartModeChangeDelegate != null))
             {
-                this.m_OnStartModeChangeDelegate(Change);
+                this.m_OnStartModeChangeDelegate(StartMode);
             }
         }
 
         /// <summary>
-        /// Product and Text are passed on unchanged, and only by sinks created through OnError's
-        /// add.
+        /// ErrorCode and Description are passed on unchanged, and only by sinks created through
+        /// OnError's add.
         /// </summary>
-        public void OnError(int Product, string Text)
+        public void OnError(int ErrorCode, string Description)
         {
             if ((this.m_OnErrorDelegate != null))
             {
-                this.m_OnErrorDelegate(Product, Text);
+                this.m_OnErrorDelegate(ErrorCode, Description);
             }
         }
 
