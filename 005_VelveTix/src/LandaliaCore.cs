@@ -9,12 +9,12 @@ using System.Xml;
 
 namespace VelveTix
 {
-	public delegate void ConnectionStatusChangeHandler(bool sConnect);
+	public delegate void ConnectionStatusChangeHandler(bool connected);
 	public delegate void ErrorConditionHandler(Int32 errIndex);
     public delegate void DefaultActionHandler();
     public delegate void ForwardKinematicsHandler(double x, double y, double z, double rx, double ry, double rz, Int32 status, Int32 turn);
 	public delegate void InverseKinematicsHandler(double j1, double j2, double j3, double j4, double j5, double j6);
-    public delegate void GetToolFrameHandler(Int32 ToolNo, Int32 ID);
+    public delegate void GetToolFrameHandler(Int32 calibrationInstance, Int32 ToolNo);
     public delegate void UpdatePositionHandler(double x, double y, double z, double rx, double ry, double rz, Int32 status, Int32 turn, bool motionComplete);
     public delegate void UpdateJointsHandler(double j1, double j2, double j3, double j4, double j5, double j6, bool motionComplete);
     public delegate void UpdateFullPositionHandler(double j1, double j2, double j3, double j4, double j5, double j6, 
