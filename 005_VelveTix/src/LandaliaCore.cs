@@ -1377,12 +1377,12 @@ namespace VelveTix
             nlYPos[0].InnerText		= y.ToString();
 			XmlNodeList nlZPos		= SendXML.GetElementsByTagName("ZPos");
             nlZPos[0].InnerText		= z.ToString();
-			XmlNodeList nlRx		= SendXML.GetElementsByTagName("APos");
-			nlRx[0].InnerText		= rz.ToString();
-			XmlNodeList nlRy		= SendXML.GetElementsByTagName("BPos");
-			nlRy[0].InnerText		= ry.ToString();
-			XmlNodeList nlRz		= SendXML.GetElementsByTagName("CPos");
-			nlRz[0].InnerText		= rx.ToString();
+			XmlNodeList nlAPos		= SendXML.GetElementsByTagName("APos");
+			nlAPos[0].InnerText		= rz.ToString();
+			XmlNodeList nlBPos		= SendXML.GetElementsByTagName("BPos");
+			nlBPos[0].InnerText		= ry.ToString();
+			XmlNodeList nlCPos		= SendXML.GetElementsByTagName("CPos");
+			nlCPos[0].InnerText		= rx.ToString();
             DataReadyToSend			= true;
             return true;
         }
@@ -1483,9 +1483,9 @@ namespace VelveTix
 			XmlNodeList nlXPos = SendXML.GetElementsByTagName("XPos"); nlXPos[0].InnerText = x.ToString();
 			XmlNodeList nlYPos = SendXML.GetElementsByTagName("YPos"); nlYPos[0].InnerText = y.ToString();
 			XmlNodeList nlZPos = SendXML.GetElementsByTagName("ZPos"); nlZPos[0].InnerText = z.ToString();
-			XmlNodeList nlRx = SendXML.GetElementsByTagName("APos"); nlRx[0].InnerText = rz.ToString();
-			XmlNodeList nlRy = SendXML.GetElementsByTagName("BPos"); nlRy[0].InnerText = ry.ToString();
-			XmlNodeList nlRz = SendXML.GetElementsByTagName("CPos"); nlRz[0].InnerText = rx.ToString();
+			XmlNodeList nlAPos = SendXML.GetElementsByTagName("APos"); nlAPos[0].InnerText = rz.ToString();
+			XmlNodeList nlBPos = SendXML.GetElementsByTagName("BPos"); nlBPos[0].InnerText = ry.ToString();
+			XmlNodeList nlCPos = SendXML.GetElementsByTagName("CPos"); nlCPos[0].InnerText = rx.ToString();
 			XmlNodeList nlA1 = SendXML.GetElementsByTagName("A1"); nlA1[0].InnerText = cx.ToString();
 			XmlNodeList nlA2 = SendXML.GetElementsByTagName("A2"); nlA2[0].InnerText = cy.ToString();
 			XmlNodeList nlA3 = SendXML.GetElementsByTagName("A3"); nlA3[0].InnerText = cz.ToString();
@@ -1502,9 +1502,9 @@ namespace VelveTix
 			XmlNodeList nlXPos = SendXML.GetElementsByTagName("XPos"); nlXPos[0].InnerText = x.ToString();
 			XmlNodeList nlYPos = SendXML.GetElementsByTagName("YPos"); nlYPos[0].InnerText = y.ToString();
 			XmlNodeList nlZPos = SendXML.GetElementsByTagName("ZPos"); nlZPos[0].InnerText = z.ToString();
-			XmlNodeList nlRx = SendXML.GetElementsByTagName("APos"); nlRx[0].InnerText = rz.ToString();
-			XmlNodeList nlRy = SendXML.GetElementsByTagName("BPos"); nlRy[0].InnerText = ry.ToString();
-			XmlNodeList nlRz = SendXML.GetElementsByTagName("CPos"); nlRz[0].InnerText = rx.ToString();
+			XmlNodeList nlAPos = SendXML.GetElementsByTagName("APos"); nlAPos[0].InnerText = rz.ToString();
+			XmlNodeList nlBPos = SendXML.GetElementsByTagName("BPos"); nlBPos[0].InnerText = ry.ToString();
+			XmlNodeList nlCPos = SendXML.GetElementsByTagName("CPos"); nlCPos[0].InnerText = rx.ToString();
 			SimpleAck((Int32)ELandaliaMsg.GET_BASE_FRAME);
 		}
 
@@ -1514,9 +1514,9 @@ namespace VelveTix
 			XmlNodeList nlXPos = SendXML.GetElementsByTagName("XPos"); nlXPos[0].InnerText = x.ToString();
 			XmlNodeList nlYPos = SendXML.GetElementsByTagName("YPos"); nlYPos[0].InnerText = y.ToString();
 			XmlNodeList nlZPos = SendXML.GetElementsByTagName("ZPos"); nlZPos[0].InnerText = z.ToString();
-			XmlNodeList nlRx = SendXML.GetElementsByTagName("APos"); nlRx[0].InnerText = rz.ToString();
-			XmlNodeList nlRy = SendXML.GetElementsByTagName("BPos"); nlRy[0].InnerText = ry.ToString();
-			XmlNodeList nlRz = SendXML.GetElementsByTagName("CPos"); nlRz[0].InnerText = rx.ToString();
+			XmlNodeList nlAPos = SendXML.GetElementsByTagName("APos"); nlAPos[0].InnerText = rz.ToString();
+			XmlNodeList nlBPos = SendXML.GetElementsByTagName("BPos"); nlBPos[0].InnerText = ry.ToString();
+			XmlNodeList nlCPos = SendXML.GetElementsByTagName("CPos"); nlCPos[0].InnerText = rx.ToString();
 			XmlNodeList Turn = SendXML.GetElementsByTagName("Turn"); Turn[0].InnerText = momentPolarity.ToString();
 			SimpleAck((Int32)ELandaliaMsg.GET_REFINED_TCP_FRAME);
         }
@@ -1527,9 +1527,9 @@ namespace VelveTix
 			XmlNodeList nlXPos = SendXML.GetElementsByTagName("XPos"); nlXPos[0].InnerText = x.ToString();
 			XmlNodeList nlYPos = SendXML.GetElementsByTagName("YPos"); nlYPos[0].InnerText = y.ToString();
 			XmlNodeList nlZPos = SendXML.GetElementsByTagName("ZPos"); nlZPos[0].InnerText = z.ToString();
-			XmlNodeList nlRx = SendXML.GetElementsByTagName("APos"); nlRx[0].InnerText = rz.ToString();
-			XmlNodeList nlRy = SendXML.GetElementsByTagName("BPos"); nlRy[0].InnerText = ry.ToString();
-			XmlNodeList nlRz = SendXML.GetElementsByTagName("CPos"); nlRz[0].InnerText = rx.ToString();
+			XmlNodeList nlAPos = SendXML.GetElementsByTagName("APos"); nlAPos[0].InnerText = rz.ToString();
+			XmlNodeList nlBPos = SendXML.GetElementsByTagName("BPos"); nlBPos[0].InnerText = ry.ToString();
+			XmlNodeList nlCPos = SendXML.GetElementsByTagName("CPos"); nlCPos[0].InnerText = rx.ToString();
 			SimpleAck((Int32)ELandaliaMsg.SET_REFINED_FLANGE_FRAME);
 		}
 
@@ -1571,9 +1571,9 @@ namespace VelveTix
             XmlNodeList nlXPos = SendXML.GetElementsByTagName("XPos"); nlXPos[0].InnerText = x.ToString();
             XmlNodeList nlYPos = SendXML.GetElementsByTagName("YPos"); nlYPos[0].InnerText = y.ToString();
             XmlNodeList nlZPos = SendXML.GetElementsByTagName("ZPos"); nlZPos[0].InnerText = z.ToString();
-            XmlNodeList nlRx = SendXML.GetElementsByTagName("APos"); nlRx[0].InnerText = rz.ToString();
-            XmlNodeList nlRy = SendXML.GetElementsByTagName("BPos"); nlRy[0].InnerText = ry.ToString();
-            XmlNodeList nlRz = SendXML.GetElementsByTagName("CPos"); nlRz[0].InnerText = rx.ToString();
+            XmlNodeList nlAPos = SendXML.GetElementsByTagName("APos"); nlAPos[0].InnerText = rz.ToString();
+            XmlNodeList nlBPos = SendXML.GetElementsByTagName("BPos"); nlBPos[0].InnerText = ry.ToString();
+            XmlNodeList nlCPos = SendXML.GetElementsByTagName("CPos"); nlCPos[0].InnerText = rx.ToString();
             XmlNodeList Turn = SendXML.GetElementsByTagName("Turn"); Turn[0].InnerText = momentPolarity.ToString();
             SimpleAck((Int32)ELandaliaMsg.GET_DEFLECTION_DATA);
         }
