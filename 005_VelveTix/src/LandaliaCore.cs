@@ -918,41 +918,41 @@ namespace VelveTix
 							DebugMessage(Environment.NewLine + "Full message received");
 						}
 
-						XmlDocument nrData = new XmlDocument();
-						nrData.XmlResolver = null;
-						nrData.InnerXml = recvStr;
+						XmlDocument recvXML = new XmlDocument();
+						recvXML.XmlResolver = null;
+						recvXML.InnerXml = recvStr;
 
 						// XML data tags
-						XmlNodeList MsgType			  = nrData.GetElementsByTagName("MsgType");
-						XmlNodeList ProgNum			  = nrData.GetElementsByTagName("ProgNum");
-						XmlNodeList InspectionIndex	  = nrData.GetElementsByTagName("InspectionIndex");
-						XmlNodeList Position		  = nrData.GetElementsByTagName("Position");
-						XmlNodeList XPos			  = nrData.GetElementsByTagName("XPos");
-						XmlNodeList YPos			  = nrData.GetElementsByTagName("YPos");
-						XmlNodeList ZPos			  = nrData.GetElementsByTagName("ZPos");
-						XmlNodeList APos			  = nrData.GetElementsByTagName("APos");
-						XmlNodeList BPos			  = nrData.GetElementsByTagName("BPos");
-						XmlNodeList CPos			  = nrData.GetElementsByTagName("CPos");
-						XmlNodeList Closure			  = nrData.GetElementsByTagName("Closure");
-						XmlNodeList Status			  = nrData.GetElementsByTagName("Status");
-						XmlNodeList Config			  = nrData.GetElementsByTagName("Config");
-						XmlNodeList Turn			  = nrData.GetElementsByTagName("Turn");
-						XmlNodeList Joints			  = nrData.GetElementsByTagName("Joints");
-						XmlNodeList A1				  = nrData.GetElementsByTagName("A1");
-						XmlNodeList A2				  = nrData.GetElementsByTagName("A2");
-						XmlNodeList A3				  = nrData.GetElementsByTagName("A3");
-						XmlNodeList A4				  = nrData.GetElementsByTagName("A4");
-						XmlNodeList A5				  = nrData.GetElementsByTagName("A5");
-						XmlNodeList A6				  = nrData.GetElementsByTagName("A6");
-						XmlNodeList Velocity		  = nrData.GetElementsByTagName("Velocity");
-						XmlNodeList Acceleration      = nrData.GetElementsByTagName("Acceleration");
-						XmlNodeList JtVelocity		  = nrData.GetElementsByTagName("JtVelocity");
-						XmlNodeList JtAcceleration    = nrData.GetElementsByTagName("JtAcceleration");
-						XmlNodeList AtHome			  = nrData.GetElementsByTagName("AtHome");
-						XmlNodeList AtStart			  = nrData.GetElementsByTagName("AtStart");
-						XmlNodeList ErrorStr		  = nrData.GetElementsByTagName("ErrorStr");
-						XmlNodeList ErrorCode		  = nrData.GetElementsByTagName("ErrorCode");
-                        XmlNodeList MsgCount          = nrData.GetElementsByTagName("MsgCount");
+						XmlNodeList MsgType			  = recvXML.GetElementsByTagName("MsgType");
+						XmlNodeList ProgNum			  = recvXML.GetElementsByTagName("ProgNum");
+						XmlNodeList InspectionIndex	  = recvXML.GetElementsByTagName("InspectionIndex");
+						XmlNodeList Position		  = recvXML.GetElementsByTagName("Position");
+						XmlNodeList XPos			  = recvXML.GetElementsByTagName("XPos");
+						XmlNodeList YPos			  = recvXML.GetElementsByTagName("YPos");
+						XmlNodeList ZPos			  = recvXML.GetElementsByTagName("ZPos");
+						XmlNodeList APos			  = recvXML.GetElementsByTagName("APos");
+						XmlNodeList BPos			  = recvXML.GetElementsByTagName("BPos");
+						XmlNodeList CPos			  = recvXML.GetElementsByTagName("CPos");
+						XmlNodeList Closure			  = recvXML.GetElementsByTagName("Closure");
+						XmlNodeList Status			  = recvXML.GetElementsByTagName("Status");
+						XmlNodeList Config			  = recvXML.GetElementsByTagName("Config");
+						XmlNodeList Turn			  = recvXML.GetElementsByTagName("Turn");
+						XmlNodeList Joints			  = recvXML.GetElementsByTagName("Joints");
+						XmlNodeList A1				  = recvXML.GetElementsByTagName("A1");
+						XmlNodeList A2				  = recvXML.GetElementsByTagName("A2");
+						XmlNodeList A3				  = recvXML.GetElementsByTagName("A3");
+						XmlNodeList A4				  = recvXML.GetElementsByTagName("A4");
+						XmlNodeList A5				  = recvXML.GetElementsByTagName("A5");
+						XmlNodeList A6				  = recvXML.GetElementsByTagName("A6");
+						XmlNodeList Velocity		  = recvXML.GetElementsByTagName("Velocity");
+						XmlNodeList Acceleration      = recvXML.GetElementsByTagName("Acceleration");
+						XmlNodeList JtVelocity		  = recvXML.GetElementsByTagName("JtVelocity");
+						XmlNodeList JtAcceleration    = recvXML.GetElementsByTagName("JtAcceleration");
+						XmlNodeList AtHome			  = recvXML.GetElementsByTagName("AtHome");
+						XmlNodeList AtStart			  = recvXML.GetElementsByTagName("AtStart");
+						XmlNodeList ErrorStr		  = recvXML.GetElementsByTagName("ErrorStr");
+						XmlNodeList ErrorCode		  = recvXML.GetElementsByTagName("ErrorCode");
+                        XmlNodeList MsgCount          = recvXML.GetElementsByTagName("MsgCount");
 
 						if (this.DebugVerbose == true)
 						{
