@@ -820,7 +820,7 @@ namespace VelveTix
 				}
 				catch (SocketException se)
 				{
-					if (se.ErrorCode != 10035)
+					if (se.ErrorCode != (int)SocketError.WouldBlock)
 					{
 						SetStatus("Server Thread failed to create socket.  Error: " + se.Message);
 						if (realServer != null)
@@ -1256,7 +1256,7 @@ namespace VelveTix
 				}
 				catch (SocketException se)
 				{
-					if (se.ErrorCode != 10035)
+					if (se.ErrorCode != (int)SocketError.WouldBlock)
 					{
 						DebugMessage("Try-catch: Receiver server thread terminated - " + se.Message);
 						break;
