@@ -899,7 +899,7 @@ namespace VelveTix
 						Int32 rcvSize = handler.Receive(recvBytes);
 						if (rcvSize == 0)
 						{
-							// No data in packet.
+							// The robot program closed the connection.
 							break;
 						}
 
