@@ -9,12 +9,12 @@ using System.Xml;
 
 namespace VelveTix
 {
-	public delegate void ConnectionStatusChangeHandler(bool sConnect);
+	public delegate void ConnectionStatusChangeHandler(bool connected);
 	public delegate void ErrorConditionHandler(Int32 errIndex);
     public delegate void DefaultActionHandler();
     public delegate void ForwardKinematicsHandler(double x, double y, double z, double rx, double ry, double rz, Int32 status, Int32 turn);
 	public delegate void InverseKinematicsHandler(double j1, double j2, double j3, double j4, double j5, double j6);
-    public delegate void GetToolFrameHandler(Int32 ToolNo, Int32 ID);
+    public delegate void GetToolFrameHandler(Int32 calibrationInstance, Int32 ToolNo);
     public delegate void UpdatePositionHandler(double x, double y, double z, double rx, double ry, double rz, Int32 status, Int32 turn, bool motionComplete);
     public delegate void UpdateJointsHandler(double j1, double j2, double j3, double j4, double j5, double j6, bool motionComplete);
     public delegate void UpdateFullPositionHandler(double j1, double j2, double j3, double j4, double j5, double j6, 
@@ -820,7 +820,7 @@ namespace VelveTix
 				}
 				catch (SocketException se)
 				{
-					if (se.ErrorCode != 10035)
+					if (se.ErrorCode != (int)SocketError.WouldBlock)
 					{
 						SetStatus("Server Thread failed to create socket.  Error: " + se.Message);
 						if (realServer != null)
@@ -899,7 +899,7 @@ namespace VelveTix
 						Int32 rcvSize = handler.Receive(recvBytes);
 						if (rcvSize == 0)
 						{
-							// No data in packet.
+							// The robot program closed the connection.
 							break;
 						}
 
@@ -918,41 +918,41 @@ namespace VelveTix
 							DebugMessage(Environment.NewLine + "Full message received");
 						}
 
-						XmlDocument nrData = new XmlDocument();
-						nrData.XmlResolver = null;
-						nrData.InnerXml = recvStr;
+						XmlDocument recvXML = new XmlDocument();
+						recvXML.XmlResolver = null;
+						recvXML.InnerXml = recvStr;
 
 						// XML data tags
-						XmlNodeList MsgType			  = nrData.GetElementsByTagName("MsgType");
-						XmlNodeList ProgNum			  = nrData.GetElementsByTagName("ProgNum");
-						XmlNodeList InspectionIndex	  = nrData.GetElementsByTagName("InspectionIndex");
-						XmlNodeList Position		  = nrData.GetElementsByTagName("Position");
-						XmlNodeList XPos			  = nrData.GetElementsByTagName("XPos");
-						XmlNodeList YPos			  = nrData.GetElementsByTagName("YPos");
-						XmlNodeList ZPos			  = nrData.GetElementsByTagName("ZPos");
-						XmlNodeList APos			  = nrData.GetElementsByTagName("APos");
-						XmlNodeList BPos			  = nrData.GetElementsByTagName("BPos");
-						XmlNodeList CPos			  = nrData.GetElementsByTagName("CPos");
-						XmlNodeList Closure			  = nrData.GetElementsByTagName("Closure");
-						XmlNodeList Status			  = nrData.GetElementsByTagName("Status");
-						XmlNodeList Config			  = nrData.GetElementsByTagName("Config");
-						XmlNodeList Turn			  = nrData.GetElementsByTagName("Turn");
-						XmlNodeList Joints			  = nrData.GetElementsByTagName("Joints");
-						XmlNodeList A1				  = nrData.GetElementsByTagName("A1");
-						XmlNodeList A2				  = nrData.GetElementsByTagName("A2");
-						XmlNodeList A3				  = nrData.GetElementsByTagName("A3");
-						XmlNodeList A4				  = nrData.GetElementsByTagName("A4");
-						XmlNodeList A5				  = nrData.GetElementsByTagName("A5");
-						XmlNodeList A6				  = nrData.GetElementsByTagName("A6");
-						XmlNodeList Velocity		  = nrData.GetElementsByTagName("Velocity");
-						XmlNodeList Acceleration      = nrData.GetElementsByTagName("Acceleration");
-						XmlNodeList JtVelocity		  = nrData.GetElementsByTagName("JtVelocity");
-						XmlNodeList JtAcceleration    = nrData.GetElementsByTagName("JtAcceleration");
-						XmlNodeList AtHome			  = nrData.GetElementsByTagName("AtHome");
-						XmlNodeList AtStart			  = nrData.GetElementsByTagName("AtStart");
-						XmlNodeList ErrorStr		  = nrData.GetElementsByTagName("ErrorStr");
-						XmlNodeList ErrorCode		  = nrData.GetElementsByTagName("ErrorCode");
-                        XmlNodeList MsgCount          = nrData.GetElementsByTagName("MsgCount");
+						XmlNodeList MsgType			  = recvXML.GetElementsByTagName("MsgType");
+						XmlNodeList ProgNum			  = recvXML.GetElementsByTagName("ProgNum");
+						XmlNodeList InspectionIndex	  = recvXML.GetElementsByTagName("InspectionIndex");
+						XmlNodeList Position		  = recvXML.GetElementsByTagName("Position");
+						XmlNodeList XPos			  = recvXML.GetElementsByTagName("XPos");
+						XmlNodeList YPos			  = recvXML.GetElementsByTagName("YPos");
+						XmlNodeList ZPos			  = recvXML.GetElementsByTagName("ZPos");
+						XmlNodeList APos			  = recvXML.GetElementsByTagName("APos");
+						XmlNodeList BPos			  = recvXML.GetElementsByTagName("BPos");
+						XmlNodeList CPos			  = recvXML.GetElementsByTagName("CPos");
+						XmlNodeList Closure			  = recvXML.GetElementsByTagName("Closure");
+						XmlNodeList Status			  = recvXML.GetElementsByTagName("Status");
+						XmlNodeList Config			  = recvXML.GetElementsByTagName("Config");
+						XmlNodeList Turn			  = recvXML.GetElementsByTagName("Turn");
+						XmlNodeList Joints			  = recvXML.GetElementsByTagName("Joints");
+						XmlNodeList A1				  = recvXML.GetElementsByTagName("A1");
+						XmlNodeList A2				  = recvXML.GetElementsByTagName("A2");
+						XmlNodeList A3				  = recvXML.GetElementsByTagName("A3");
+						XmlNodeList A4				  = recvXML.GetElementsByTagName("A4");
+						XmlNodeList A5				  = recvXML.GetElementsByTagName("A5");
+						XmlNodeList A6				  = recvXML.GetElementsByTagName("A6");
+						XmlNodeList Velocity		  = recvXML.GetElementsByTagName("Velocity");
+						XmlNodeList Acceleration      = recvXML.GetElementsByTagName("Acceleration");
+						XmlNodeList JtVelocity		  = recvXML.GetElementsByTagName("JtVelocity");
+						XmlNodeList JtAcceleration    = recvXML.GetElementsByTagName("JtAcceleration");
+						XmlNodeList AtHome			  = recvXML.GetElementsByTagName("AtHome");
+						XmlNodeList AtStart			  = recvXML.GetElementsByTagName("AtStart");
+						XmlNodeList ErrorStr		  = recvXML.GetElementsByTagName("ErrorStr");
+						XmlNodeList ErrorCode		  = recvXML.GetElementsByTagName("ErrorCode");
+                        XmlNodeList MsgCount          = recvXML.GetElementsByTagName("MsgCount");
 
 						if (this.DebugVerbose == true)
 						{
@@ -1256,7 +1256,7 @@ namespace VelveTix
 				}
 				catch (SocketException se)
 				{
-					if (se.ErrorCode != 10035)
+					if (se.ErrorCode != (int)SocketError.WouldBlock)
 					{
 						DebugMessage("Try-catch: Receiver server thread terminated - " + se.Message);
 						break;
@@ -1377,12 +1377,12 @@ namespace VelveTix
             nlYPos[0].InnerText		= y.ToString();
 			XmlNodeList nlZPos		= SendXML.GetElementsByTagName("ZPos");
             nlZPos[0].InnerText		= z.ToString();
-			XmlNodeList nlRx		= SendXML.GetElementsByTagName("APos");
-			nlRx[0].InnerText		= rz.ToString();
-			XmlNodeList nlRy		= SendXML.GetElementsByTagName("BPos");
-			nlRy[0].InnerText		= ry.ToString();
-			XmlNodeList nlRz		= SendXML.GetElementsByTagName("CPos");
-			nlRz[0].InnerText		= rx.ToString();
+			XmlNodeList nlAPos		= SendXML.GetElementsByTagName("APos");
+			nlAPos[0].InnerText		= rz.ToString();
+			XmlNodeList nlBPos		= SendXML.GetElementsByTagName("BPos");
+			nlBPos[0].InnerText		= ry.ToString();
+			XmlNodeList nlCPos		= SendXML.GetElementsByTagName("CPos");
+			nlCPos[0].InnerText		= rx.ToString();
             DataReadyToSend			= true;
             return true;
         }
@@ -1483,9 +1483,9 @@ namespace VelveTix
 			XmlNodeList nlXPos = SendXML.GetElementsByTagName("XPos"); nlXPos[0].InnerText = x.ToString();
 			XmlNodeList nlYPos = SendXML.GetElementsByTagName("YPos"); nlYPos[0].InnerText = y.ToString();
 			XmlNodeList nlZPos = SendXML.GetElementsByTagName("ZPos"); nlZPos[0].InnerText = z.ToString();
-			XmlNodeList nlRx = SendXML.GetElementsByTagName("APos"); nlRx[0].InnerText = rz.ToString();
-			XmlNodeList nlRy = SendXML.GetElementsByTagName("BPos"); nlRy[0].InnerText = ry.ToString();
-			XmlNodeList nlRz = SendXML.GetElementsByTagName("CPos"); nlRz[0].InnerText = rx.ToString();
+			XmlNodeList nlAPos = SendXML.GetElementsByTagName("APos"); nlAPos[0].InnerText = rz.ToString();
+			XmlNodeList nlBPos = SendXML.GetElementsByTagName("BPos"); nlBPos[0].InnerText = ry.ToString();
+			XmlNodeList nlCPos = SendXML.GetElementsByTagName("CPos"); nlCPos[0].InnerText = rx.ToString();
 			XmlNodeList nlA1 = SendXML.GetElementsByTagName("A1"); nlA1[0].InnerText = cx.ToString();
 			XmlNodeList nlA2 = SendXML.GetElementsByTagName("A2"); nlA2[0].InnerText = cy.ToString();
 			XmlNodeList nlA3 = SendXML.GetElementsByTagName("A3"); nlA3[0].InnerText = cz.ToString();
@@ -1502,9 +1502,9 @@ namespace VelveTix
 			XmlNodeList nlXPos = SendXML.GetElementsByTagName("XPos"); nlXPos[0].InnerText = x.ToString();
 			XmlNodeList nlYPos = SendXML.GetElementsByTagName("YPos"); nlYPos[0].InnerText = y.ToString();
 			XmlNodeList nlZPos = SendXML.GetElementsByTagName("ZPos"); nlZPos[0].InnerText = z.ToString();
-			XmlNodeList nlRx = SendXML.GetElementsByTagName("APos"); nlRx[0].InnerText = rz.ToString();
-			XmlNodeList nlRy = SendXML.GetElementsByTagName("BPos"); nlRy[0].InnerText = ry.ToString();
-			XmlNodeList nlRz = SendXML.GetElementsByTagName("CPos"); nlRz[0].InnerText = rx.ToString();
+			XmlNodeList nlAPos = SendXML.GetElementsByTagName("APos"); nlAPos[0].InnerText = rz.ToString();
+			XmlNodeList nlBPos = SendXML.GetElementsByTagName("BPos"); nlBPos[0].InnerText = ry.ToString();
+			XmlNodeList nlCPos = SendXML.GetElementsByTagName("CPos"); nlCPos[0].InnerText = rx.ToString();
 			SimpleAck((Int32)ELandaliaMsg.GET_BASE_FRAME);
 		}
 
@@ -1514,9 +1514,9 @@ namespace VelveTix
 			XmlNodeList nlXPos = SendXML.GetElementsByTagName("XPos"); nlXPos[0].InnerText = x.ToString();
 			XmlNodeList nlYPos = SendXML.GetElementsByTagName("YPos"); nlYPos[0].InnerText = y.ToString();
 			XmlNodeList nlZPos = SendXML.GetElementsByTagName("ZPos"); nlZPos[0].InnerText = z.ToString();
-			XmlNodeList nlRx = SendXML.GetElementsByTagName("APos"); nlRx[0].InnerText = rz.ToString();
-			XmlNodeList nlRy = SendXML.GetElementsByTagName("BPos"); nlRy[0].InnerText = ry.ToString();
-			XmlNodeList nlRz = SendXML.GetElementsByTagName("CPos"); nlRz[0].InnerText = rx.ToString();
+			XmlNodeList nlAPos = SendXML.GetElementsByTagName("APos"); nlAPos[0].InnerText = rz.ToString();
+			XmlNodeList nlBPos = SendXML.GetElementsByTagName("BPos"); nlBPos[0].InnerText = ry.ToString();
+			XmlNodeList nlCPos = SendXML.GetElementsByTagName("CPos"); nlCPos[0].InnerText = rx.ToString();
 			XmlNodeList Turn = SendXML.GetElementsByTagName("Turn"); Turn[0].InnerText = momentPolarity.ToString();
 			SimpleAck((Int32)ELandaliaMsg.GET_REFINED_TCP_FRAME);
         }
@@ -1527,9 +1527,9 @@ namespace VelveTix
 			XmlNodeList nlXPos = SendXML.GetElementsByTagName("XPos"); nlXPos[0].InnerText = x.ToString();
 			XmlNodeList nlYPos = SendXML.GetElementsByTagName("YPos"); nlYPos[0].InnerText = y.ToString();
 			XmlNodeList nlZPos = SendXML.GetElementsByTagName("ZPos"); nlZPos[0].InnerText = z.ToString();
-			XmlNodeList nlRx = SendXML.GetElementsByTagName("APos"); nlRx[0].InnerText = rz.ToString();
-			XmlNodeList nlRy = SendXML.GetElementsByTagName("BPos"); nlRy[0].InnerText = ry.ToString();
-			XmlNodeList nlRz = SendXML.GetElementsByTagName("CPos"); nlRz[0].InnerText = rx.ToString();
+			XmlNodeList nlAPos = SendXML.GetElementsByTagName("APos"); nlAPos[0].InnerText = rz.ToString();
+			XmlNodeList nlBPos = SendXML.GetElementsByTagName("BPos"); nlBPos[0].InnerText = ry.ToString();
+			XmlNodeList nlCPos = SendXML.GetElementsByTagName("CPos"); nlCPos[0].InnerText = rx.ToString();
 			SimpleAck((Int32)ELandaliaMsg.SET_REFINED_FLANGE_FRAME);
 		}
 
@@ -1571,9 +1571,9 @@ namespace VelveTix
             XmlNodeList nlXPos = SendXML.GetElementsByTagName("XPos"); nlXPos[0].InnerText = x.ToString();
             XmlNodeList nlYPos = SendXML.GetElementsByTagName("YPos"); nlYPos[0].InnerText = y.ToString();
             XmlNodeList nlZPos = SendXML.GetElementsByTagName("ZPos"); nlZPos[0].InnerText = z.ToString();
-            XmlNodeList nlRx = SendXML.GetElementsByTagName("APos"); nlRx[0].InnerText = rz.ToString();
-            XmlNodeList nlRy = SendXML.GetElementsByTagName("BPos"); nlRy[0].InnerText = ry.ToString();
-            XmlNodeList nlRz = SendXML.GetElementsByTagName("CPos"); nlRz[0].InnerText = rx.ToString();
+            XmlNodeList nlAPos = SendXML.GetElementsByTagName("APos"); nlAPos[0].InnerText = rz.ToString();
+            XmlNodeList nlBPos = SendXML.GetElementsByTagName("BPos"); nlBPos[0].InnerText = ry.ToString();
+            XmlNodeList nlCPos = SendXML.GetElementsByTagName("CPos"); nlCPos[0].InnerText = rx.ToString();
             XmlNodeList Turn = SendXML.GetElementsByTagName("Turn"); Turn[0].InnerText = momentPolarity.ToString();
             SimpleAck((Int32)ELandaliaMsg.GET_DEFLECTION_DATA);
         }
