@@ -7,7 +7,7 @@ using VelveTix;
 
 /// <summary>gcroot&lt;LandaliaCore^&gt;: the GCHandle value of the managed core in a 4-byte slot.</summary>
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal struct fz
+internal struct gcroot_LandaliaCore
 {
     [FieldOffset(0)] public int m_handle;
 }
@@ -54,7 +54,7 @@ internal struct AxisPoint
 internal struct LandaliaRobot
 {
     [FieldOffset(0)] public Robot m_base;
-    [FieldOffset(20)] public fz m_robot;
+    [FieldOffset(20)] public gcroot_LandaliaCore m_robot;
     [FieldOffset(24)] public bool m_motionComplete;
     [FieldOffset(25)] public bool m_appendData;
     [FieldOffset(26)] public sbyte m_acknowledged;

@@ -12,7 +12,7 @@ internal static unsafe partial class Module1
     *(sbyte*) ((IntPtr) _robot + 26) = (sbyte) 1;
     // The managed core is reached through the handle slot at offset 20. If no target has been
     // assigned to that handle yet, the lookup yields null.
-    Module1.GcRootGet((fz*) ((IntPtr) _robot + 20)).CheckTargetPointAck();
+    Module1.GcRootGet((gcroot_LandaliaCore*) ((IntPtr) _robot + 20)).CheckTargetPointAck();
   }
 
   internal static unsafe void LandaliaRobotGetToolFrameAck(
@@ -34,7 +34,7 @@ internal static unsafe partial class Module1
     double jz)
   {
     *(sbyte*) ((IntPtr) _robot + 26) = (sbyte) 1;
-    Module1.GcRootGet((fz*) ((IntPtr) _robot + 20)).GetToolFrameAck(calId, toolNo, x, y, z, rx, ry, rz, mass, cx, cy, cz, jx, jy, jz);
+    Module1.GcRootGet((gcroot_LandaliaCore*) ((IntPtr) _robot + 20)).GetToolFrameAck(calId, toolNo, x, y, z, rx, ry, rz, mass, cx, cy, cz, jx, jy, jz);
   }
 
   internal static unsafe void LandaliaRobotGetBaseFrameAck(
@@ -48,7 +48,7 @@ internal static unsafe partial class Module1
     double rz)
   {
     *(sbyte*) ((IntPtr) _robot + 26) = (sbyte) 1;
-    Module1.GcRootGet((fz*) ((IntPtr) _robot + 20)).GetBaseFrameAck(calId, x, y, z, rx, ry, rz);
+    Module1.GcRootGet((gcroot_LandaliaCore*) ((IntPtr) _robot + 20)).GetBaseFrameAck(calId, x, y, z, rx, ry, rz);
   }
 
   internal static unsafe void LandaliaRobotGetRefinedTcpFrameAck(
@@ -63,7 +63,7 @@ internal static unsafe partial class Module1
     int momentPolarity)
   {
     *(sbyte*) ((IntPtr) _robot + 26) = (sbyte) 1;
-    Module1.GcRootGet((fz*) ((IntPtr) _robot + 20)).GetRefinedTcpFrameAck(calId, x, y, z, rx, ry, rz, momentPolarity);
+    Module1.GcRootGet((gcroot_LandaliaCore*) ((IntPtr) _robot + 20)).GetRefinedTcpFrameAck(calId, x, y, z, rx, ry, rz, momentPolarity);
   }
 
   internal static unsafe void LandaliaRobotSetRefinedFlangeFrameAck(
@@ -77,7 +77,7 @@ internal static unsafe partial class Module1
     double rz)
   {
     *(sbyte*) ((IntPtr) _robot + 26) = (sbyte) 1;
-    Module1.GcRootGet((fz*) ((IntPtr) _robot + 20)).SetRefinedFlangeFrameAck(calId, x, y, z, rx, ry, rz);
+    Module1.GcRootGet((gcroot_LandaliaCore*) ((IntPtr) _robot + 20)).SetRefinedFlangeFrameAck(calId, x, y, z, rx, ry, rz);
   }
 
   internal static unsafe void LandaliaRobotGetDeflectionDataAck(
@@ -92,7 +92,7 @@ internal static unsafe partial class Module1
     int momentPolarity)
   {
     *(sbyte*) ((IntPtr) _robot + 26) = (sbyte) 1;
-    Module1.GcRootGet((fz*) ((IntPtr) _robot + 20)).GetDeflectionDataAck(calId, x, y, z, rx, ry, rz, momentPolarity);
+    Module1.GcRootGet((gcroot_LandaliaCore*) ((IntPtr) _robot + 20)).GetDeflectionDataAck(calId, x, y, z, rx, ry, rz, momentPolarity);
   }
 
   internal static unsafe CRuntimeClass* LandaliaRobotGetRuntimeClass()
@@ -114,7 +114,7 @@ internal static unsafe partial class Module1
 
   [DebuggerStepThrough]
   [SecuritySafeCritical]
-  internal static unsafe fz* GcRootConstruct(fz* _this)
+  internal static unsafe gcroot_LandaliaCore* GcRootConstruct(gcroot_LandaliaCore* _this)
   {
     // The handle is created with a null target, so the native object owns a valid handle before
     // any managed core exists. GcRootAssign fills in the target later.
@@ -125,7 +125,7 @@ internal static unsafe partial class Module1
 
   [DebuggerStepThrough]
   [SecurityCritical]
-  internal static unsafe void GcRootDestroy(fz* _this)
+  internal static unsafe void GcRootDestroy(gcroot_LandaliaCore* _this)
   {
     // The slot holds the raw handle value as a 32-bit integer. It is turned back into a GCHandle
     // so that it can be freed.
@@ -139,19 +139,19 @@ internal static unsafe partial class Module1
 
   [SecurityCritical]
   [DebuggerStepThrough]
-  internal static unsafe fz* GcRootAssign(fz* _this, LandaliaCore t)
+  internal static unsafe gcroot_LandaliaCore* GcRootAssign(gcroot_LandaliaCore* _this, LandaliaCore t)
   {
     IntPtr intPtr = new IntPtr(*(int*) _this);
     GCHandle gcHandle = (GCHandle) intPtr;
     // Only the handle's target is replaced, and the handle itself stays the same. Native code
     // holding the slot therefore sees the new core without being updated.
     gcHandle.Target = (object) t;
-    fz* fzPtr = _this;
+    gcroot_LandaliaCore* fzPtr = _this;
     return fzPtr;
   }
 
   [SecuritySafeCritical]
-  internal static unsafe LandaliaCore GcRootGet(fz* _this)
+  internal static unsafe LandaliaCore GcRootGet(gcroot_LandaliaCore* _this)
   {
     IntPtr intPtr = new IntPtr(*(int*) _this);
     GCHandle gcHandle = (GCHandle) intPtr;
@@ -1039,7 +1039,7 @@ internal static unsafe partial class Module1
   {
     // The message is registered first so that a failure in the following step is reported with
     // this text.
-    Module1.cvj((kz*) _this, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+    Module1.GcRootAssign((gcroot_String*) _this, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
     Module1.cuk();
   }
 
@@ -1047,7 +1047,7 @@ internal static unsafe partial class Module1
   [SecurityCritical]
   internal static unsafe void InitializeUninitializer(e.LanguageSupport* _this)
   {
-    Module1.cvj((kz*) _this, "The C++ module failed to load during registration for the unload events.\n");
+    Module1.GcRootAssign((gcroot_String*) _this, "The C++ module failed to load during registration for the unload events.\n");
     Module1.RegisterModuleUninitializer(new EventHandler(Module1.cvc));
   }
 

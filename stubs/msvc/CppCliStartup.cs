@@ -15,7 +15,7 @@ internal enum __enative_startup_state
 
 // gcroot<System::String^>: a GCHandle in a 4-byte slot.
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal struct kz { [FieldOffset(0)] public int _handle; }
+internal struct gcroot_String { [FieldOffset(0)] public int _handle; }
 
 namespace e
 {
@@ -68,7 +68,7 @@ namespace e
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 4)]
-    internal struct LanguageSupport { [FieldOffset(0)] public kz ErrorMessage; }
+    internal struct LanguageSupport { [FieldOffset(0)] public gcroot_String ErrorMessage; }
 }
 
 internal static unsafe partial class Module1
@@ -115,7 +115,7 @@ internal static unsafe partial class Module1
     }
 
     // gcroot<String^> assignment.
-    internal static void cvj(kz* pThis, string value)
+    internal static void GcRootAssign(gcroot_String* pThis, string value)
     {
         if (pThis->_handle == 0)
             pThis->_handle = (int)GCHandle.ToIntPtr(GCHandle.Alloc(value));
