@@ -140,9 +140,9 @@ public unsafe class Module1RuntimeTests
     [Fact]
     public void VectorHelpersFillCopyGrowAndTidy()
     {
-        std.gn* v = New<std.gn>();
-        Module1.VectorValConstruct((std.gp*)v, null);
-        ushort* data = Module1.AllocatorAllocate((std.gq*)((byte*)v + 12), 10);
+        std.vector* v = New<std.vector>();
+        Module1.VectorValConstruct((std._Vector_val*)v, null);
+        ushort* data = Module1.AllocatorAllocate((std.allocator*)((byte*)v + 12), 10);
         v->_Myfirst = (int)data;
         v->_Myend = (int)(data + 10);
         ushort seven = 7;
@@ -166,11 +166,11 @@ public unsafe class Module1RuntimeTests
         Assert.True(Module1.VectorUcopy(v, data, data + 6, copy) == copy + 6);
         Assert.Equal(2, copy[5]);
 
-        std.go begin, last;
+        std._Vector_iterator begin, last;
         Module1.VectorBegin(v, &begin);
         Module1.VectorEnd(v, &last);
         int steps = 0;
-        for (; Module1.ConstIteratorNotEqual((std.gm*)&begin, (std.gm*)&last); Module1.VectorIteratorAdvance(&begin, 1))
+        for (; Module1.ConstIteratorNotEqual((std._Vector_const_iterator*)&begin, (std._Vector_const_iterator*)&last); Module1.VectorIteratorAdvance(&begin, 1))
             ++steps;
         Assert.Equal(6, steps);
 

@@ -230,7 +230,7 @@ internal static unsafe partial class Module1
     return objPtr;
   }
 
-  internal static unsafe ushort* VectorAt(std.gn* _this, uint _Pos)
+  internal static unsafe ushort* VectorAt(std.vector* _this, uint _Pos)
   {
     // The vector's first word is the start pointer. Element _Pos lies _Pos * 2 bytes further on
     // because elements are 16-bit. No bounds check is made here.
@@ -238,21 +238,21 @@ internal static unsafe partial class Module1
     return numPtr;
   }
 
-  internal static unsafe std.go* VectorBegin(std.gn* _this, std.go* _Result)
+  internal static unsafe std._Vector_iterator* VectorBegin(std.vector* _this, std._Vector_iterator* _Result)
   {
     Module1.VectorIteratorConstruct(_Result, (ushort*) *(int*) _this, (std._Container_base0*) _this);
-    std.go* iteratorPtr = _Result;
+    std._Vector_iterator* iteratorPtr = _Result;
     return iteratorPtr;
   }
 
-  internal static unsafe std.go* VectorEnd(std.gn* _this, std.go* _Result)
+  internal static unsafe std._Vector_iterator* VectorEnd(std.vector* _this, std._Vector_iterator* _Result)
   {
     Module1.VectorIteratorConstruct(_Result, (ushort*) *(int*) ((IntPtr) _this + 4), (std._Container_base0*) _this);
-    std.go* iteratorPtr = _Result;
+    std._Vector_iterator* iteratorPtr = _Result;
     return iteratorPtr;
   }
 
-  internal static unsafe uint VectorSize(std.gn* _this)
+  internal static unsafe uint VectorSize(std.vector* _this)
   {
     // The byte distance between the end pointer and the start pointer, shifted right by one, is
     // the element count. For example, 20 bytes gives 10 elements.
@@ -260,55 +260,55 @@ internal static unsafe partial class Module1
     return num;
   }
 
-  internal static unsafe void VectorTidy(std.gn* _this)
+  internal static unsafe void VectorTidy(std.vector* _this)
   {
     // Memory is released only when a buffer exists. All three pointers are zeroed in both cases,
     // leaving the vector empty and reusable.
     if (*(int*) _this != 0)
     {
-      Module1.del((std._Container_base0*) _this);
+      Module1._Orphan_all((std._Container_base0*) _this);
       Module1.VectorDestroy(_this, (ushort*) *(int*) _this, (ushort*) *(int*) ((IntPtr) _this + 4));
       // The allocated count is derived from the capacity pointer at offset 8, not from the end
       // pointer.
-      Module1.AllocatorDeallocate((std.gq*) ((IntPtr) _this + 12), (ushort*) *(int*) _this, (uint) (*(int*) ((IntPtr) _this + 8) - *(int*) _this >> 1));
+      Module1.AllocatorDeallocate((std.allocator*) ((IntPtr) _this + 12), (ushort*) *(int*) _this, (uint) (*(int*) ((IntPtr) _this + 8) - *(int*) _this >> 1));
     }
     *(int*) _this = 0;
     *(int*) ((IntPtr) _this + 4) = 0;
     *(int*) ((IntPtr) _this + 8) = 0;
   }
 
-  internal static unsafe std.gp* VectorValConstruct(std.gp* _this, std.gq* _Al)
+  internal static unsafe std._Vector_val* VectorValConstruct(std._Vector_val* _this, std.allocator* _Al)
   {
-    Module1.AllocatorConstruct((std.gq*) ((IntPtr) _this + 12), _Al);
+    Module1.AllocatorConstruct((std.allocator*) ((IntPtr) _this + 12), _Al);
     *(int*) _this = 0;
     *(int*) ((IntPtr) _this + 4) = 0;
     *(int*) ((IntPtr) _this + 8) = 0;
     return _this;
   }
 
-  internal static unsafe void VectorValDestruct(std.gp* _this)
+  internal static unsafe void VectorValDestruct(std._Vector_val* _this)
   {
   }
 
-  internal static unsafe uint VectorCapacity(std.gn* _this)
+  internal static unsafe uint VectorCapacity(std.vector* _this)
   {
     // Capacity is measured the same way as size, but up to the end of the allocation at offset 8.
     uint num = (uint) (*(int*) ((IntPtr) _this + 8) - *(int*) _this >> 1);
     return num;
   }
 
-  internal static unsafe uint VectorMaxSize(std.gn* _this)
+  internal static unsafe uint VectorMaxSize(std.vector* _this)
   {
-    uint num = Module1.AllocatorMaxSize((std.gq*) ((IntPtr) _this + 12));
+    uint num = Module1.AllocatorMaxSize((std.allocator*) ((IntPtr) _this + 12));
     return num;
   }
 
-  internal static unsafe void VectorDestroy(std.gn* _this, ushort* _First, ushort* _Last)
+  internal static unsafe void VectorDestroy(std.vector* _this, ushort* _First, ushort* _Last)
   {
-    Module1.DestroyRange(_First, _Last, (std.gq*) ((IntPtr) _this + 12));
+    Module1.DestroyRange(_First, _Last, (std.allocator*) ((IntPtr) _this + 12));
   }
 
-  internal static unsafe uint VectorGrowTo(std.gn* _this, uint _Count)
+  internal static unsafe uint VectorGrowTo(std.vector* _this, uint _Count)
   {
     uint capacity = Module1.VectorCapacity(_this);
     // Capacity grows by half when that cannot pass the maximum size; otherwise the base value is
@@ -321,58 +321,58 @@ internal static unsafe partial class Module1
     return result;
   }
 
-  internal static unsafe ushort* VectorUfill(std.gn* _this, ushort* _Ptr, uint _Count, ushort* _Pval)
+  internal static unsafe ushort* VectorUfill(std.vector* _this, ushort* _Ptr, uint _Count, ushort* _Pval)
   {
-    Module1.UninitializedFill(_Ptr, _Count, _Pval, (std.gq*) ((IntPtr) _this + 12));
+    Module1.UninitializedFill(_Ptr, _Count, _Pval, (std.allocator*) ((IntPtr) _this + 12));
     // The returned pointer is one past the last element filled, _Count * 2 bytes after _Ptr.
     ushort* numPtr = (ushort*) ((IntPtr) _Ptr + (int) (_Count * 2U));
     return numPtr;
   }
 
-  internal static unsafe void VectorOrphanRange(std.gn* _this, ushort* _First, ushort* _Last)
+  internal static unsafe void VectorOrphanRange(std.vector* _this, ushort* _First, ushort* _Last)
   {
   }
 
-  internal static unsafe std.go* VectorIteratorConstruct(std.go* _this, ushort* _Parg, std._Container_base0* _Pvector)
+  internal static unsafe std._Vector_iterator* VectorIteratorConstruct(std._Vector_iterator* _this, ushort* _Parg, std._Container_base0* _Pvector)
   {
-    Module1.ConstIteratorConstruct((std.gm*) _this, _Parg, _Pvector);
+    Module1.ConstIteratorConstruct((std._Vector_const_iterator*) _this, _Parg, _Pvector);
     return _this;
   }
 
-  internal static unsafe std.go* VectorIteratorAdvance(std.go* _this, int _Off)
+  internal static unsafe std._Vector_iterator* VectorIteratorAdvance(std._Vector_iterator* _this, int _Off)
   {
-    Module1.ConstIteratorAdvance((std.gm*) _this, _Off);
-    std.go* iteratorPtr = _this;
+    Module1.ConstIteratorAdvance((std._Vector_const_iterator*) _this, _Off);
+    std._Vector_iterator* iteratorPtr = _this;
     return iteratorPtr;
   }
 
-  internal static unsafe bool ConstIteratorNotEqual(std.gm* _this, std.gm* _Right)
+  internal static unsafe bool ConstIteratorNotEqual(std._Vector_const_iterator* _this, std._Vector_const_iterator* _Right)
   {
     return !Module1.ConstIteratorEqual(_this, _Right);
   }
 
-  internal static unsafe std.gm* ConstIteratorConstruct(std.gm* _this, ushort* _Parg, std._Container_base0* _Pvector)
+  internal static unsafe std._Vector_const_iterator* ConstIteratorConstruct(std._Vector_const_iterator* _this, ushort* _Parg, std._Container_base0* _Pvector)
   {
     *(int*) _this = (int) _Parg;
     Module1.IteratorAdopt((std._Iterator_base0*) _this, (void*) _Pvector);
     return _this;
   }
 
-  internal static unsafe std.gm* ConstIteratorAdvance(std.gm* _this, int _Off)
+  internal static unsafe std._Vector_const_iterator* ConstIteratorAdvance(std._Vector_const_iterator* _this, int _Off)
   {
     *(int*) _this += _Off * 2;
-    std.gm* iteratorPtr = _this;
+    std._Vector_const_iterator* iteratorPtr = _this;
     return iteratorPtr;
   }
 
-  internal static unsafe bool ConstIteratorEqual(std.gm* _this, std.gm* _Right)
+  internal static unsafe bool ConstIteratorEqual(std._Vector_const_iterator* _this, std._Vector_const_iterator* _Right)
   {
     Module1.ConstIteratorCompat(_this, _Right);
     // Iterators compare equal only when they point at the same address.
     return *(int*) _this == *(int*) _Right;
   }
 
-  internal static unsafe void ConstIteratorCompat(std.gm* _First1, std.gm* _Last1)
+  internal static unsafe void ConstIteratorCompat(std._Vector_const_iterator* _First1, std._Vector_const_iterator* _Last1)
   {
   }
 
@@ -385,9 +385,9 @@ internal static unsafe partial class Module1
 
   internal static unsafe ushort* UncheckIterator(ushort* _Val) => _Val;
 
-  internal static unsafe ushort* VectorUcopy(std.gn* _this, ushort* _First, ushort* _Last, ushort* _Ptr)
+  internal static unsafe ushort* VectorUcopy(std.vector* _this, ushort* _First, ushort* _Last, ushort* _Ptr)
   {
-    ushort* numPtr = Module1.UninitializedCopy(_First, _Last, _Ptr, (std.gq*) ((IntPtr) _this + 12));
+    ushort* numPtr = Module1.UninitializedCopy(_First, _Last, _Ptr, (std.allocator*) ((IntPtr) _this + 12));
     return numPtr;
   }
 
@@ -405,13 +405,13 @@ internal static unsafe partial class Module1
     return valPtr;
   }
 
-  internal static unsafe void DestroyRange(ushort* _First, ushort* _Last, std.gq* _Al)
+  internal static unsafe void DestroyRange(ushort* _First, ushort* _Last, std.allocator* _Al)
   {
     std._Scalar_ptr_iterator_tag iteratorTag = Module1.PointerCategory(_First, _Last);
     Module1.DestroyRange(_First, _Last, _Al, iteratorTag);
   }
 
-  internal static unsafe void UninitializedFill(ushort* _First, uint _Count, ushort* _Pval, std.gq* _Al)
+  internal static unsafe void UninitializedFill(ushort* _First, uint _Count, ushort* _Pval, std.allocator* _Al)
   {
     std._Scalar_ptr_iterator_tag iteratorTag = Module1.PointerCategory(_First, _First);
     Module1.UninitializedFillScalar(_First, _Count, _Pval, _Al, Module1.ValueTypeOf(_First), iteratorTag);
@@ -433,7 +433,7 @@ internal static unsafe partial class Module1
     return numPtr;
   }
 
-  internal static unsafe ushort* UninitializedCopy(ushort* _First, ushort* _Last, ushort* _Dest, std.gq* _Al)
+  internal static unsafe ushort* UninitializedCopy(ushort* _First, ushort* _Last, ushort* _Dest, std.allocator* _Al)
   {
     std._Scalar_ptr_iterator_tag iteratorTag = Module1.PointerCategory(_First, _Dest);
     ushort* valPtr = Module1.UninitializedCopyScalar(_First, _Last, _Dest, _Al, Module1.ValueTypeOf(_First), iteratorTag);
@@ -464,7 +464,7 @@ internal static unsafe partial class Module1
   internal static unsafe void DestroyRange(
     ushort* _First,
     ushort* _Last,
-    std.gq* _Al,
+    std.allocator* _Al,
     std._Scalar_ptr_iterator_tag tag)
   {
   }
@@ -475,7 +475,7 @@ internal static unsafe partial class Module1
     ushort* _First,
     uint _Count,
     ushort* _Pval,
-    std.gq* allocator,
+    std.allocator* allocator,
     ushort* valueType,
     std._Scalar_ptr_iterator_tag tag)
   {
@@ -486,7 +486,7 @@ internal static unsafe partial class Module1
     ushort* _First,
     ushort* _Last,
     ushort* _Dest,
-    std.gq* allocator,
+    std.allocator* allocator,
     ushort* valueType,
     std._Scalar_ptr_iterator_tag tag)
   {
@@ -511,7 +511,7 @@ internal static unsafe partial class Module1
   {
   }
 
-  internal static unsafe uint AllocatorMaxSize(std.gq* _this)
+  internal static unsafe uint AllocatorMaxSize(std.allocator* _this)
   {
     uint maxCount = (uint) int.MaxValue;
     // The maximum element count is int.MaxValue. The comparison keeps it from ever being 0.
@@ -520,20 +520,20 @@ internal static unsafe partial class Module1
   }
 
   [SpecialName]
-  internal static unsafe std.gq* AllocatorConstruct(std.gq* _this, std.gq* _Right) => _this;
+  internal static unsafe std.allocator* AllocatorConstruct(std.allocator* _this, std.allocator* _Right) => _this;
 
-  internal static unsafe ushort* AllocatorAllocate(std.gq* _this, uint _Count)
+  internal static unsafe ushort* AllocatorAllocate(std.allocator* _this, uint _Count)
   {
-    ushort* numPtr = Module1.cle(_Count, (ushort*) null);
+    ushort* numPtr = Module1._Allocate(_Count, (ushort*) null);
     return numPtr;
   }
 
-  internal static unsafe void AllocatorDeallocate(std.gq* _this, ushort* _Ptr, uint count)
+  internal static unsafe void AllocatorDeallocate(std.allocator* _this, ushort* _Ptr, uint count)
   {
     delete((void*) _Ptr);
   }
 
-  internal static unsafe std.gq* AllocatorConstruct(std.gq* _this) => _this;
+  internal static unsafe std.allocator* AllocatorConstruct(std.allocator* _this) => _this;
 
   internal static unsafe CObject** ObjectArrayElementAt(CObArray* _this, int nIndex)
   {

@@ -8,34 +8,34 @@ namespace std
 {
     // vector<unsigned short>: first (+0), last (+4), end of storage (+8), allocator (+12).
     [StructLayout(LayoutKind.Explicit, Size = 16)]
-    internal struct gn
+    internal struct vector
     {
         [FieldOffset(0)] public int _Myfirst;
         [FieldOffset(4)] public int _Mylast;
         [FieldOffset(8)] public int _Myend;
-        [FieldOffset(12)] public gq _Alval;
+        [FieldOffset(12)] public allocator _Alval;
     }
 
     // _Vector_val<unsigned short>: the same layout.
     [StructLayout(LayoutKind.Explicit, Size = 16)]
-    internal struct gp
+    internal struct _Vector_val
     {
         [FieldOffset(0)] public int _Myfirst;
         [FieldOffset(4)] public int _Mylast;
         [FieldOffset(8)] public int _Myend;
-        [FieldOffset(12)] public gq _Alval;
+        [FieldOffset(12)] public allocator _Alval;
     }
 
     // _Vector_iterator and _Vector_const_iterator: the element pointer.
     [StructLayout(LayoutKind.Explicit, Size = 4)]
-    internal struct go { [FieldOffset(0)] public int _Ptr; }
+    internal struct _Vector_iterator { [FieldOffset(0)] public int _Ptr; }
 
     [StructLayout(LayoutKind.Explicit, Size = 4)]
-    internal struct gm { [FieldOffset(0)] public int _Ptr; }
+    internal struct _Vector_const_iterator { [FieldOffset(0)] public int _Ptr; }
 
     // allocator<unsigned short>
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct gq { }
+    internal struct allocator { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
     internal struct _Container_base0 { }
@@ -55,12 +55,12 @@ namespace std
 internal static unsafe partial class Module1
 {
     // _Container_base0::_Orphan_all: release builds track no iterators.
-    internal static void del(std._Container_base0* pThis)
+    internal static void _Orphan_all(std._Container_base0* pThis)
     {
     }
 
     // _Allocate(count, unsigned short*)
-    internal static ushort* cle(uint _Count, ushort* type)
+    internal static ushort* _Allocate(uint _Count, ushort* type)
     {
         if (_Count > uint.MaxValue / 2)
             throw new std.bad_alloc();
