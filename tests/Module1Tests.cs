@@ -88,7 +88,7 @@ public unsafe class Module1Tests
         CMenu* system = Module1.WndGetSystemMenu((CWnd*)dlg, 0);
         Assert.Equal(7, Module1.Menus[system->m_hMenu].Count);
 
-        CMenu* popup = Module1.dii(Module1.CreatePopupMenu());
+        CMenu* popup = Module1.MenuFromHandle(Module1.CreatePopupMenu());
         Assert.Equal(1, Module1.MenuAppend(popup, 0, 16, Native("About")));
         Assert.Equal(1, Module1.MenuAppend(system, 0x10 /* MF_POPUP */, (uint)popup->m_hMenu, null));
         Assert.Equal(popup->m_hMenu, Module1.MenuGetSubMenu(system, 7)->m_hMenu);

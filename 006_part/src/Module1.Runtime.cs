@@ -107,7 +107,7 @@ internal static unsafe partial class Module1
   /// </summary>
   internal static unsafe CArchive* ReadObject(CArchive* ar, LandaliaRobot** pOb)
   {
-    *(int*) pOb = (int) Module1.cwc(ar, Module1.chu());
+    *(int*) pOb = (int) Module1.ReadObject(ar, Module1.chu());
     CArchive* carchive = ar;
     return carchive;
   }
@@ -180,7 +180,7 @@ internal static unsafe partial class Module1
 
   internal static unsafe void HardwareLockArrayDestruct(fq* _this)
   {
-    Module1.dfn((CObArray*) _this);
+    Module1.ObArrayDestruct((CObArray*) _this);
   }
 
   internal static unsafe void ModuleWrapperAddModules(ModuleWrapper* _this, CUIntArray* list) => Module1.UIntArrayAdd(list, 35U);
@@ -220,7 +220,7 @@ internal static unsafe partial class Module1
     // When no text is stored, false is returned and the caller's array is left untouched.
     if (Module1.StringArrayGetSize((CStringArray*) ((IntPtr) _this + 96)) < 1)
       return false;
-    Module1.dfe(text, (CStringArray*) ((IntPtr) _this + 96));
+    Module1.Copy(text, (CStringArray*) ((IntPtr) _this + 96));
     return true;
   }
 
@@ -581,7 +581,7 @@ internal static unsafe partial class Module1
     // The element is appended at the current size, and that old size is returned as the new
     // element's index.
     int num = *(int*) ((IntPtr) _this + 8);
-    Module1.det(_this, num, newElement);
+    Module1.SetAtGrow(_this, num, newElement);
     int index = num;
     return index;
   }
@@ -626,7 +626,7 @@ internal static unsafe partial class Module1
 
   internal static unsafe CWaitCursor* WaitCursorConstruct(CWaitCursor* _this)
   {
-    Module1.dfi((CCmdTarget*) Module1.AfxGetApp());
+    Module1.BeginWaitCursor((CCmdTarget*) Module1.AfxGetApp());
     return _this;
   }
 
@@ -634,7 +634,7 @@ internal static unsafe partial class Module1
   {
     // Same pattern as WordArrayAdd: the returned index is the size before the append.
     int num = *(int*) ((IntPtr) _this + 8);
-    Module1.dfk(_this, num, newElement);
+    Module1.SetAtGrow(_this, num, newElement);
     int index = num;
     return index;
   }
@@ -642,11 +642,11 @@ internal static unsafe partial class Module1
   /// <summary>
   /// A count of -1 tells the removal call to remove everything from index 0 onward.
   /// </summary>
-  internal static unsafe void UIntArrayRemoveAll(CUIntArray* _this) => Module1.dfl(_this, 0, -1);
+  internal static unsafe void UIntArrayRemoveAll(CUIntArray* _this) => Module1.SetSize(_this, 0, -1);
 
   internal static unsafe byte ByteArrayItem(CByteArray* _this, int nIndex)
   {
-    byte num = Module1.cma(_this, nIndex);
+    byte num = Module1.GetAt(_this, nIndex);
     return num;
   }
 
@@ -679,7 +679,7 @@ internal static unsafe partial class Module1
 
   internal static unsafe CArchive* ReadObject(CArchive* ar, RobInterface** pOb)
   {
-    *(int*) pOb = (int) Module1.cwc(ar, Module1.cnl());
+    *(int*) pOb = (int) Module1.ReadObject(ar, Module1.cnl());
     CArchive* carchive = ar;
     return carchive;
   }
@@ -710,7 +710,7 @@ internal static unsafe partial class Module1
 
   internal static unsafe CArchive* ReadObject(CArchive* ar, Robot** pOb)
   {
-    *(int*) pOb = (int) Module1.cwc(ar, Module1.cny());
+    *(int*) pOb = (int) Module1.ReadObject(ar, Module1.cny());
     CArchive* carchive = ar;
     return carchive;
   }
@@ -816,11 +816,11 @@ internal static unsafe partial class Module1
     return num;
   }
 
-  internal static unsafe void AboutDlgDestruct(CAboutDlg* _this) => Module1.cxh((CDialog*) _this);
+  internal static unsafe void AboutDlgDestruct(CAboutDlg* _this) => Module1.DialogDestruct((CDialog*) _this);
 
   internal static unsafe void AboutDlgDoDataExchange(CAboutDlg* _this, CDataExchange* pDX)
   {
-    Module1.bmk((CWnd*) _this, pDX);
+    Module1.DoDataExchange((CWnd*) _this, pDX);
   }
 
   internal static unsafe AFX_MSGMAP* AboutDlgGetMessageMap(CAboutDlg* _this)
@@ -831,7 +831,7 @@ internal static unsafe partial class Module1
 
   internal static unsafe void MainDlgDoDataExchange(CSACalibratedRobotDlg* _this, CDataExchange* pDX)
   {
-    Module1.bmk((CWnd*) _this, pDX);
+    Module1.DoDataExchange((CWnd*) _this, pDX);
     // Binds the child controls with ids 1007 and 1008 to the member controls at offsets 148 and
     // 264.
     Module1.DDX_Control(pDX, 1007, (CWnd*) ((IntPtr) _this + 148));
@@ -855,14 +855,14 @@ internal static unsafe partial class Module1
     // The timer starts only when the flag at offset 380 is nonzero. It uses id 1 and fires every
     // 1000 ms.
     if (*((sbyte*) _this + 380) != (sbyte) 0)
-      Module1.cse((CWnd*) _this, 1U, 1000U, 0);
+      Module1.SetTimer((CWnd*) _this, 1U, 1000U, 0);
     int result = 0;
     return result;
   }
 
   internal static unsafe void ObjectArrayDestruct(dr* _this)
   {
-    Module1.dfn((CObArray*) _this);
+    Module1.ObArrayDestruct((CObArray*) _this);
   }
 
   internal static unsafe uint MenuCheckItem(CMenu* _this, uint nIDCheckItem, uint nCheck)
@@ -943,7 +943,7 @@ internal static unsafe partial class Module1
 
   internal static unsafe CMenu* MenuGetSubMenu(CMenu* _this, int nPos)
   {
-    CMenu* cmenu = Module1.dii(GetSubMenu(*(int*) ((IntPtr) _this + 4), nPos));
+    CMenu* cmenu = Module1.MenuFromHandle(GetSubMenu(*(int*) ((IntPtr) _this + 4), nPos));
     return cmenu;
   }
 
@@ -955,7 +955,7 @@ internal static unsafe partial class Module1
 
   internal static unsafe CMenu* WndGetSystemMenu(CWnd* _this, int bRevert)
   {
-    CMenu* cmenu = Module1.dii(GetSystemMenu(*(int*) ((IntPtr) _this + 32), bRevert));
+    CMenu* cmenu = Module1.MenuFromHandle(GetSystemMenu(*(int*) ((IntPtr) _this + 32), bRevert));
     return cmenu;
   }
 

@@ -242,7 +242,7 @@ internal unsafe partial class Module1
         // handling.
         if ((nID & 0xFFF0) == SC_CLOSE)
         {
-            OnCAbort((CDialog*)pThis);
+            OnCancel((CDialog*)pThis);
         }
         else
         {

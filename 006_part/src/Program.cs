@@ -58,11 +58,11 @@ internal static unsafe partial class Module1
             Thread.Sleep((int)window.Timers[1]);
             licensed = ModuleWrapperPeriodicCheck(wrapper);
             if (licensed == 0)
-                OnCAbort(&dlg->m_base);
+                OnCancel(&dlg->m_base);
         }
 
         AbortRobotProgram(robot);
-        cxh(&dlg->m_base);
+        DialogDestruct(&dlg->m_base);
         LandaliaRobotDestruct(robot);
         return licensed;
     }

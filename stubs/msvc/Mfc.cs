@@ -64,7 +64,7 @@ internal static unsafe partial class Module1
     }
 
     // CCmdTarget::BeginWaitCursor
-    internal static void dfi(CCmdTarget* pThis)
+    internal static void BeginWaitCursor(CCmdTarget* pThis)
     {
         ++AfxGetApp()->m_nWaitCursorCount;
     }
@@ -105,7 +105,7 @@ internal static unsafe partial class Module1
     }
 
     // CDialog::~CDialog
-    internal static void cxh(CDialog* pThis)
+    internal static void DialogDestruct(CDialog* pThis)
     {
         if (pThis->m_hWnd != 0)
             DestroyWindow(pThis->m_hWnd);
@@ -116,10 +116,10 @@ internal static unsafe partial class Module1
     internal static int ShowWindow(CWnd* pThis, int nCmdShow) => ShowWindow(pThis->m_hWnd, nCmdShow);
 
     // CWnd::SetTimer
-    internal static uint cse(CWnd* pThis, uint nIDEvent, uint nElapse, int lpfnTimer) => SetTimer(pThis->m_hWnd, nIDEvent, nElapse, lpfnTimer);
+    internal static uint SetTimer(CWnd* pThis, uint nIDEvent, uint nElapse, int lpfnTimer) => SetTimer(pThis->m_hWnd, nIDEvent, nElapse, lpfnTimer);
 
     // CDialog::OnCancel
-    internal static void OnCAbort(CDialog* pThis)
+    internal static void OnCancel(CDialog* pThis)
     {
         EndDialog(pThis->m_hWnd, IDCANCEL);
     }
@@ -136,7 +136,7 @@ internal static unsafe partial class Module1
     }
 
     // CMenu::FromHandle
-    internal static CMenu* dii(int hMenu)
+    internal static CMenu* MenuFromHandle(int hMenu)
     {
         if (hMenu == 0)
             return null;
@@ -154,8 +154,6 @@ internal static unsafe partial class Module1
     internal static void DoDataExchange(CWnd* pThis, CDataExchange* pDX)
     {
     }
-
-    internal static void bmk(CWnd* pThis, CDataExchange* pDX) => DoDataExchange(pThis, pDX);
 
     private static int PrepareCtrl(CDataExchange* pDX, int nIDC)
     {
@@ -295,8 +293,6 @@ internal static unsafe partial class Module1
         ar->m_nMapCount = (uint)loadArray.Count;
         return pOb;
     }
-
-    internal static CObject* cwc(CArchive* ar, CRuntimeClass* pClassRefRequested) => ReadObject(ar, pClassRefRequested);
 
     private static CRuntimeClass* FindRuntimeClass(string name, CRuntimeClass* pClassRefRequested)
     {

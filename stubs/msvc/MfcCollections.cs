@@ -108,7 +108,7 @@ internal static unsafe partial class Module1
     }
 
     // CObArray::~CObArray frees the pointer block, not the objects.
-    internal static void dfn(CObArray* pThis) => SetSize(pThis, 0, -1);
+    internal static void ObArrayDestruct(CObArray* pThis) => SetSize(pThis, 0, -1);
 
     // CByteArray
     internal static void SetSize(CByteArray* pThis, int nNewSize, int nGrowBy) => ArraySetSize(pThis, 1, false, nNewSize, nGrowBy);
@@ -122,9 +122,7 @@ internal static unsafe partial class Module1
 
     internal static byte GetAt(CByteArray* pThis, int nIndex) => *ElementAt(pThis, nIndex);
 
-    // CByteArray::operator[] and GetSize
-    internal static byte cma(CByteArray* pThis, int nIndex) => GetAt(pThis, nIndex);
-
+    // CByteArray::GetSize
     internal static int cea(CByteArray* pThis) => GetSize(pThis);
 
     internal static int Add(CByteArray* pThis, byte newElement)
@@ -135,18 +133,18 @@ internal static unsafe partial class Module1
     }
 
     // CWordArray::SetAtGrow
-    internal static void det(CWordArray* pThis, int nIndex, ushort newElement)
+    internal static void SetAtGrow(CWordArray* pThis, int nIndex, ushort newElement)
     {
         *(ushort*)ArraySetAtGrow(pThis, 2, false, nIndex) = newElement;
     }
 
     // CUIntArray::SetAtGrow and SetSize
-    internal static void dfk(CUIntArray* pThis, int nIndex, uint newElement)
+    internal static void SetAtGrow(CUIntArray* pThis, int nIndex, uint newElement)
     {
         *(uint*)ArraySetAtGrow(pThis, 4, false, nIndex) = newElement;
     }
 
-    internal static void dfl(CUIntArray* pThis, int nNewSize, int nGrowBy) => ArraySetSize(pThis, 4, false, nNewSize, nGrowBy);
+    internal static void SetSize(CUIntArray* pThis, int nNewSize, int nGrowBy) => ArraySetSize(pThis, 4, false, nNewSize, nGrowBy);
 
     // CStringArray
     internal static void SetAtGrow(CStringArray* pThis, int nIndex, ushort* newElement)
@@ -157,7 +155,7 @@ internal static unsafe partial class Module1
     internal static void RemoveAll(CStringArray* pThis) => ArraySetSize(pThis, 4, true, 0, -1);
 
     // CStringArray::Copy: the strings are copied, the ones the array held are released.
-    internal static void dfe(CStringArray* pThis, CStringArray* src)
+    internal static void Copy(CStringArray* pThis, CStringArray* src)
     {
         if (pThis == src)
             return;
