@@ -325,7 +325,7 @@ public unsafe class Module1RuntimeTests
     [Fact]
     public void ArchiveReadsDerivedClassesAndRefusesOthers()
     {
-        Module1.AfxClassInit(Module1.chu());
+        Module1.AfxClassInit(Module1.GetLandaliaRobotClass());
         Module1.AfxClassInit(Module1.GetHardwareLockFullClass());
         Robot* robot = null;
         Module1.ReadObject(Archive(NewClassTag("LandaliaRobot")), &robot);

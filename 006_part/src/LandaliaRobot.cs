@@ -16,7 +16,7 @@ internal struct gcroot_LandaliaCore
 internal struct RobInterface
 {
     [FieldOffset(4)] public int m_bConnected;
-    // The robot whose system information buu reports (a LandaliaRobot*).
+    // The robot whose system information RobInterfaceGetSystemInfo reports (a LandaliaRobot*).
     [FieldOffset(8)] public int m_robot;
 }
 
@@ -111,7 +111,7 @@ internal static unsafe partial class Module1
     /// System information of the robot behind a RobInterface: the state text of its link. False when
     /// there is no robot or its link is not connected.
     /// </summary>
-    internal static bool buu(int robot, CStringArray* robotSysInfo)
+    internal static bool LandaliaRobotGetSystemInfo(int robot, CStringArray* robotSysInfo)
     {
         LandaliaRobot* landalia = (LandaliaRobot*)robot;
         if (landalia == null || landalia->m_robot.m_handle == 0)

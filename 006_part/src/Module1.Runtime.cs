@@ -97,7 +97,7 @@ internal static unsafe partial class Module1
 
   internal static unsafe CRuntimeClass* LandaliaRobotGetRuntimeClass()
   {
-    CRuntimeClass* runtimeClass = Module1.cny();
+    CRuntimeClass* runtimeClass = Module1.GetRobotClass();
     return runtimeClass;
   }
 
@@ -107,7 +107,7 @@ internal static unsafe partial class Module1
   /// </summary>
   internal static unsafe CArchive* ReadObject(CArchive* ar, LandaliaRobot** pOb)
   {
-    *(int*) pOb = (int) Module1.ReadObject(ar, Module1.chu());
+    *(int*) pOb = (int) Module1.ReadObject(ar, Module1.GetLandaliaRobotClass());
     CArchive* carchive = ar;
     return carchive;
   }
@@ -663,7 +663,7 @@ internal static unsafe partial class Module1
 
   internal static unsafe bool RobInterfaceGetSystemInfo(RobInterface* _this, CStringArray* robotSysInfo)
   {
-    bool flag = Module1.buu(*(int*) ((IntPtr) _this + 8), robotSysInfo);
+    bool flag = Module1.LandaliaRobotGetSystemInfo(*(int*) ((IntPtr) _this + 8), robotSysInfo);
     return flag;
   }
 
@@ -673,13 +673,13 @@ internal static unsafe partial class Module1
 
   internal static unsafe CRuntimeClass* RobInterfaceGetRuntimeClass()
   {
-    CRuntimeClass* runtimeClass = Module1.czs();
+    CRuntimeClass* runtimeClass = Module1.GetRobInterfaceThisClass();
     return runtimeClass;
   }
 
   internal static unsafe CArchive* ReadObject(CArchive* ar, RobInterface** pOb)
   {
-    *(int*) pOb = (int) Module1.ReadObject(ar, Module1.cnl());
+    *(int*) pOb = (int) Module1.ReadObject(ar, Module1.GetRobInterfaceClass());
     CArchive* carchive = ar;
     return carchive;
   }
@@ -706,11 +706,11 @@ internal static unsafe partial class Module1
   {
   }
 
-  internal static unsafe CRuntimeClass* RobotGetRuntimeClass() => Module1.czs();
+  internal static unsafe CRuntimeClass* RobotGetRuntimeClass() => Module1.GetRobInterfaceThisClass();
 
   internal static unsafe CArchive* ReadObject(CArchive* ar, Robot** pOb)
   {
-    *(int*) pOb = (int) Module1.ReadObject(ar, Module1.cny());
+    *(int*) pOb = (int) Module1.ReadObject(ar, Module1.GetRobotClass());
     CArchive* carchive = ar;
     return carchive;
   }
@@ -728,7 +728,7 @@ internal static unsafe partial class Module1
 
   internal static unsafe AFX_MSGMAP* AppGetMessageMap(CSACalibratedRobotApp* _this)
   {
-    AFX_MSGMAP* afxMsgmap = Module1.coe();
+    AFX_MSGMAP* afxMsgmap = Module1.GetAppThisMessageMap();
     return afxMsgmap;
   }
 
@@ -825,7 +825,7 @@ internal static unsafe partial class Module1
 
   internal static unsafe AFX_MSGMAP* AboutDlgGetMessageMap(CAboutDlg* _this)
   {
-    AFX_MSGMAP* afxMsgmap = Module1.cpt();
+    AFX_MSGMAP* afxMsgmap = Module1.GetAboutDlgThisMessageMap();
     return afxMsgmap;
   }
 
@@ -840,7 +840,7 @@ internal static unsafe partial class Module1
 
   internal static unsafe AFX_MSGMAP* MainDlgGetMessageMap(CSACalibratedRobotDlg* _this)
   {
-    AFX_MSGMAP* afxMsgmap = Module1.cpy();
+    AFX_MSGMAP* afxMsgmap = Module1.GetMainDlgThisMessageMap();
     return afxMsgmap;
   }
 

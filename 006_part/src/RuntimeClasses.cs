@@ -43,21 +43,21 @@ internal static unsafe partial class Module1
 
     internal static CRuntimeClass* GetHardwareLockFullThisClass() => GetHardwareLockFullClass();
 
-    internal static CRuntimeClass* chu() => RuntimeClass(ref s_LandaliaRobotClass, "LandaliaRobot", sizeof(LandaliaRobot), cny());
+    internal static CRuntimeClass* GetLandaliaRobotClass() => RuntimeClass(ref s_LandaliaRobotClass, "LandaliaRobot", sizeof(LandaliaRobot), GetRobotClass());
 
-    internal static CRuntimeClass* cny() => RuntimeClass(ref s_RobotClass, "Robot", sizeof(Robot), cnl());
+    internal static CRuntimeClass* GetRobotClass() => RuntimeClass(ref s_RobotClass, "Robot", sizeof(Robot), GetRobInterfaceClass());
 
-    internal static CRuntimeClass* cnl() => RuntimeClass(ref s_RobInterfaceClass, "RobInterface", sizeof(RobInterface), GetCObjectClass());
+    internal static CRuntimeClass* GetRobInterfaceClass() => RuntimeClass(ref s_RobInterfaceClass, "RobInterface", sizeof(RobInterface), GetCObjectClass());
 
-    internal static CRuntimeClass* czs() => cnl();
+    internal static CRuntimeClass* GetRobInterfaceThisClass() => GetRobInterfaceClass();
 
     internal static AFX_MSGMAP* GetDRobSelThisMessageMap() => MessageMap(ref s_DRobSelMessageMap);
 
     internal static AFX_MSGMAP* GetSettingsThisMessageMap() => MessageMap(ref s_SettingsMessageMap);
 
-    internal static AFX_MSGMAP* coe() => MessageMap(ref s_AppMessageMap);
+    internal static AFX_MSGMAP* GetAppThisMessageMap() => MessageMap(ref s_AppMessageMap);
 
-    internal static AFX_MSGMAP* cpt() => MessageMap(ref s_AboutDlgMessageMap);
+    internal static AFX_MSGMAP* GetAboutDlgThisMessageMap() => MessageMap(ref s_AboutDlgMessageMap);
 
-    internal static AFX_MSGMAP* cpy() => MessageMap(ref s_MainDlgMessageMap);
+    internal static AFX_MSGMAP* GetMainDlgThisMessageMap() => MessageMap(ref s_MainDlgMessageMap);
 }
