@@ -110,7 +110,7 @@ public unsafe class Module1RuntimeTests
         Assert.Equal((int)second, *(int*)Module1.ObjectArrayItem(&array->m_ptrarr, 1));
         Assert.True((HardwareLockFull*)first == Module1.GetAt((CHardwareLockFullArray*)array, 0));
 
-        Module1.ObjectArrayDestruct((dr*)array);
+        Module1.ObjectArrayDestruct(array);
         Assert.Equal(0, Module1.GetSize(array));
     }
 

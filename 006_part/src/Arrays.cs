@@ -14,13 +14,6 @@ internal struct CIntArray
     public CObArray m_ptrarr;
 }
 
-/// <summary>A CObArray of the program's objects.</summary>
-[StructLayout(LayoutKind.Sequential)]
-internal struct dr
-{
-    public CObArray m_base;
-}
-
 internal static unsafe partial class Module1
 {
     internal static int GetSize(CObArrayOfCObject* array)

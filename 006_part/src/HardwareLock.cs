@@ -62,13 +62,6 @@ internal struct CHardwareLockFullArray
     public CObArray m_base;
 }
 
-/// <summary>The array of HardwareLockFull pointers as the module code reaches it.</summary>
-[StructLayout(LayoutKind.Sequential)]
-internal struct fq
-{
-    public CObArray m_base;
-}
-
 [StructLayout(LayoutKind.Sequential)]
 internal struct NRKCByteArray
 {

@@ -178,7 +178,7 @@ internal static unsafe partial class Module1
     return result;
   }
 
-  internal static unsafe void HardwareLockArrayDestruct(fq* _this)
+  internal static unsafe void HardwareLockArrayDestruct(CHardwareLockFullArray* _this)
   {
     Module1.ObArrayDestruct((CObArray*) _this);
   }
@@ -224,7 +224,7 @@ internal static unsafe partial class Module1
     return true;
   }
 
-  internal static unsafe HardwareLockFull** HardwareLockArrayElementAt(fq* _this, int nIndex)
+  internal static unsafe HardwareLockFull** HardwareLockArrayElementAt(CHardwareLockFullArray* _this, int nIndex)
   {
     HardwareLockFull** objPtr = (HardwareLockFull**) Module1.ObjectArrayItem((CObArray*) _this, nIndex);
     return objPtr;
@@ -860,7 +860,7 @@ internal static unsafe partial class Module1
     return result;
   }
 
-  internal static unsafe void ObjectArrayDestruct(dr* _this)
+  internal static unsafe void ObjectArrayDestruct(CObArrayOfCObject* _this)
   {
     Module1.ObArrayDestruct((CObArray*) _this);
   }
