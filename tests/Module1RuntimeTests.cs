@@ -359,19 +359,19 @@ public unsafe class Module1RuntimeTests
     [Fact]
     public void DomainInitialisesOnceAndExitResetsTheState()
     {
-        Module1.bhy = false;
+        Module1.DefaultDomainInitializedPerProcess = false;
         Assert.True(Module1.NeedsNativeInitialization());
-        Module1.InitializeDefaultDomain(New<e.LanguageSupport>());
+        Module1.InitializeDefaultDomain(New<CrtImplementationDetails.LanguageSupport>());
         Assert.False(Module1.NeedsNativeInitialization());
 
         exitCalls = 0;
         Module1._atexit_m(&CountExit);
-        Module1.bie = true;
-        Module1.bia = true;
+        Module1.DefaultDomainInitializedNativeFromCCTOR = true;
+        Module1.DefaultDomainInitializedNative = true;
         Module1.__native_startup_state = __enative_startup_state.__initialized;
         Assert.Equal(0, Module1.DomainExitCallback(null));
         Assert.Equal(1, exitCalls);
-        Assert.False(Module1.bhy || Module1.bia || Module1.bie);
+        Assert.False(Module1.DefaultDomainInitializedPerProcess || Module1.DefaultDomainInitializedNative || Module1.DefaultDomainInitializedNativeFromCCTOR);
         Assert.Equal(__enative_startup_state.__uninitialized, Module1.__native_startup_state);
         Assert.True(Module1.NeedsNativeInitialization());
         Module1.DomainExitCallback(null);
@@ -381,9 +381,9 @@ public unsafe class Module1RuntimeTests
     [Fact]
     public void ResetsReturnTheProgressToNotStarted()
     {
-        Module1.bht = Module1.bho = Module1.bhw = Module1.bhj = e.Progress.State.Finished;
+        Module1.InitializedVtables = Module1.InitializedNative = Module1.InitializedPerProcess = Module1.InitializedPerAppDomain = CrtImplementationDetails.Progress.State.Finished;
         Module1.bhq = Module1.bhg = 1;
-        Module1.bhl = true;
+        Module1.Uninitialized = true;
         Module1.ResetVtablesProgress();
         Module1.ResetNativeProgress();
         Module1.ResetProcessProgress();
@@ -391,20 +391,20 @@ public unsafe class Module1RuntimeTests
         Module1.ResetStartupFlag();
         Module1.ResetProcessFlag();
         Module1.ResetUnloadFlag();
-        Assert.Equal(new[] { e.Progress.State.NotStarted, e.Progress.State.NotStarted, e.Progress.State.NotStarted, e.Progress.State.NotStarted },
-            new[] { Module1.bht, Module1.bho, Module1.bhw, Module1.bhj });
+        Assert.Equal(new[] { CrtImplementationDetails.Progress.State.NotStarted, CrtImplementationDetails.Progress.State.NotStarted, CrtImplementationDetails.Progress.State.NotStarted, CrtImplementationDetails.Progress.State.NotStarted },
+            new[] { Module1.InitializedVtables, Module1.InitializedNative, Module1.InitializedPerProcess, Module1.InitializedPerAppDomain });
         Assert.Equal(0, Module1.bhq + Module1.bhg);
-        Assert.False(Module1.bhl);
+        Assert.False(Module1.Uninitialized);
     }
 
     [Fact]
     public void ModuleLoadExceptionsCarryTheirCauses()
     {
         Exception inner = new InvalidOperationException("inner"), nested = new ArgumentException("nested");
-        e.ModuleLoadException load = Assert.Throws<e.ModuleLoadException>(() => Module1.ThrowModuleLoadException("failed", inner));
+        CrtImplementationDetails.ModuleLoadException load = Assert.Throws<CrtImplementationDetails.ModuleLoadException>(() => Module1.ThrowModuleLoadException("failed", inner));
         Assert.Same(inner, load.InnerException);
-        Assert.Equal("failed", Assert.Throws<e.ModuleLoadException>(() => Module1.ThrowModuleLoadException("failed")).Message);
-        e.ModuleLoadExceptionHandlerException handler = Assert.Throws<e.ModuleLoadExceptionHandlerException>(() => Module1.ThrowNestedModuleLoadException(inner, nested));
+        Assert.Equal("failed", Assert.Throws<CrtImplementationDetails.ModuleLoadException>(() => Module1.ThrowModuleLoadException("failed")).Message);
+        CrtImplementationDetails.ModuleLoadExceptionHandlerException handler = Assert.Throws<CrtImplementationDetails.ModuleLoadExceptionHandlerException>(() => Module1.ThrowNestedModuleLoadException(inner, nested));
         Assert.Same(inner, handler.InnerException);
         Assert.Same(nested, handler.NestedException);
     }

@@ -72,7 +72,7 @@ public unsafe class StartTests
         // The module's start registered the key library's cleanup, and the domain's exit runs the exit list.
         Assert.True(Module1.GetInitializedFlag());
         Assert.Contains((IntPtr)(delegate*<void>)&Module1.CleanupKeyLibrary, Module1.onexitList);
-        Module1.cvc(null, EventArgs.Empty);
+        Module1.DomainUnload(null, EventArgs.Empty);
         Assert.Empty(Module1.onexitList);
     }
 

@@ -978,22 +978,22 @@ internal static unsafe partial class Module1
 
   internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
   {
-    throw (Exception) new e.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+    throw (Exception) new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
   }
 
   internal static void ThrowModuleLoadException(string errorMessage)
   {
-    throw (Exception) new e.ModuleLoadException(errorMessage);
+    throw (Exception) new CrtImplementationDetails.ModuleLoadException(errorMessage);
   }
 
   internal static void ThrowModuleLoadException(string errorMessage, Exception innerException)
   {
-    throw (Exception) new e.ModuleLoadException(errorMessage, innerException);
+    throw (Exception) new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
   }
 
   internal static void RegisterModuleUninitializer(EventHandler handler)
   {
-    e.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+    CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
   }
 
   [SecuritySafeCritical]
@@ -1015,40 +1015,40 @@ internal static unsafe partial class Module1
 
   [SecuritySafeCritical]
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static bool NeedsNativeInitialization() => Module1.cug() && !Module1.bhy || Module1.cuh() && !Module1.bia && Module1.__native_startup_state == __enative_startup_state.__uninitialized;
+  internal static bool NeedsNativeInitialization() => Module1.DefaultDomainHasPerProcess() && !Module1.DefaultDomainInitializedPerProcess || Module1.DefaultDomainHasNative() && !Module1.DefaultDomainInitializedNative && Module1.__native_startup_state == __enative_startup_state.__uninitialized;
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static bool GetInitializedFlag() => Module1.bhz;
+  internal static bool GetInitializedFlag() => Module1.Initialized;
 
   internal static void ResetStartupFlag() => Module1.bhq = (sbyte) 0;
 
   internal static void ResetProcessFlag() => Module1.bhg = (sbyte) 0;
 
-  internal static void ResetUnloadFlag() => Module1.bhl = false;
+  internal static void ResetUnloadFlag() => Module1.Uninitialized = false;
 
-  internal static void ResetVtablesProgress() => Module1.bht = e.Progress.State.NotStarted;
+  internal static void ResetVtablesProgress() => Module1.InitializedVtables = CrtImplementationDetails.Progress.State.NotStarted;
 
-  internal static void ResetNativeProgress() => Module1.bho = e.Progress.State.NotStarted;
+  internal static void ResetNativeProgress() => Module1.InitializedNative = CrtImplementationDetails.Progress.State.NotStarted;
 
-  internal static void ResetProcessProgress() => Module1.bhw = e.Progress.State.NotStarted;
+  internal static void ResetProcessProgress() => Module1.InitializedPerProcess = CrtImplementationDetails.Progress.State.NotStarted;
 
-  internal static void ResetDomainProgress() => Module1.bhj = e.Progress.State.NotStarted;
+  internal static void ResetDomainProgress() => Module1.InitializedPerAppDomain = CrtImplementationDetails.Progress.State.NotStarted;
 
   [SecurityCritical]
-  internal static unsafe void InitializeDefaultDomain(e.LanguageSupport* _this)
+  internal static unsafe void InitializeDefaultDomain(CrtImplementationDetails.LanguageSupport* _this)
   {
     // The message is registered first so that a failure in the following step is reported with
     // this text.
     Module1.GcRootAssign((gcroot_String*) _this, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-    Module1.cuk();
+    Module1.DefaultDomainInitialize();
   }
 
   [DebuggerStepThrough]
   [SecurityCritical]
-  internal static unsafe void InitializeUninitializer(e.LanguageSupport* _this)
+  internal static unsafe void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* _this)
   {
     Module1.GcRootAssign((gcroot_String*) _this, "The C++ module failed to load during registration for the unload events.\n");
-    Module1.RegisterModuleUninitializer(new EventHandler(Module1.cvc));
+    Module1.RegisterModuleUninitializer(new EventHandler(Module1.DomainUnload));
   }
 
   [SecurityCritical]
@@ -1058,17 +1058,17 @@ internal static unsafe partial class Module1
   internal static unsafe int DomainExitCallback(void* cookie)
   {
     // The exit callbacks run first and the flag is cleared after. The C runtime shutdown runs only
-    // when the flag at bie shows this module started it. After shutdown the startup state returns
-    // to uninitialized, so a later load can initialize again.
+    // when DefaultDomainInitializedNativeFromCCTOR shows this module started it. After shutdown
+    // the startup state returns to uninitialized, so a later load can initialize again.
     Module1._exit_callback();
-    Module1.bhy = false;
-    if (Module1.bie)
+    Module1.DefaultDomainInitializedPerProcess = false;
+    if (Module1.DefaultDomainInitializedNativeFromCCTOR)
     {
       Module1._cexit();
       Module1.__native_startup_state = __enative_startup_state.__uninitialized;
-      Module1.bie = false;
+      Module1.DefaultDomainInitializedNativeFromCCTOR = false;
     }
-    Module1.bia = false;
+    Module1.DefaultDomainInitializedNative = false;
     return 0;
   }
 }

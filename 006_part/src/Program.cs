@@ -15,10 +15,10 @@ internal static unsafe partial class Module1
     {
         // The module's start: its per-process initializers and its unload handler, then the module
         // counts as initialised.
-        e.LanguageSupport languageSupport = default;
+        CrtImplementationDetails.LanguageSupport languageSupport = default;
         InitializeDefaultDomain(&languageSupport);
         InitializeUninitializer(&languageSupport);
-        bhz = true;
+        Initialized = true;
         WinAppConstruct(&((CSACalibratedRobotApp*)malloc((uint)sizeof(CSACalibratedRobotApp)))->m_base);
 
         ModuleWrapper* wrapper = ModuleWrapperConstruct((ModuleWrapper*)malloc((uint)sizeof(ModuleWrapper)));

@@ -17,7 +17,7 @@ internal enum __enative_startup_state
 [StructLayout(LayoutKind.Explicit, Size = 4)]
 internal struct gcroot_String { [FieldOffset(0)] public int _handle; }
 
-namespace e
+namespace CrtImplementationDetails
 {
     internal class ModuleLoadException : Exception
     {
@@ -77,11 +77,11 @@ internal static unsafe partial class Module1
     internal static uint __native_vcclrit_reason = uint.MaxValue;
     internal static __enative_startup_state __native_startup_state;
 
-    // DefaultDomain: InitializedPerProcess (bhy), InitializedNative (bia), InitializedNativeFromCCTOR
-    // (bie); LanguageSupport: Initialized (bhz), Uninitialized (bhl); the progress of each step.
-    internal static bool bhy, bia, bie, bhz, bhl;
+    // DefaultDomain's InitializedPerProcess, InitializedNative and InitializedNativeFromCCTOR;
+    // LanguageSupport's Initialized and Uninitialized; the progress of each step.
+    internal static bool DefaultDomainInitializedPerProcess, DefaultDomainInitializedNative, DefaultDomainInitializedNativeFromCCTOR, Initialized, Uninitialized;
     internal static sbyte bhq, bhg;
-    internal static e.Progress.State bht, bho, bhw, bhj;
+    internal static CrtImplementationDetails.Progress.State InitializedVtables, InitializedNative, InitializedPerProcess, InitializedPerAppDomain;
 
     // The module's initializer tables: per-process managed ones (the key library's cleanup
     // registration) and native ones (none here).
@@ -90,27 +90,27 @@ internal static unsafe partial class Module1
     internal static readonly List<IntPtr> onexitList = new List<IntPtr>();
 
     // DefaultDomain::HasPerProcess / HasNative
-    internal static bool cug() => perProcessInitializers.Length > 0;
+    internal static bool DefaultDomainHasPerProcess() => perProcessInitializers.Length > 0;
 
-    internal static bool cuh() => nativeInitializers.Length > 0;
+    internal static bool DefaultDomainHasNative() => nativeInitializers.Length > 0;
 
     // DefaultDomain::Initialize: runs what is not yet initialised.
-    internal static void cuk()
+    internal static void DefaultDomainInitialize()
     {
-        if (cug() && !bhy)
+        if (DefaultDomainHasPerProcess() && !DefaultDomainInitializedPerProcess)
         {
             foreach (IntPtr init in perProcessInitializers)
                 ((delegate*<void>)init)();
-            bhy = true;
+            DefaultDomainInitializedPerProcess = true;
         }
-        if (cuh() && !bia && __native_startup_state == __enative_startup_state.__uninitialized)
+        if (DefaultDomainHasNative() && !DefaultDomainInitializedNative && __native_startup_state == __enative_startup_state.__uninitialized)
         {
             __native_startup_state = __enative_startup_state.__initializing;
             foreach (IntPtr init in nativeInitializers)
                 ((delegate*<void>)init)();
             __native_startup_state = __enative_startup_state.__initialized;
-            bia = true;
-            bie = true;
+            DefaultDomainInitializedNative = true;
+            DefaultDomainInitializedNativeFromCCTOR = true;
         }
     }
 
@@ -127,11 +127,11 @@ internal static unsafe partial class Module1
     }
 
     // LanguageSupport::DomainUnload: the domain's exit list runs once.
-    internal static void cvc(object source, EventArgs arguments)
+    internal static void DomainUnload(object source, EventArgs arguments)
     {
-        if (bhz && !bhl)
+        if (Initialized && !Uninitialized)
         {
-            bhl = true;
+            Uninitialized = true;
             ExitAppDomain();
         }
     }
