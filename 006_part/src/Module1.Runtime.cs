@@ -97,8 +97,7 @@ internal static unsafe partial class Module1
 
   internal static unsafe CRuntimeClass* LandaliaRobotGetRuntimeClass()
   {
-    CRuntimeClass* runtimeClass = Module1.GetRobotClass();
-    return runtimeClass;
+    return Module1.GetRobotClass();
   }
 
   /// <summary>
@@ -108,8 +107,7 @@ internal static unsafe partial class Module1
   internal static unsafe CArchive* ReadObject(CArchive* ar, LandaliaRobot** pOb)
   {
     *(int*) pOb = (int) Module1.ReadObject(ar, Module1.GetLandaliaRobotClass());
-    CArchive* carchive = ar;
-    return carchive;
+    return ar;
   }
 
   [DebuggerStepThrough]
@@ -146,8 +144,7 @@ internal static unsafe partial class Module1
     // Only the handle's target is replaced, and the handle itself stays the same. Native code
     // holding the slot therefore sees the new core without being updated.
     gcHandle.Target = (object) t;
-    gcroot_LandaliaCore* fzPtr = _this;
-    return fzPtr;
+    return _this;
   }
 
   [SecuritySafeCritical]
@@ -156,8 +153,7 @@ internal static unsafe partial class Module1
     IntPtr intPtr = new IntPtr(*(int*) _this);
     GCHandle gcHandle = (GCHandle) intPtr;
     // The cast throws if the target is something other than a LandaliaCore. A null target gives null.
-    LandaliaCore landaliaCore = (LandaliaCore) gcHandle.Target;
-    return landaliaCore;
+    return (LandaliaCore) gcHandle.Target;
   }
 
   internal static unsafe int ModuleWrapperHasModule(ModuleWrapper* _this, int ModuleId)
@@ -226,38 +222,33 @@ internal static unsafe partial class Module1
 
   internal static unsafe HardwareLockFull** HardwareLockArrayElementAt(CHardwareLockFullArray* _this, int nIndex)
   {
-    HardwareLockFull** objPtr = (HardwareLockFull**) Module1.ObjectArrayItem((CObArray*) _this, nIndex);
-    return objPtr;
+    return (HardwareLockFull**) Module1.ObjectArrayItem((CObArray*) _this, nIndex);
   }
 
   internal static unsafe ushort* VectorAt(std.vector* _this, uint _Pos)
   {
     // The vector's first word is the start pointer. Element _Pos lies _Pos * 2 bytes further on
     // because elements are 16-bit. No bounds check is made here.
-    ushort* numPtr = (ushort*) (*(int*) _this + (int) (_Pos * 2U));
-    return numPtr;
+    return (ushort*) (*(int*) _this + (int) (_Pos * 2U));
   }
 
   internal static unsafe std._Vector_iterator* VectorBegin(std.vector* _this, std._Vector_iterator* _Result)
   {
     Module1.VectorIteratorConstruct(_Result, (ushort*) *(int*) _this, (std._Container_base0*) _this);
-    std._Vector_iterator* iteratorPtr = _Result;
-    return iteratorPtr;
+    return _Result;
   }
 
   internal static unsafe std._Vector_iterator* VectorEnd(std.vector* _this, std._Vector_iterator* _Result)
   {
     Module1.VectorIteratorConstruct(_Result, (ushort*) *(int*) ((IntPtr) _this + 4), (std._Container_base0*) _this);
-    std._Vector_iterator* iteratorPtr = _Result;
-    return iteratorPtr;
+    return _Result;
   }
 
   internal static unsafe uint VectorSize(std.vector* _this)
   {
     // The byte distance between the end pointer and the start pointer, shifted right by one, is
     // the element count. For example, 20 bytes gives 10 elements.
-    uint num = (uint) (*(int*) ((IntPtr) _this + 4) - *(int*) _this >> 1);
-    return num;
+    return (uint) (*(int*) ((IntPtr) _this + 4) - *(int*) _this >> 1);
   }
 
   internal static unsafe void VectorTidy(std.vector* _this)
@@ -293,14 +284,12 @@ internal static unsafe partial class Module1
   internal static unsafe uint VectorCapacity(std.vector* _this)
   {
     // Capacity is measured the same way as size, but up to the end of the allocation at offset 8.
-    uint num = (uint) (*(int*) ((IntPtr) _this + 8) - *(int*) _this >> 1);
-    return num;
+    return (uint) (*(int*) ((IntPtr) _this + 8) - *(int*) _this >> 1);
   }
 
   internal static unsafe uint VectorMaxSize(std.vector* _this)
   {
-    uint num = Module1.AllocatorMaxSize((std.allocator*) ((IntPtr) _this + 12));
-    return num;
+    return Module1.AllocatorMaxSize((std.allocator*) ((IntPtr) _this + 12));
   }
 
   internal static unsafe void VectorDestroy(std.vector* _this, ushort* _First, ushort* _Last)
@@ -317,16 +306,14 @@ internal static unsafe partial class Module1
     uint newCapacity = Module1.VectorMaxSize(_this) - capacity / 2U >= capacity ? capacity + capacity / 2U : 0U;
     if (newCapacity < _Count)
       newCapacity = _Count;
-    uint result = newCapacity;
-    return result;
+    return newCapacity;
   }
 
   internal static unsafe ushort* VectorUfill(std.vector* _this, ushort* _Ptr, uint _Count, ushort* _Pval)
   {
     Module1.UninitializedFill(_Ptr, _Count, _Pval, (std.allocator*) ((IntPtr) _this + 12));
     // The returned pointer is one past the last element filled, _Count * 2 bytes after _Ptr.
-    ushort* numPtr = (ushort*) ((IntPtr) _Ptr + (int) (_Count * 2U));
-    return numPtr;
+    return (ushort*) ((IntPtr) _Ptr + (int) (_Count * 2U));
   }
 
   internal static unsafe void VectorOrphanRange(std.vector* _this, ushort* _First, ushort* _Last)
@@ -342,8 +329,7 @@ internal static unsafe partial class Module1
   internal static unsafe std._Vector_iterator* VectorIteratorAdvance(std._Vector_iterator* _this, int _Off)
   {
     Module1.ConstIteratorAdvance((std._Vector_const_iterator*) _this, _Off);
-    std._Vector_iterator* iteratorPtr = _this;
-    return iteratorPtr;
+    return _this;
   }
 
   internal static unsafe bool ConstIteratorNotEqual(std._Vector_const_iterator* _this, std._Vector_const_iterator* _Right)
@@ -361,8 +347,7 @@ internal static unsafe partial class Module1
   internal static unsafe std._Vector_const_iterator* ConstIteratorAdvance(std._Vector_const_iterator* _this, int _Off)
   {
     *(int*) _this += _Off * 2;
-    std._Vector_const_iterator* iteratorPtr = _this;
-    return iteratorPtr;
+    return _this;
   }
 
   internal static unsafe bool ConstIteratorEqual(std._Vector_const_iterator* _this, std._Vector_const_iterator* _Right)
@@ -379,16 +364,14 @@ internal static unsafe partial class Module1
   internal static unsafe ushort* CopyElements(ushort* _First, ushort* _Last, ushort* _Dest)
   {
     std._Scalar_ptr_iterator_tag iteratorTag = Module1.PointerCategory(_First, _Dest);
-    ushort* valPtr = Module1.CopyElements(_First, _Last, _Dest, iteratorTag);
-    return valPtr;
+    return Module1.CopyElements(_First, _Last, _Dest, iteratorTag);
   }
 
   internal static unsafe ushort* UncheckIterator(ushort* _Val) => _Val;
 
   internal static unsafe ushort* VectorUcopy(std.vector* _this, ushort* _First, ushort* _Last, ushort* _Ptr)
   {
-    ushort* numPtr = Module1.UninitializedCopy(_First, _Last, _Ptr, (std.allocator*) ((IntPtr) _this + 12));
-    return numPtr;
+    return Module1.UninitializedCopy(_First, _Last, _Ptr, (std.allocator*) ((IntPtr) _this + 12));
   }
 
   internal static unsafe ushort* RecheckIterator(ushort* _Val) => _Val;
@@ -401,8 +384,7 @@ internal static unsafe partial class Module1
   internal static unsafe ushort* CopyElementsBackward(ushort* _First, ushort* _Last, ushort* _Dest)
   {
     std._Scalar_ptr_iterator_tag iteratorTag = Module1.PointerCategory(_First, _Dest);
-    ushort* valPtr = Module1.CopyElementsBackward(_First, _Last, _Dest, iteratorTag);
-    return valPtr;
+    return Module1.CopyElementsBackward(_First, _Last, _Dest, iteratorTag);
   }
 
   internal static unsafe void DestroyRange(ushort* _First, ushort* _Last, std.allocator* _Al)
@@ -419,8 +401,7 @@ internal static unsafe partial class Module1
 
   internal static unsafe std._Scalar_ptr_iterator_tag PointerCategory(ushort* _First, ushort* _Last)
   {
-    std._Scalar_ptr_iterator_tag iteratorTag = new std._Scalar_ptr_iterator_tag();
-    return iteratorTag;
+    return new std._Scalar_ptr_iterator_tag();
   }
 
   internal static unsafe ushort* CopyElements(ushort* _First, ushort* _Last, ushort* _Dest, std._Scalar_ptr_iterator_tag tag)
@@ -429,15 +410,13 @@ internal static unsafe partial class Module1
     // memmove is used, so the source and destination ranges may overlap. The return value points
     // just past the last element written.
     memmove((void*) _Dest, (void*) _First, (uint) (count * 2));
-    ushort* numPtr = (ushort*) ((IntPtr) _Dest + count * 2);
-    return numPtr;
+    return (ushort*) ((IntPtr) _Dest + count * 2);
   }
 
   internal static unsafe ushort* UninitializedCopy(ushort* _First, ushort* _Last, ushort* _Dest, std.allocator* _Al)
   {
     std._Scalar_ptr_iterator_tag iteratorTag = Module1.PointerCategory(_First, _Dest);
-    ushort* valPtr = Module1.UninitializedCopyScalar(_First, _Last, _Dest, _Al, Module1.ValueTypeOf(_First), iteratorTag);
-    return valPtr;
+    return Module1.UninitializedCopyScalar(_First, _Last, _Dest, _Al, Module1.ValueTypeOf(_First), iteratorTag);
   }
 
   internal static unsafe ushort* CheckedBase(ushort* _Src) => _Src;
@@ -457,8 +436,7 @@ internal static unsafe partial class Module1
     // _Dest is the end of the destination. The block is placed to finish there, and its new start
     // is returned. For example, with 3 elements, the copy starts 6 bytes before _Dest.
     memmove((void*) ((IntPtr) _Dest - count * 2), (void*) _First, (uint) (count * 2));
-    ushort* numPtr = (ushort*) ((IntPtr) _Dest - count * 2);
-    return numPtr;
+    return (ushort*) ((IntPtr) _Dest - count * 2);
   }
 
   internal static unsafe void DestroyRange(
@@ -492,8 +470,7 @@ internal static unsafe partial class Module1
   {
     uint num = (uint) (int) (_Last - _First);
     // memmove returns the destination, so adding num * 2 bytes gives the end of the copied range.
-    ushort* numPtr = (ushort*) ((IntPtr) memmove((void*) _Dest, (void*) _First, num * 2U) + (int) (num * 2U));
-    return numPtr;
+    return (ushort*) ((IntPtr) memmove((void*) _Dest, (void*) _First, num * 2U) + (int) (num * 2U));
   }
 
   internal static unsafe void FillCount(ushort* _Dest, uint _Count, ushort* _Val)
@@ -515,8 +492,7 @@ internal static unsafe partial class Module1
   {
     uint maxCount = (uint) int.MaxValue;
     // The maximum element count is int.MaxValue. The comparison keeps it from ever being 0.
-    uint num = 0U < maxCount ? maxCount : 1U;
-    return num;
+    return 0U < maxCount ? maxCount : 1U;
   }
 
   [SpecialName]
@@ -524,8 +500,7 @@ internal static unsafe partial class Module1
 
   internal static unsafe ushort* AllocatorAllocate(std.allocator* _this, uint _Count)
   {
-    ushort* numPtr = Module1._Allocate(_Count, (ushort*) null);
-    return numPtr;
+    return Module1._Allocate(_Count, (ushort*) null);
   }
 
   internal static unsafe void AllocatorDeallocate(std.allocator* _this, ushort* _Ptr, uint count)
@@ -543,20 +518,17 @@ internal static unsafe partial class Module1
       Module1.AfxThrowInvalidArgException();
     // Elements are 4-byte pointers, so element n starts n * 4 bytes past the data pointer at
     // offset 4.
-    CObject** objPtr = (CObject**) (*(int*) ((IntPtr) _this + 4) + (long) nIndex * 4L);
-    return objPtr;
+    return (CObject**) (*(int*) ((IntPtr) _this + 4) + (long) nIndex * 4L);
   }
 
   internal static unsafe CObject** ObjectArrayItem(CObArray* _this, int nIndex)
   {
-    CObject** objPtr = Module1.ObjectArrayElementAt(_this, nIndex);
-    return objPtr;
+    return Module1.ObjectArrayElementAt(_this, nIndex);
   }
 
   internal static unsafe int WordArrayGetSize(CWordArray* _this)
   {
-    int num = *(int*) ((IntPtr) _this + 8);
-    return num;
+    return *(int*) ((IntPtr) _this + 8);
   }
 
   internal static unsafe int WordArrayGetUpperBound(CWordArray* _this) => *(int*) ((IntPtr) _this + 8) - 1;
@@ -566,14 +538,12 @@ internal static unsafe partial class Module1
     if (nIndex < 0 || nIndex >= *(int*) ((IntPtr) _this + 8))
       Module1.AfxThrowInvalidArgException();
     // Word elements are 2 bytes wide, so they are spaced n * 2 bytes apart.
-    ushort* numPtr = (ushort*) (*(int*) ((IntPtr) _this + 4) + (long) nIndex * 2L);
-    return numPtr;
+    return (ushort*) (*(int*) ((IntPtr) _this + 4) + (long) nIndex * 2L);
   }
 
   internal static unsafe ushort* WordArrayItem(CWordArray* _this, int nIndex)
   {
-    ushort* numPtr = Module1.WordArrayElementAt(_this, nIndex);
-    return numPtr;
+    return Module1.WordArrayElementAt(_this, nIndex);
   }
 
   internal static unsafe int WordArrayAdd(CWordArray* _this, ushort newElement)
@@ -582,8 +552,7 @@ internal static unsafe partial class Module1
     // element's index.
     int num = *(int*) ((IntPtr) _this + 8);
     Module1.SetAtGrow(_this, num, newElement);
-    int index = num;
-    return index;
+    return num;
   }
 
   /// <summary>
@@ -600,28 +569,24 @@ internal static unsafe partial class Module1
 
   internal static unsafe int StringArrayGetSize(CStringArray* _this)
   {
-    int num = *(int*) ((IntPtr) _this + 8);
-    return num;
+    return *(int*) ((IntPtr) _this + 8);
   }
 
   internal static unsafe uint* DWordArrayElementAt(CDWordArray* _this, int nIndex)
   {
     if (nIndex < 0 || nIndex >= *(int*) ((IntPtr) _this + 8))
       Module1.AfxThrowInvalidArgException();
-    uint* numPtr = (uint*) (*(int*) ((IntPtr) _this + 4) + (long) nIndex * 4L);
-    return numPtr;
+    return (uint*) (*(int*) ((IntPtr) _this + 4) + (long) nIndex * 4L);
   }
 
   internal static unsafe uint* DWordArrayItem(CDWordArray* _this, int nIndex)
   {
-    uint* numPtr = Module1.DWordArrayElementAt(_this, nIndex);
-    return numPtr;
+    return Module1.DWordArrayElementAt(_this, nIndex);
   }
 
   internal static unsafe int DWordArrayGetSize(CDWordArray* _this)
   {
-    int num = *(int*) ((IntPtr) _this + 8);
-    return num;
+    return *(int*) ((IntPtr) _this + 8);
   }
 
   internal static unsafe CWaitCursor* WaitCursorConstruct(CWaitCursor* _this)
@@ -635,8 +600,7 @@ internal static unsafe partial class Module1
     // Same pattern as WordArrayAdd: the returned index is the size before the append.
     int num = *(int*) ((IntPtr) _this + 8);
     Module1.SetAtGrow(_this, num, newElement);
-    int index = num;
-    return index;
+    return num;
   }
 
   /// <summary>
@@ -646,8 +610,7 @@ internal static unsafe partial class Module1
 
   internal static unsafe byte ByteArrayItem(CByteArray* _this, int nIndex)
   {
-    byte num = Module1.GetAt(_this, nIndex);
-    return num;
+    return Module1.GetAt(_this, nIndex);
   }
 
   internal static unsafe void InstrumentResetFlag(CAInstrument* _this)
@@ -663,8 +626,7 @@ internal static unsafe partial class Module1
 
   internal static unsafe bool RobInterfaceGetSystemInfo(RobInterface* _this, CStringArray* robotSysInfo)
   {
-    bool flag = Module1.LandaliaRobotGetSystemInfo(*(int*) ((IntPtr) _this + 8), robotSysInfo);
-    return flag;
+    return Module1.LandaliaRobotGetSystemInfo(*(int*) ((IntPtr) _this + 8), robotSysInfo);
   }
 
   internal static unsafe void RobInterfaceDefaultHandler(RobInterface* _this)
@@ -673,27 +635,23 @@ internal static unsafe partial class Module1
 
   internal static unsafe CRuntimeClass* RobInterfaceGetRuntimeClass()
   {
-    CRuntimeClass* runtimeClass = Module1.GetRobInterfaceThisClass();
-    return runtimeClass;
+    return Module1.GetRobInterfaceThisClass();
   }
 
   internal static unsafe CArchive* ReadObject(CArchive* ar, RobInterface** pOb)
   {
     *(int*) pOb = (int) Module1.ReadObject(ar, Module1.GetRobInterfaceClass());
-    CArchive* carchive = ar;
-    return carchive;
+    return ar;
   }
 
   internal static unsafe int MoveFile(ushort* lpExistingFileName, ushort* lpNewFileName)
   {
-    int num = MoveFileW(lpExistingFileName, lpNewFileName);
-    return num;
+    return MoveFileW(lpExistingFileName, lpNewFileName);
   }
 
   internal static unsafe int DeleteFile(ushort* lpFileName)
   {
-    int num = DeleteFileW(lpFileName);
-    return num;
+    return DeleteFileW(lpFileName);
   }
 
   internal static unsafe bool RobotIsAvailable(Robot* _this) => true;
@@ -711,8 +669,7 @@ internal static unsafe partial class Module1
   internal static unsafe CArchive* ReadObject(CArchive* ar, Robot** pOb)
   {
     *(int*) pOb = (int) Module1.ReadObject(ar, Module1.GetRobotClass());
-    CArchive* carchive = ar;
-    return carchive;
+    return ar;
   }
 
   internal static unsafe void RobInterfaceSetRobotType(RobInterface* _this, int _robType)
@@ -722,14 +679,12 @@ internal static unsafe partial class Module1
 
   internal static unsafe int RobInterfaceGetRobotType(RobInterface* _this)
   {
-    int num = *(int*) ((IntPtr) _this + 16);
-    return num;
+    return *(int*) ((IntPtr) _this + 16);
   }
 
   internal static unsafe AFX_MSGMAP* AppGetMessageMap(CSACalibratedRobotApp* _this)
   {
-    AFX_MSGMAP* afxMsgmap = Module1.GetAppThisMessageMap();
-    return afxMsgmap;
+    return Module1.GetAppThisMessageMap();
   }
 
   internal static unsafe uint WinAppGetRecoveryPingInterval(CWinApp* _this) => 5000;
@@ -744,38 +699,32 @@ internal static unsafe partial class Module1
     // restoring autosaved files, 16 for reopening, 8 for interval autosave, 4 for autosave at
     // restart, 2 for recovery and 1 for restart. Each getter returns the masked bit rather than 0
     // or 1.
-    int num = *(int*) ((IntPtr) _this + 172) & 32;
-    return num;
+    return *(int*) ((IntPtr) _this + 172) & 32;
   }
 
   internal static unsafe int WinAppReopensPreviousFiles(CWinApp* _this)
   {
-    int num = *(int*) ((IntPtr) _this + 172) & 16;
-    return num;
+    return *(int*) ((IntPtr) _this + 172) & 16;
   }
 
   internal static unsafe int WinAppAutosavesAtInterval(CWinApp* _this)
   {
-    int num = *(int*) ((IntPtr) _this + 172) & 8;
-    return num;
+    return *(int*) ((IntPtr) _this + 172) & 8;
   }
 
   internal static unsafe int WinAppAutosavesAtRestart(CWinApp* _this)
   {
-    int num = *(int*) ((IntPtr) _this + 172) & 4;
-    return num;
+    return *(int*) ((IntPtr) _this + 172) & 4;
   }
 
   internal static unsafe int WinAppSupportsRecovery(CWinApp* _this)
   {
-    int num = *(int*) ((IntPtr) _this + 172) & 2;
-    return num;
+    return *(int*) ((IntPtr) _this + 172) & 2;
   }
 
   internal static unsafe int WinAppSupportsRestart(CWinApp* _this)
   {
-    int num = *(int*) ((IntPtr) _this + 172) & 1;
-    return num;
+    return *(int*) ((IntPtr) _this + 172) & 1;
   }
 
   internal static unsafe int CriticalSectionLock(CCriticalSection* _this)
@@ -788,14 +737,12 @@ internal static unsafe partial class Module1
 
   internal static unsafe int CriticalSectionLock(CCriticalSection* _this, uint dwTimeout)
   {
-    int num = Module1.CriticalSectionLock(_this);
-    return num;
+    return Module1.CriticalSectionLock(_this);
   }
 
   internal static unsafe int SyncObjectCheck(CSyncObject* pObject, int bAccessible, int* pResult)
   {
-    int num = 1;
-    return num;
+    return 1;
   }
 
   internal static unsafe int CriticalSectionUnlock(CCriticalSection* _this)
@@ -825,8 +772,7 @@ internal static unsafe partial class Module1
 
   internal static unsafe AFX_MSGMAP* AboutDlgGetMessageMap(CAboutDlg* _this)
   {
-    AFX_MSGMAP* afxMsgmap = Module1.GetAboutDlgThisMessageMap();
-    return afxMsgmap;
+    return Module1.GetAboutDlgThisMessageMap();
   }
 
   internal static unsafe void MainDlgDoDataExchange(CSACalibratedRobotDlg* _this, CDataExchange* pDX)
@@ -840,14 +786,12 @@ internal static unsafe partial class Module1
 
   internal static unsafe AFX_MSGMAP* MainDlgGetMessageMap(CSACalibratedRobotDlg* _this)
   {
-    AFX_MSGMAP* afxMsgmap = Module1.GetMainDlgThisMessageMap();
-    return afxMsgmap;
+    return Module1.GetMainDlgThisMessageMap();
   }
 
   internal static unsafe HICON__* MainDlgGetIcon(CSACalibratedRobotDlg* _this)
   {
-    HICON__* hiconMPtr = (HICON__*) *(int*) ((IntPtr) _this + 384);
-    return hiconMPtr;
+    return (HICON__*) *(int*) ((IntPtr) _this + 384);
   }
 
   internal static unsafe int MainDlgOnStartTimer(CSACalibratedRobotDlg* _this, uint wParam, int lParam)
@@ -856,8 +800,7 @@ internal static unsafe partial class Module1
     // 1000 ms.
     if (*((sbyte*) _this + 380) != (sbyte) 0)
       Module1.SetTimer((CWnd*) _this, 1U, 1000U, 0);
-    int result = 0;
-    return result;
+    return 0;
   }
 
   internal static unsafe void ObjectArrayDestruct(CObArrayOfCObject* _this)
@@ -867,34 +810,29 @@ internal static unsafe partial class Module1
 
   internal static unsafe uint MenuCheckItem(CMenu* _this, uint nIDCheckItem, uint nCheck)
   {
-    uint num = CheckMenuItem(*(int*) ((IntPtr) _this + 4), nIDCheckItem, nCheck);
-    return num;
+    return CheckMenuItem(*(int*) ((IntPtr) _this + 4), nIDCheckItem, nCheck);
   }
 
   internal static unsafe uint MenuGetState(CMenu* _this, uint nID, uint nFlags)
   {
-    uint num = GetMenuState(*(int*) ((IntPtr) _this + 4), nID, nFlags);
-    return num;
+    return GetMenuState(*(int*) ((IntPtr) _this + 4), nID, nFlags);
   }
 
   internal static unsafe ATL.CStringT* StringArrayElementAt(CStringArray* _this, int nIndex)
   {
     if (nIndex < 0 || nIndex >= *(int*) ((IntPtr) _this + 8))
       Module1.AfxThrowInvalidArgException();
-    ATL.CStringT* stringPtr = (ATL.CStringT*) (*(int*) ((IntPtr) _this + 4) + (long) nIndex * 4L);
-    return stringPtr;
+    return (ATL.CStringT*) (*(int*) ((IntPtr) _this + 4) + (long) nIndex * 4L);
   }
 
   internal static unsafe int WndKillTimer(CWnd* _this, uint nIDEvent)
   {
-    int num = KillTimer(*(int*) ((IntPtr) _this + 32), nIDEvent);
-    return num;
+    return KillTimer(*(int*) ((IntPtr) _this + 32), nIDEvent);
   }
 
   internal static unsafe int DcDrawIcon(CDC* _this, int x, int y, HICON__* hIcon)
   {
-    int num = DrawIcon(*(int*) ((IntPtr) _this + 4), x, y, hIcon);
-    return num;
+    return DrawIcon(*(int*) ((IntPtr) _this + 4), x, y, hIcon);
   }
 
   /// <summary>
@@ -913,50 +851,42 @@ internal static unsafe partial class Module1
       num = 0;
     else
       num = *(int*) ((IntPtr) _this + 4);
-    HDC__* hdc = (HDC__*) num;
-    return hdc;
+    return (HDC__*) num;
   }
 
   internal static unsafe int WndSendMessage(CWnd* _this, uint message, uint wParam, int lParam)
   {
-    int num = SendMessage(*(int*) ((IntPtr) _this + 32), message, wParam, lParam);
-    return num;
+    return SendMessage(*(int*) ((IntPtr) _this + 32), message, wParam, lParam);
   }
 
   internal static unsafe int WndSendMessageForward(CWnd* _this, uint message, uint wParam, int lParam)
   {
-    int num = Module1.WndSendMessage(_this, message, wParam, lParam);
-    return num;
+    return Module1.WndSendMessage(_this, message, wParam, lParam);
   }
 
   internal static unsafe int WndIsIconic(CWnd* _this)
   {
-    int num = IsIconic(*(int*) ((IntPtr) _this + 32));
-    return num;
+    return IsIconic(*(int*) ((IntPtr) _this + 32));
   }
 
   internal static unsafe uint MenuEnableItem(CMenu* _this, uint nIDEnableItem, uint nEnable)
   {
-    uint num = (uint) EnableMenuItem(*(int*) ((IntPtr) _this + 4), nIDEnableItem, nEnable);
-    return num;
+    return (uint) EnableMenuItem(*(int*) ((IntPtr) _this + 4), nIDEnableItem, nEnable);
   }
 
   internal static unsafe CMenu* MenuGetSubMenu(CMenu* _this, int nPos)
   {
-    CMenu* cmenu = Module1.MenuFromHandle(GetSubMenu(*(int*) ((IntPtr) _this + 4), nPos));
-    return cmenu;
+    return Module1.MenuFromHandle(GetSubMenu(*(int*) ((IntPtr) _this + 4), nPos));
   }
 
   internal static unsafe int MenuAppend(CMenu* _this, uint nFlags, uint nIDNewItem, ushort* lpszNewItem)
   {
-    int num = AppendMenuW(*(int*) ((IntPtr) _this + 4), nFlags, nIDNewItem, lpszNewItem);
-    return num;
+    return AppendMenuW(*(int*) ((IntPtr) _this + 4), nFlags, nIDNewItem, lpszNewItem);
   }
 
   internal static unsafe CMenu* WndGetSystemMenu(CWnd* _this, int bRevert)
   {
-    CMenu* cmenu = Module1.MenuFromHandle(GetSystemMenu(*(int*) ((IntPtr) _this + 32), bRevert));
-    return cmenu;
+    return Module1.MenuFromHandle(GetSystemMenu(*(int*) ((IntPtr) _this + 32), bRevert));
   }
 
   internal static unsafe int ComCriticalSectionTerm(ATL.CComCriticalSection* _this)
@@ -1001,8 +931,7 @@ internal static unsafe partial class Module1
   {
     // Converts the native layout field by field: a 32-bit value, two 16-bit values, then the last
     // eight single bytes.
-    Guid result = new Guid((uint) *(int*) guid, *((ushort*) guid + 2), *((ushort*) guid + 3), *((byte*) guid + 8), *((byte*) guid + 9), *((byte*) guid + 10), *((byte*) guid + 11), *((byte*) guid + 12), *((byte*) guid + 13), *((byte*) guid + 14), *((byte*) guid + 15));
-    return result;
+    return new Guid((uint) *(int*) guid, *((ushort*) guid + 2), *((ushort*) guid + 3), *((byte*) guid + 8), *((byte*) guid + 9), *((byte*) guid + 10), *((byte*) guid + 11), *((byte*) guid + 12), *((byte*) guid + 13), *((byte*) guid + 14), *((byte*) guid + 15));
   }
 
   [SecuritySafeCritical]
