@@ -116,7 +116,7 @@ internal static unsafe partial class Module1
   {
     // The handle is created with a null target, so the native object owns a valid handle before
     // any managed core exists. GcRootAssign fills in the target later.
-    IntPtr num = (IntPtr) GCHandle.Alloc((object) null);
+    IntPtr num = (IntPtr) GCHandle.Alloc(null);
     *(int*) _this = (int) num.ToPointer();
     return _this;
   }
@@ -143,7 +143,7 @@ internal static unsafe partial class Module1
     GCHandle gcHandle = (GCHandle) intPtr;
     // Only the handle's target is replaced, and the handle itself stays the same. Native code
     // holding the slot therefore sees the new core without being updated.
-    gcHandle.Target = (object) t;
+    gcHandle.Target = t;
     return _this;
   }
 
@@ -340,7 +340,7 @@ internal static unsafe partial class Module1
   internal static unsafe std._Vector_const_iterator* ConstIteratorConstruct(std._Vector_const_iterator* _this, ushort* _Parg, std._Container_base0* _Pvector)
   {
     *(int*) _this = (int) _Parg;
-    Module1.IteratorAdopt((std._Iterator_base0*) _this, (void*) _Pvector);
+    Module1.IteratorAdopt((std._Iterator_base0*) _this, _Pvector);
     return _this;
   }
 
@@ -409,7 +409,7 @@ internal static unsafe partial class Module1
     int count = (int) (_Last - _First);
     // memmove is used, so the source and destination ranges may overlap. The return value points
     // just past the last element written.
-    memmove((void*) _Dest, (void*) _First, (uint) (count * 2));
+    memmove(_Dest, _First, (uint) (count * 2));
     return (ushort*) ((IntPtr) _Dest + count * 2);
   }
 
@@ -435,7 +435,7 @@ internal static unsafe partial class Module1
     int count = (int) (_Last - _First);
     // _Dest is the end of the destination. The block is placed to finish there, and its new start
     // is returned. For example, with 3 elements, the copy starts 6 bytes before _Dest.
-    memmove((void*) ((IntPtr) _Dest - count * 2), (void*) _First, (uint) (count * 2));
+    memmove((void*) ((IntPtr) _Dest - count * 2), _First, (uint) (count * 2));
     return (ushort*) ((IntPtr) _Dest - count * 2);
   }
 
@@ -470,7 +470,7 @@ internal static unsafe partial class Module1
   {
     uint num = (uint) (int) (_Last - _First);
     // memmove returns the destination, so adding num * 2 bytes gives the end of the copied range.
-    return (ushort*) ((IntPtr) memmove((void*) _Dest, (void*) _First, num * 2U) + (int) (num * 2U));
+    return (ushort*) ((IntPtr) memmove(_Dest, _First, num * 2U) + (int) (num * 2U));
   }
 
   internal static unsafe void FillCount(ushort* _Dest, uint _Count, ushort* _Val)
@@ -500,12 +500,12 @@ internal static unsafe partial class Module1
 
   internal static unsafe ushort* AllocatorAllocate(std.allocator* _this, uint _Count)
   {
-    return Module1._Allocate(_Count, (ushort*) null);
+    return Module1._Allocate(_Count, null);
   }
 
   internal static unsafe void AllocatorDeallocate(std.allocator* _this, ushort* _Ptr, uint count)
   {
-    delete((void*) _Ptr);
+    delete(_Ptr);
   }
 
   internal static unsafe std.allocator* AllocatorConstruct(std.allocator* _this) => _this;
@@ -615,7 +615,7 @@ internal static unsafe partial class Module1
 
   internal static unsafe void InstrumentResetFlag(CAInstrument* _this)
   {
-    *(sbyte*) ((IntPtr) _this + 44) = (sbyte) 0;
+    *(sbyte*) ((IntPtr) _this + 44) = 0;
   }
 
   internal static unsafe int ModuleWrapperCheck(ModuleWrapper* _this)
@@ -908,17 +908,17 @@ internal static unsafe partial class Module1
 
   internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
   {
-    throw (Exception) new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+    throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
   }
 
   internal static void ThrowModuleLoadException(string errorMessage)
   {
-    throw (Exception) new CrtImplementationDetails.ModuleLoadException(errorMessage);
+    throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
   }
 
   internal static void ThrowModuleLoadException(string errorMessage, Exception innerException)
   {
-    throw (Exception) new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
+    throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
   }
 
   internal static void RegisterModuleUninitializer(EventHandler handler)
@@ -938,7 +938,7 @@ internal static unsafe partial class Module1
   internal static unsafe int DefaultDomainCallback(void* cookie)
   {
     // Keeps the callback from having an empty body. The boxed value has no other use.
-    GC.KeepAlive((object) int.MaxValue);
+    GC.KeepAlive(int.MaxValue);
     return 0;
   }
 
@@ -949,9 +949,9 @@ internal static unsafe partial class Module1
   [return: MarshalAs(UnmanagedType.U1)]
   internal static bool GetInitializedFlag() => Module1.Initialized;
 
-  internal static void ResetStartupFlag() => Module1.bhq = (sbyte) 0;
+  internal static void ResetStartupFlag() => Module1.bhq = 0;
 
-  internal static void ResetProcessFlag() => Module1.bhg = (sbyte) 0;
+  internal static void ResetProcessFlag() => Module1.bhg = 0;
 
   internal static void ResetUnloadFlag() => Module1.Uninitialized = false;
 
