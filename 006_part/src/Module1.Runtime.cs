@@ -9,10 +9,10 @@ internal static unsafe partial class Module1
 {
   internal static unsafe void LandaliaRobotCheckTargetPointAck(LandaliaRobot* _robot)
   {
-    *(sbyte*) ((IntPtr) _robot + 26) = (sbyte) 1;
+    _robot->m_acknowledged = 1;
     // The managed core is reached through the handle slot at offset 20. If no target has been
     // assigned to that handle yet, the lookup yields null.
-    Module1.GcRootGet((gcroot_LandaliaCore*) ((IntPtr) _robot + 20)).CheckTargetPointAck();
+    Module1.GcRootGet(&_robot->m_robot).CheckTargetPointAck();
   }
 
   internal static unsafe void LandaliaRobotGetToolFrameAck(
@@ -33,8 +33,8 @@ internal static unsafe partial class Module1
     double jy,
     double jz)
   {
-    *(sbyte*) ((IntPtr) _robot + 26) = (sbyte) 1;
-    Module1.GcRootGet((gcroot_LandaliaCore*) ((IntPtr) _robot + 20)).GetToolFrameAck(calId, toolNo, x, y, z, rx, ry, rz, mass, cx, cy, cz, jx, jy, jz);
+    _robot->m_acknowledged = 1;
+    Module1.GcRootGet(&_robot->m_robot).GetToolFrameAck(calId, toolNo, x, y, z, rx, ry, rz, mass, cx, cy, cz, jx, jy, jz);
   }
 
   internal static unsafe void LandaliaRobotGetBaseFrameAck(
@@ -47,8 +47,8 @@ internal static unsafe partial class Module1
     double ry,
     double rz)
   {
-    *(sbyte*) ((IntPtr) _robot + 26) = (sbyte) 1;
-    Module1.GcRootGet((gcroot_LandaliaCore*) ((IntPtr) _robot + 20)).GetBaseFrameAck(calId, x, y, z, rx, ry, rz);
+    _robot->m_acknowledged = 1;
+    Module1.GcRootGet(&_robot->m_robot).GetBaseFrameAck(calId, x, y, z, rx, ry, rz);
   }
 
   internal static unsafe void LandaliaRobotGetRefinedTcpFrameAck(
@@ -62,8 +62,8 @@ internal static unsafe partial class Module1
     double rz,
     int momentPolarity)
   {
-    *(sbyte*) ((IntPtr) _robot + 26) = (sbyte) 1;
-    Module1.GcRootGet((gcroot_LandaliaCore*) ((IntPtr) _robot + 20)).GetRefinedTcpFrameAck(calId, x, y, z, rx, ry, rz, momentPolarity);
+    _robot->m_acknowledged = 1;
+    Module1.GcRootGet(&_robot->m_robot).GetRefinedTcpFrameAck(calId, x, y, z, rx, ry, rz, momentPolarity);
   }
 
   internal static unsafe void LandaliaRobotSetRefinedFlangeFrameAck(
@@ -76,8 +76,8 @@ internal static unsafe partial class Module1
     double ry,
     double rz)
   {
-    *(sbyte*) ((IntPtr) _robot + 26) = (sbyte) 1;
-    Module1.GcRootGet((gcroot_LandaliaCore*) ((IntPtr) _robot + 20)).SetRefinedFlangeFrameAck(calId, x, y, z, rx, ry, rz);
+    _robot->m_acknowledged = 1;
+    Module1.GcRootGet(&_robot->m_robot).SetRefinedFlangeFrameAck(calId, x, y, z, rx, ry, rz);
   }
 
   internal static unsafe void LandaliaRobotGetDeflectionDataAck(
@@ -91,8 +91,8 @@ internal static unsafe partial class Module1
     double rz,
     int momentPolarity)
   {
-    *(sbyte*) ((IntPtr) _robot + 26) = (sbyte) 1;
-    Module1.GcRootGet((gcroot_LandaliaCore*) ((IntPtr) _robot + 20)).GetDeflectionDataAck(calId, x, y, z, rx, ry, rz, momentPolarity);
+    _robot->m_acknowledged = 1;
+    Module1.GcRootGet(&_robot->m_robot).GetDeflectionDataAck(calId, x, y, z, rx, ry, rz, momentPolarity);
   }
 
   internal static unsafe CRuntimeClass* LandaliaRobotGetRuntimeClass()
@@ -117,7 +117,7 @@ internal static unsafe partial class Module1
     // The handle is created with a null target, so the native object owns a valid handle before
     // any managed core exists. GcRootAssign fills in the target later.
     IntPtr num = (IntPtr) GCHandle.Alloc(null);
-    *(int*) _this = (int) num.ToPointer();
+    _this->m_handle = (int) num.ToPointer();
     return _this;
   }
 
@@ -127,19 +127,19 @@ internal static unsafe partial class Module1
   {
     // The slot holds the raw handle value as a 32-bit integer. It is turned back into a GCHandle
     // so that it can be freed.
-    IntPtr intPtr = new IntPtr(*(int*) _this);
+    IntPtr intPtr = new IntPtr(_this->m_handle);
     GCHandle gcHandle = (GCHandle) intPtr;
     // After the handle is freed, the slot is zeroed so that it no longer holds the released handle
     // value.
     gcHandle.Free();
-    *(int*) _this = 0;
+    _this->m_handle = 0;
   }
 
   [SecurityCritical]
   [DebuggerStepThrough]
   internal static unsafe gcroot_LandaliaCore* GcRootAssign(gcroot_LandaliaCore* _this, LandaliaCore t)
   {
-    IntPtr intPtr = new IntPtr(*(int*) _this);
+    IntPtr intPtr = new IntPtr(_this->m_handle);
     GCHandle gcHandle = (GCHandle) intPtr;
     // Only the handle's target is replaced, and the handle itself stays the same. Native code
     // holding the slot therefore sees the new core without being updated.
@@ -150,7 +150,7 @@ internal static unsafe partial class Module1
   [SecuritySafeCritical]
   internal static unsafe LandaliaCore GcRootGet(gcroot_LandaliaCore* _this)
   {
-    IntPtr intPtr = new IntPtr(*(int*) _this);
+    IntPtr intPtr = new IntPtr(_this->m_handle);
     GCHandle gcHandle = (GCHandle) intPtr;
     // The cast throws if the target is something other than a LandaliaCore. A null target gives null.
     return (LandaliaCore) gcHandle.Target;
@@ -229,18 +229,18 @@ internal static unsafe partial class Module1
   {
     // The vector's first word is the start pointer. Element _Pos lies _Pos * 2 bytes further on
     // because elements are 16-bit. No bounds check is made here.
-    return (ushort*) (*(int*) _this + (int) (_Pos * 2U));
+    return (ushort*) (_this->_Myfirst + (int) (_Pos * 2U));
   }
 
   internal static unsafe std._Vector_iterator* VectorBegin(std.vector* _this, std._Vector_iterator* _Result)
   {
-    Module1.VectorIteratorConstruct(_Result, (ushort*) *(int*) _this, (std._Container_base0*) _this);
+    Module1.VectorIteratorConstruct(_Result, (ushort*) _this->_Myfirst, (std._Container_base0*) _this);
     return _Result;
   }
 
   internal static unsafe std._Vector_iterator* VectorEnd(std.vector* _this, std._Vector_iterator* _Result)
   {
-    Module1.VectorIteratorConstruct(_Result, (ushort*) *(int*) ((IntPtr) _this + 4), (std._Container_base0*) _this);
+    Module1.VectorIteratorConstruct(_Result, (ushort*) _this->_Mylast, (std._Container_base0*) _this);
     return _Result;
   }
 
@@ -248,32 +248,32 @@ internal static unsafe partial class Module1
   {
     // The byte distance between the end pointer and the start pointer, shifted right by one, is
     // the element count. For example, 20 bytes gives 10 elements.
-    return (uint) (*(int*) ((IntPtr) _this + 4) - *(int*) _this >> 1);
+    return (uint) (_this->_Mylast - _this->_Myfirst >> 1);
   }
 
   internal static unsafe void VectorTidy(std.vector* _this)
   {
     // Memory is released only when a buffer exists. All three pointers are zeroed in both cases,
     // leaving the vector empty and reusable.
-    if (*(int*) _this != 0)
+    if (_this->_Myfirst != 0)
     {
       Module1._Orphan_all((std._Container_base0*) _this);
-      Module1.VectorDestroy(_this, (ushort*) *(int*) _this, (ushort*) *(int*) ((IntPtr) _this + 4));
+      Module1.VectorDestroy(_this, (ushort*) _this->_Myfirst, (ushort*) _this->_Mylast);
       // The allocated count is derived from the capacity pointer at offset 8, not from the end
       // pointer.
-      Module1.AllocatorDeallocate((std.allocator*) ((IntPtr) _this + 12), (ushort*) *(int*) _this, (uint) (*(int*) ((IntPtr) _this + 8) - *(int*) _this >> 1));
+      Module1.AllocatorDeallocate(&_this->_Alval, (ushort*) _this->_Myfirst, (uint) (_this->_Myend - _this->_Myfirst >> 1));
     }
-    *(int*) _this = 0;
-    *(int*) ((IntPtr) _this + 4) = 0;
-    *(int*) ((IntPtr) _this + 8) = 0;
+    _this->_Myfirst = 0;
+    _this->_Mylast = 0;
+    _this->_Myend = 0;
   }
 
   internal static unsafe std._Vector_val* VectorValConstruct(std._Vector_val* _this, std.allocator* _Al)
   {
-    Module1.AllocatorConstruct((std.allocator*) ((IntPtr) _this + 12), _Al);
-    *(int*) _this = 0;
-    *(int*) ((IntPtr) _this + 4) = 0;
-    *(int*) ((IntPtr) _this + 8) = 0;
+    Module1.AllocatorConstruct(&_this->_Alval, _Al);
+    _this->_Myfirst = 0;
+    _this->_Mylast = 0;
+    _this->_Myend = 0;
     return _this;
   }
 
@@ -284,17 +284,17 @@ internal static unsafe partial class Module1
   internal static unsafe uint VectorCapacity(std.vector* _this)
   {
     // Capacity is measured the same way as size, but up to the end of the allocation at offset 8.
-    return (uint) (*(int*) ((IntPtr) _this + 8) - *(int*) _this >> 1);
+    return (uint) (_this->_Myend - _this->_Myfirst >> 1);
   }
 
   internal static unsafe uint VectorMaxSize(std.vector* _this)
   {
-    return Module1.AllocatorMaxSize((std.allocator*) ((IntPtr) _this + 12));
+    return Module1.AllocatorMaxSize(&_this->_Alval);
   }
 
   internal static unsafe void VectorDestroy(std.vector* _this, ushort* _First, ushort* _Last)
   {
-    Module1.DestroyRange(_First, _Last, (std.allocator*) ((IntPtr) _this + 12));
+    Module1.DestroyRange(_First, _Last, &_this->_Alval);
   }
 
   internal static unsafe uint VectorGrowTo(std.vector* _this, uint _Count)
@@ -311,7 +311,7 @@ internal static unsafe partial class Module1
 
   internal static unsafe ushort* VectorUfill(std.vector* _this, ushort* _Ptr, uint _Count, ushort* _Pval)
   {
-    Module1.UninitializedFill(_Ptr, _Count, _Pval, (std.allocator*) ((IntPtr) _this + 12));
+    Module1.UninitializedFill(_Ptr, _Count, _Pval, &_this->_Alval);
     // The returned pointer is one past the last element filled, _Count * 2 bytes after _Ptr.
     return (ushort*) ((IntPtr) _Ptr + (int) (_Count * 2U));
   }
@@ -339,14 +339,14 @@ internal static unsafe partial class Module1
 
   internal static unsafe std._Vector_const_iterator* ConstIteratorConstruct(std._Vector_const_iterator* _this, ushort* _Parg, std._Container_base0* _Pvector)
   {
-    *(int*) _this = (int) _Parg;
+    _this->_Ptr = (int) _Parg;
     Module1.IteratorAdopt((std._Iterator_base0*) _this, _Pvector);
     return _this;
   }
 
   internal static unsafe std._Vector_const_iterator* ConstIteratorAdvance(std._Vector_const_iterator* _this, int _Off)
   {
-    *(int*) _this += _Off * 2;
+    _this->_Ptr += _Off * 2;
     return _this;
   }
 
@@ -354,7 +354,7 @@ internal static unsafe partial class Module1
   {
     Module1.ConstIteratorCompat(_this, _Right);
     // Iterators compare equal only when they point at the same address.
-    return *(int*) _this == *(int*) _Right;
+    return _this->_Ptr == _Right->_Ptr;
   }
 
   internal static unsafe void ConstIteratorCompat(std._Vector_const_iterator* _First1, std._Vector_const_iterator* _Last1)
@@ -371,7 +371,7 @@ internal static unsafe partial class Module1
 
   internal static unsafe ushort* VectorUcopy(std.vector* _this, ushort* _First, ushort* _Last, ushort* _Ptr)
   {
-    return Module1.UninitializedCopy(_First, _Last, _Ptr, (std.allocator*) ((IntPtr) _this + 12));
+    return Module1.UninitializedCopy(_First, _Last, _Ptr, &_this->_Alval);
   }
 
   internal static unsafe ushort* RecheckIterator(ushort* _Val) => _Val;
@@ -514,7 +514,7 @@ internal static unsafe partial class Module1
   {
     // An index below 0 or at or above the stored size, at offset 8, raises an invalid argument
     // exception instead of reading outside the array.
-    if (nIndex < 0 || nIndex >= *(int*) ((IntPtr) _this + 8))
+    if (nIndex < 0 || nIndex >= _this->m_nSize)
       Module1.AfxThrowInvalidArgException();
     // Elements are 4-byte pointers, so element n starts n * 4 bytes past the data pointer at
     // offset 4.
@@ -528,14 +528,14 @@ internal static unsafe partial class Module1
 
   internal static unsafe int WordArrayGetSize(CWordArray* _this)
   {
-    return *(int*) ((IntPtr) _this + 8);
+    return _this->m_nSize;
   }
 
-  internal static unsafe int WordArrayGetUpperBound(CWordArray* _this) => *(int*) ((IntPtr) _this + 8) - 1;
+  internal static unsafe int WordArrayGetUpperBound(CWordArray* _this) => _this->m_nSize - 1;
 
   internal static unsafe ushort* WordArrayElementAt(CWordArray* _this, int nIndex)
   {
-    if (nIndex < 0 || nIndex >= *(int*) ((IntPtr) _this + 8))
+    if (nIndex < 0 || nIndex >= _this->m_nSize)
       Module1.AfxThrowInvalidArgException();
     // Word elements are 2 bytes wide, so they are spaced n * 2 bytes apart.
     return (ushort*) (*(int*) ((IntPtr) _this + 4) + (long) nIndex * 2L);
@@ -550,7 +550,7 @@ internal static unsafe partial class Module1
   {
     // The element is appended at the current size, and that old size is returned as the new
     // element's index.
-    int num = *(int*) ((IntPtr) _this + 8);
+    int num = _this->m_nSize;
     Module1.SetAtGrow(_this, num, newElement);
     return num;
   }
@@ -559,22 +559,22 @@ internal static unsafe partial class Module1
   /// The stored value is in seconds, and 86400 seconds make a day. The integer division truncates,
   /// so 90000 seconds gives 1 day.
   /// </summary>
-  internal static unsafe long TimeSpanGetDays(ATL.CTimeSpan* _this) => *(long*) _this / 86400L;
+  internal static unsafe long TimeSpanGetDays(ATL.CTimeSpan* _this) => _this->m_timeSpan / 86400L;
 
   internal static unsafe ATL.CTimeSpan* TimeSpanConstruct(ATL.CTimeSpan* _this, long time)
   {
-    *(long*) _this = time;
+    _this->m_timeSpan = time;
     return _this;
   }
 
   internal static unsafe int StringArrayGetSize(CStringArray* _this)
   {
-    return *(int*) ((IntPtr) _this + 8);
+    return _this->m_nSize;
   }
 
   internal static unsafe uint* DWordArrayElementAt(CDWordArray* _this, int nIndex)
   {
-    if (nIndex < 0 || nIndex >= *(int*) ((IntPtr) _this + 8))
+    if (nIndex < 0 || nIndex >= _this->m_nSize)
       Module1.AfxThrowInvalidArgException();
     return (uint*) (*(int*) ((IntPtr) _this + 4) + (long) nIndex * 4L);
   }
@@ -586,7 +586,7 @@ internal static unsafe partial class Module1
 
   internal static unsafe int DWordArrayGetSize(CDWordArray* _this)
   {
-    return *(int*) ((IntPtr) _this + 8);
+    return _this->m_nSize;
   }
 
   internal static unsafe CWaitCursor* WaitCursorConstruct(CWaitCursor* _this)
@@ -598,7 +598,7 @@ internal static unsafe partial class Module1
   internal static unsafe int UIntArrayAdd(CUIntArray* _this, uint newElement)
   {
     // Same pattern as WordArrayAdd: the returned index is the size before the append.
-    int num = *(int*) ((IntPtr) _this + 8);
+    int num = _this->m_nSize;
     Module1.SetAtGrow(_this, num, newElement);
     return num;
   }
@@ -626,7 +626,7 @@ internal static unsafe partial class Module1
 
   internal static unsafe bool RobInterfaceGetSystemInfo(RobInterface* _this, CStringArray* robotSysInfo)
   {
-    return Module1.LandaliaRobotGetSystemInfo(*(int*) ((IntPtr) _this + 8), robotSysInfo);
+    return Module1.LandaliaRobotGetSystemInfo(_this->m_robot, robotSysInfo);
   }
 
   internal static unsafe void RobInterfaceDefaultHandler(RobInterface* _this)
@@ -699,39 +699,39 @@ internal static unsafe partial class Module1
     // restoring autosaved files, 16 for reopening, 8 for interval autosave, 4 for autosave at
     // restart, 2 for recovery and 1 for restart. Each getter returns the masked bit rather than 0
     // or 1.
-    return *(int*) ((IntPtr) _this + 172) & 32;
+    return _this->m_dwRestartManagerSupportFlags & 32;
   }
 
   internal static unsafe int WinAppReopensPreviousFiles(CWinApp* _this)
   {
-    return *(int*) ((IntPtr) _this + 172) & 16;
+    return _this->m_dwRestartManagerSupportFlags & 16;
   }
 
   internal static unsafe int WinAppAutosavesAtInterval(CWinApp* _this)
   {
-    return *(int*) ((IntPtr) _this + 172) & 8;
+    return _this->m_dwRestartManagerSupportFlags & 8;
   }
 
   internal static unsafe int WinAppAutosavesAtRestart(CWinApp* _this)
   {
-    return *(int*) ((IntPtr) _this + 172) & 4;
+    return _this->m_dwRestartManagerSupportFlags & 4;
   }
 
   internal static unsafe int WinAppSupportsRecovery(CWinApp* _this)
   {
-    return *(int*) ((IntPtr) _this + 172) & 2;
+    return _this->m_dwRestartManagerSupportFlags & 2;
   }
 
   internal static unsafe int WinAppSupportsRestart(CWinApp* _this)
   {
-    return *(int*) ((IntPtr) _this + 172) & 1;
+    return _this->m_dwRestartManagerSupportFlags & 1;
   }
 
   internal static unsafe int CriticalSectionLock(CCriticalSection* _this)
   {
     // The Windows critical section is embedded at offset 8 of the wrapper. The lock always reports
     // 1.
-    Module1.EnterCriticalSection((_RTL_CRITICAL_SECTION*) ((IntPtr) _this + 8));
+    Module1.EnterCriticalSection(&_this->m_sect);
     return 1;
   }
 
@@ -747,7 +747,7 @@ internal static unsafe partial class Module1
 
   internal static unsafe int CriticalSectionUnlock(CCriticalSection* _this)
   {
-    Module1.LeaveCriticalSection((_RTL_CRITICAL_SECTION*) ((IntPtr) _this + 8));
+    Module1.LeaveCriticalSection(&_this->m_sect);
     return 1;
   }
 
@@ -756,7 +756,7 @@ internal static unsafe partial class Module1
     int num;
     // Returns 0 on success. On failure it returns the last Win32 error converted to an HRESULT.
     // The spin count of 0 makes waiting threads block without spinning first.
-    if (InitializeCriticalSectionAndSpinCount((_RTL_CRITICAL_SECTION*) ((IntPtr) _this + 8), 0U) == 0)
+    if (InitializeCriticalSectionAndSpinCount(&_this->m_sect, 0U) == 0)
       num = Module1.HRESULT_FROM_WIN32(GetLastError());
     else
       num = 0;
@@ -780,8 +780,8 @@ internal static unsafe partial class Module1
     Module1.DoDataExchange((CWnd*) _this, pDX);
     // Binds the child controls with ids 1007 and 1008 to the member controls at offsets 148 and
     // 264.
-    Module1.DDX_Control(pDX, 1007, (CWnd*) ((IntPtr) _this + 148));
-    Module1.DDX_Control(pDX, 1008, (CWnd*) ((IntPtr) _this + 264));
+    Module1.DDX_Control(pDX, 1007, &_this->m_control1007);
+    Module1.DDX_Control(pDX, 1008, &_this->m_control1008);
   }
 
   internal static unsafe AFX_MSGMAP* MainDlgGetMessageMap(CSACalibratedRobotDlg* _this)
@@ -791,14 +791,14 @@ internal static unsafe partial class Module1
 
   internal static unsafe HICON__* MainDlgGetIcon(CSACalibratedRobotDlg* _this)
   {
-    return (HICON__*) *(int*) ((IntPtr) _this + 384);
+    return (HICON__*) _this->m_hIcon;
   }
 
   internal static unsafe int MainDlgOnStartTimer(CSACalibratedRobotDlg* _this, uint wParam, int lParam)
   {
     // The timer starts only when the flag at offset 380 is nonzero. It uses id 1 and fires every
     // 1000 ms.
-    if (*((sbyte*) _this + 380) != (sbyte) 0)
+    if (_this->m_bStartTimer != 0)
       Module1.SetTimer((CWnd*) _this, 1U, 1000U, 0);
     return 0;
   }
@@ -810,38 +810,38 @@ internal static unsafe partial class Module1
 
   internal static unsafe uint MenuCheckItem(CMenu* _this, uint nIDCheckItem, uint nCheck)
   {
-    return CheckMenuItem(*(int*) ((IntPtr) _this + 4), nIDCheckItem, nCheck);
+    return CheckMenuItem(_this->m_hMenu, nIDCheckItem, nCheck);
   }
 
   internal static unsafe uint MenuGetState(CMenu* _this, uint nID, uint nFlags)
   {
-    return GetMenuState(*(int*) ((IntPtr) _this + 4), nID, nFlags);
+    return GetMenuState(_this->m_hMenu, nID, nFlags);
   }
 
   internal static unsafe ATL.CStringT* StringArrayElementAt(CStringArray* _this, int nIndex)
   {
-    if (nIndex < 0 || nIndex >= *(int*) ((IntPtr) _this + 8))
+    if (nIndex < 0 || nIndex >= _this->m_nSize)
       Module1.AfxThrowInvalidArgException();
     return (ATL.CStringT*) (*(int*) ((IntPtr) _this + 4) + (long) nIndex * 4L);
   }
 
   internal static unsafe int WndKillTimer(CWnd* _this, uint nIDEvent)
   {
-    return KillTimer(*(int*) ((IntPtr) _this + 32), nIDEvent);
+    return KillTimer(_this->m_hWnd, nIDEvent);
   }
 
   internal static unsafe int DcDrawIcon(CDC* _this, int x, int y, HICON__* hIcon)
   {
-    return DrawIcon(*(int*) ((IntPtr) _this + 4), x, y, hIcon);
+    return DrawIcon(_this->m_hDC, x, y, hIcon);
   }
 
   /// <summary>
   /// Height is bottom minus top, and width is right minus left. An inverted rectangle gives
   /// negative values.
   /// </summary>
-  internal static unsafe int RectHeight(CRect* _this) => *(int*) ((IntPtr) _this + 12) - *(int*) ((IntPtr) _this + 4);
+  internal static unsafe int RectHeight(CRect* _this) => _this->bottom - _this->top;
 
-  internal static unsafe int RectWidth(CRect* _this) => *(int*) ((IntPtr) _this + 8) - *(int*) _this;
+  internal static unsafe int RectWidth(CRect* _this) => _this->right - _this->left;
 
   internal static unsafe HDC__* DcGetSafeHdc(CDC* _this)
   {
@@ -850,13 +850,13 @@ internal static unsafe partial class Module1
     if (_this == null)
       num = 0;
     else
-      num = *(int*) ((IntPtr) _this + 4);
+      num = _this->m_hDC;
     return (HDC__*) num;
   }
 
   internal static unsafe int WndSendMessage(CWnd* _this, uint message, uint wParam, int lParam)
   {
-    return SendMessage(*(int*) ((IntPtr) _this + 32), message, wParam, lParam);
+    return SendMessage(_this->m_hWnd, message, wParam, lParam);
   }
 
   internal static unsafe int WndSendMessageForward(CWnd* _this, uint message, uint wParam, int lParam)
@@ -866,32 +866,32 @@ internal static unsafe partial class Module1
 
   internal static unsafe int WndIsIconic(CWnd* _this)
   {
-    return IsIconic(*(int*) ((IntPtr) _this + 32));
+    return IsIconic(_this->m_hWnd);
   }
 
   internal static unsafe uint MenuEnableItem(CMenu* _this, uint nIDEnableItem, uint nEnable)
   {
-    return (uint) EnableMenuItem(*(int*) ((IntPtr) _this + 4), nIDEnableItem, nEnable);
+    return (uint) EnableMenuItem(_this->m_hMenu, nIDEnableItem, nEnable);
   }
 
   internal static unsafe CMenu* MenuGetSubMenu(CMenu* _this, int nPos)
   {
-    return Module1.MenuFromHandle(GetSubMenu(*(int*) ((IntPtr) _this + 4), nPos));
+    return Module1.MenuFromHandle(GetSubMenu(_this->m_hMenu, nPos));
   }
 
   internal static unsafe int MenuAppend(CMenu* _this, uint nFlags, uint nIDNewItem, ushort* lpszNewItem)
   {
-    return AppendMenuW(*(int*) ((IntPtr) _this + 4), nFlags, nIDNewItem, lpszNewItem);
+    return AppendMenuW(_this->m_hMenu, nFlags, nIDNewItem, lpszNewItem);
   }
 
   internal static unsafe CMenu* WndGetSystemMenu(CWnd* _this, int bRevert)
   {
-    return Module1.MenuFromHandle(GetSystemMenu(*(int*) ((IntPtr) _this + 32), bRevert));
+    return Module1.MenuFromHandle(GetSystemMenu(_this->m_hWnd, bRevert));
   }
 
   internal static unsafe int ComCriticalSectionTerm(ATL.CComCriticalSection* _this)
   {
-    Module1.DeleteCriticalSection((_RTL_CRITICAL_SECTION*) _this);
+    Module1.DeleteCriticalSection(&_this->m_sec);
     return 0;
   }
 
@@ -931,7 +931,7 @@ internal static unsafe partial class Module1
   {
     // Converts the native layout field by field: a 32-bit value, two 16-bit values, then the last
     // eight single bytes.
-    return new Guid((uint) *(int*) guid, *((ushort*) guid + 2), *((ushort*) guid + 3), *((byte*) guid + 8), *((byte*) guid + 9), *((byte*) guid + 10), *((byte*) guid + 11), *((byte*) guid + 12), *((byte*) guid + 13), *((byte*) guid + 14), *((byte*) guid + 15));
+    return new Guid(guid->Data1, guid->Data2, guid->Data3, guid->Data4[0], guid->Data4[1], guid->Data4[2], guid->Data4[3], guid->Data4[4], guid->Data4[5], guid->Data4[6], guid->Data4[7]);
   }
 
   [SecuritySafeCritical]
@@ -968,7 +968,7 @@ internal static unsafe partial class Module1
   {
     // The message is registered first so that a failure in the following step is reported with
     // this text.
-    Module1.GcRootAssign((gcroot_String*) _this, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+    Module1.GcRootAssign(&_this->ErrorMessage, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
     Module1.DefaultDomainInitialize();
   }
 
@@ -976,7 +976,7 @@ internal static unsafe partial class Module1
   [SecurityCritical]
   internal static unsafe void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* _this)
   {
-    Module1.GcRootAssign((gcroot_String*) _this, "The C++ module failed to load during registration for the unload events.\n");
+    Module1.GcRootAssign(&_this->ErrorMessage, "The C++ module failed to load during registration for the unload events.\n");
     Module1.RegisterModuleUninitializer(new EventHandler(Module1.DomainUnload));
   }
 
