@@ -4,7 +4,7 @@ using System.Threading;
 using Xunit;
 using static NativeMemory;
 
-// The 006 part's runtime support (Module1, job 5): temporary buffers, ATL arithmetic, the MFC
+// The 006 part's runtime support (Module1): temporary buffers, ATL arithmetic, the MFC
 // arrays, the vector<ushort> helpers, time, critical sections, files and environment, wcsstr,
 // ToGuid, archive reading and the module start and exit state. Native objects come from the C
 // runtime stand-in's low heap, as the program's do.

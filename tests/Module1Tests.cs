@@ -23,7 +23,7 @@ public unsafe class Module1Tests
         return dx;
     }
 
-    // Job 1: the main dialog, the about box and the window helpers.
+    // The main dialog, the about box and the window helpers.
     [Theory]
     [InlineData(1, true)]
     [InlineData(0, false)]
@@ -99,7 +99,7 @@ public unsafe class Module1Tests
         Assert.Equal(uint.MaxValue, Module1.MenuGetState(system, 99, 0));
     }
 
-    // Job 2: the robot selection dialog.
+    // The robot selection dialog.
     private static DRobSel* RobotSelection(int drivers)
     {
         DRobSel* sel = New<DRobSel>();
@@ -160,7 +160,7 @@ public unsafe class Module1Tests
         Assert.Equal(iconic, Module1.Windows[h].Iconic);
     }
 
-    // Job 3: the driver list.
+    // The driver list.
     [Fact]
     public void DriverListIteratesEveryDriverThenStops()
     {
@@ -196,7 +196,7 @@ public unsafe class Module1Tests
         Module1.Clear(list, 1);
     }
 
-    // Job 4: the licence record and the modules.
+    // The licence record and the modules.
     private static HardwareLock* NewLock()
     {
         HardwareLock* l = New<HardwareLock>();

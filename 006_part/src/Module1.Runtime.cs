@@ -604,7 +604,7 @@ internal static unsafe partial class Module1
   }
 
   /// <summary>
-  /// A count of -1 tells the removal call to remove everything from index 0 onward.
+  /// A new size of 0 empties the array; the grow-by of -1 leaves its growth step as it is.
   /// </summary>
   internal static unsafe void UIntArrayRemoveAll(CUIntArray* _this) => Module1.SetSize(_this, 0, -1);
 
