@@ -169,15 +169,14 @@ internal unsafe partial class Module1
         {
             if (pInfoData->m_szMemoryPointer < pInfoData->m_szDriverInfos)
             {
-                // Offsets are bytes into the destination struct. Each field must be no longer than
-                // its slot; wcscpy does no bounds checking. The first field takes bytes 0-127,
-                // which is 64 UTF-16 chars.
-                wcscpy((ushort*)pDriverInfo, (ushort*)(pInfoData->m_DriverInfos[pInfoData->m_szMemoryPointer].m_driver_directory));
-                wcscpy((ushort*)((byte*)pDriverInfo + 128), (ushort*)(pInfoData->m_DriverInfos[pInfoData->m_szMemoryPointer].m_driver_butler_name));
-                wcscpy((ushort*)((byte*)pDriverInfo + 384), (ushort*)(pInfoData->m_DriverInfos[pInfoData->m_szMemoryPointer].m_driver_dll_path));
-                wcscpy((ushort*)((byte*)pDriverInfo + 640), (ushort*)(pInfoData->m_DriverInfos[pInfoData->m_szMemoryPointer].m_driver_xml_fullpath));
-                wcscpy((ushort*)((byte*)pDriverInfo + 768), (ushort*)(pInfoData->m_DriverInfos[pInfoData->m_szMemoryPointer].m_driver_name));
-                wcscpy((ushort*)((byte*)pDriverInfo + 896), (ushort*)(pInfoData->m_DriverInfos[pInfoData->m_szMemoryPointer].m_driver_country));
+                // Each field must be no longer than its slot; wcscpy does no bounds checking. The
+                // first field takes bytes 0-127, which is 64 UTF-16 chars.
+                wcscpy(pDriverInfo->m_driver_directory, pInfoData->m_DriverInfos[pInfoData->m_szMemoryPointer].m_driver_directory);
+                wcscpy(pDriverInfo->m_driver_butler_name, pInfoData->m_DriverInfos[pInfoData->m_szMemoryPointer].m_driver_butler_name);
+                wcscpy(pDriverInfo->m_driver_dll_path, pInfoData->m_DriverInfos[pInfoData->m_szMemoryPointer].m_driver_dll_path);
+                wcscpy(pDriverInfo->m_driver_xml_fullpath, pInfoData->m_DriverInfos[pInfoData->m_szMemoryPointer].m_driver_xml_fullpath);
+                wcscpy(pDriverInfo->m_driver_name, pInfoData->m_DriverInfos[pInfoData->m_szMemoryPointer].m_driver_name);
+                wcscpy(pDriverInfo->m_driver_country, pInfoData->m_DriverInfos[pInfoData->m_szMemoryPointer].m_driver_country);
 
                 // Advancing the cursor after the copy means the next call returns the next driver.
                 // Once all entries are read, the method returns false until ResetIterator rewinds
