@@ -7,7 +7,7 @@ using VelveTix;
 
 /// <summary>gcroot&lt;LandaliaCore^&gt;: the GCHandle value of the managed core in a 4-byte slot.</summary>
 [StructLayout(LayoutKind.Explicit, Size = 4)]
-internal struct fz
+internal struct gcroot_LandaliaCore
 {
     [FieldOffset(0)] public int m_handle;
 }
@@ -16,7 +16,7 @@ internal struct fz
 internal struct RobInterface
 {
     [FieldOffset(4)] public int m_bConnected;
-    // The robot whose system information buu reports (a LandaliaRobot*).
+    // The robot whose system information RobInterfaceGetSystemInfo reports (a LandaliaRobot*).
     [FieldOffset(8)] public int m_robot;
 }
 
@@ -54,7 +54,7 @@ internal struct AxisPoint
 internal struct LandaliaRobot
 {
     [FieldOffset(0)] public Robot m_base;
-    [FieldOffset(20)] public fz m_robot;
+    [FieldOffset(20)] public gcroot_LandaliaCore m_robot;
     [FieldOffset(24)] public bool m_motionComplete;
     [FieldOffset(25)] public bool m_appendData;
     [FieldOffset(26)] public sbyte m_acknowledged;
@@ -111,7 +111,7 @@ internal static unsafe partial class Module1
     /// System information of the robot behind a RobInterface: the state text of its link. False when
     /// there is no robot or its link is not connected.
     /// </summary>
-    internal static bool buu(int robot, CStringArray* robotSysInfo)
+    internal static bool LandaliaRobotGetSystemInfo(int robot, CStringArray* robotSysInfo)
     {
         LandaliaRobot* landalia = (LandaliaRobot*)robot;
         if (landalia == null || landalia->m_robot.m_handle == 0)

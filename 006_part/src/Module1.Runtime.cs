@@ -9,10 +9,10 @@ internal static unsafe partial class Module1
 {
   internal static unsafe void LandaliaRobotCheckTargetPointAck(LandaliaRobot* _robot)
   {
-    *(sbyte*) ((IntPtr) _robot + 26) = (sbyte) 1;
+    _robot->m_acknowledged = 1;
     // The managed core is reached through the handle slot at offset 20. If no target has been
     // assigned to that handle yet, the lookup yields null.
-    Module1.GcRootGet((fz*) ((IntPtr) _robot + 20)).CheckTargetPointAck();
+    Module1.GcRootGet(&_robot->m_robot).CheckTargetPointAck();
   }
 
   internal static unsafe void LandaliaRobotGetToolFrameAck(
@@ -33,8 +33,8 @@ internal static unsafe partial class Module1
     double jy,
     double jz)
   {
-    *(sbyte*) ((IntPtr) _robot + 26) = (sbyte) 1;
-    Module1.GcRootGet((fz*) ((IntPtr) _robot + 20)).GetToolFrameAck(calId, toolNo, x, y, z, rx, ry, rz, mass, cx, cy, cz, jx, jy, jz);
+    _robot->m_acknowledged = 1;
+    Module1.GcRootGet(&_robot->m_robot).GetToolFrameAck(calId, toolNo, x, y, z, rx, ry, rz, mass, cx, cy, cz, jx, jy, jz);
   }
 
   internal static unsafe void LandaliaRobotGetBaseFrameAck(
@@ -47,8 +47,8 @@ internal static unsafe partial class Module1
     double ry,
     double rz)
   {
-    *(sbyte*) ((IntPtr) _robot + 26) = (sbyte) 1;
-    Module1.GcRootGet((fz*) ((IntPtr) _robot + 20)).GetBaseFrameAck(calId, x, y, z, rx, ry, rz);
+    _robot->m_acknowledged = 1;
+    Module1.GcRootGet(&_robot->m_robot).GetBaseFrameAck(calId, x, y, z, rx, ry, rz);
   }
 
   internal static unsafe void LandaliaRobotGetRefinedTcpFrameAck(
@@ -62,8 +62,8 @@ internal static unsafe partial class Module1
     double rz,
     int momentPolarity)
   {
-    *(sbyte*) ((IntPtr) _robot + 26) = (sbyte) 1;
-    Module1.GcRootGet((fz*) ((IntPtr) _robot + 20)).GetRefinedTcpFrameAck(calId, x, y, z, rx, ry, rz, momentPolarity);
+    _robot->m_acknowledged = 1;
+    Module1.GcRootGet(&_robot->m_robot).GetRefinedTcpFrameAck(calId, x, y, z, rx, ry, rz, momentPolarity);
   }
 
   internal static unsafe void LandaliaRobotSetRefinedFlangeFrameAck(
@@ -76,8 +76,8 @@ internal static unsafe partial class Module1
     double ry,
     double rz)
   {
-    *(sbyte*) ((IntPtr) _robot + 26) = (sbyte) 1;
-    Module1.GcRootGet((fz*) ((IntPtr) _robot + 20)).SetRefinedFlangeFrameAck(calId, x, y, z, rx, ry, rz);
+    _robot->m_acknowledged = 1;
+    Module1.GcRootGet(&_robot->m_robot).SetRefinedFlangeFrameAck(calId, x, y, z, rx, ry, rz);
   }
 
   internal static unsafe void LandaliaRobotGetDeflectionDataAck(
@@ -91,14 +91,13 @@ internal static unsafe partial class Module1
     double rz,
     int momentPolarity)
   {
-    *(sbyte*) ((IntPtr) _robot + 26) = (sbyte) 1;
-    Module1.GcRootGet((fz*) ((IntPtr) _robot + 20)).GetDeflectionDataAck(calId, x, y, z, rx, ry, rz, momentPolarity);
+    _robot->m_acknowledged = 1;
+    Module1.GcRootGet(&_robot->m_robot).GetDeflectionDataAck(calId, x, y, z, rx, ry, rz, momentPolarity);
   }
 
   internal static unsafe CRuntimeClass* LandaliaRobotGetRuntimeClass()
   {
-    CRuntimeClass* runtimeClass = Module1.cny();
-    return runtimeClass;
+    return Module1.GetRobotClass();
   }
 
   /// <summary>
@@ -107,57 +106,54 @@ internal static unsafe partial class Module1
   /// </summary>
   internal static unsafe CArchive* ReadObject(CArchive* ar, LandaliaRobot** pOb)
   {
-    *(int*) pOb = (int) Module1.cwc(ar, Module1.chu());
-    CArchive* carchive = ar;
-    return carchive;
+    *(int*) pOb = (int) Module1.ReadObject(ar, Module1.GetLandaliaRobotClass());
+    return ar;
   }
 
   [DebuggerStepThrough]
   [SecuritySafeCritical]
-  internal static unsafe fz* GcRootConstruct(fz* _this)
+  internal static unsafe gcroot_LandaliaCore* GcRootConstruct(gcroot_LandaliaCore* _this)
   {
     // The handle is created with a null target, so the native object owns a valid handle before
     // any managed core exists. GcRootAssign fills in the target later.
-    IntPtr num = (IntPtr) GCHandle.Alloc((object) null);
-    *(int*) _this = (int) num.ToPointer();
+    IntPtr num = (IntPtr) GCHandle.Alloc(null);
+    _this->m_handle = (int) num.ToPointer();
     return _this;
   }
 
   [DebuggerStepThrough]
   [SecurityCritical]
-  internal static unsafe void GcRootDestroy(fz* _this)
+  internal static unsafe void GcRootDestroy(gcroot_LandaliaCore* _this)
   {
     // The slot holds the raw handle value as a 32-bit integer. It is turned back into a GCHandle
     // so that it can be freed.
-    IntPtr intPtr = new IntPtr(*(int*) _this);
+    IntPtr intPtr = new IntPtr(_this->m_handle);
     GCHandle gcHandle = (GCHandle) intPtr;
     // After the handle is freed, the slot is zeroed so that it no longer holds the released handle
     // value.
     gcHandle.Free();
-    *(int*) _this = 0;
+    _this->m_handle = 0;
   }
 
   [SecurityCritical]
   [DebuggerStepThrough]
-  internal static unsafe fz* GcRootAssign(fz* _this, LandaliaCore t)
+  internal static unsafe gcroot_LandaliaCore* GcRootAssign(gcroot_LandaliaCore* _this, LandaliaCore t)
   {
-    IntPtr intPtr = new IntPtr(*(int*) _this);
+    IntPtr intPtr = new IntPtr(_this->m_handle);
     GCHandle gcHandle = (GCHandle) intPtr;
     // Only the handle's target is replaced, and the handle itself stays the same. Native code
     // holding the slot therefore sees the new core without being updated.
-    gcHandle.Target = (object) t;
-    fz* fzPtr = _this;
-    return fzPtr;
+    gcHandle.Target = t;
+    return _this;
   }
 
   [SecuritySafeCritical]
-  internal static unsafe LandaliaCore GcRootGet(fz* _this)
+  internal static unsafe LandaliaCore GcRootGet(gcroot_LandaliaCore* _this)
   {
-    IntPtr intPtr = new IntPtr(*(int*) _this);
+    IntPtr intPtr = new IntPtr(_this->m_handle);
     GCHandle gcHandle = (GCHandle) intPtr;
     // The cast throws if the target is something other than a LandaliaCore. A null target gives null.
-    LandaliaCore landaliaCore = (LandaliaCore) gcHandle.Target;
-    return landaliaCore;
+    return (LandaliaCore) gcHandle.Target;
   }
 
   internal static unsafe int ModuleWrapperHasModule(ModuleWrapper* _this, int ModuleId)
@@ -178,9 +174,9 @@ internal static unsafe partial class Module1
     return result;
   }
 
-  internal static unsafe void HardwareLockArrayDestruct(fq* _this)
+  internal static unsafe void HardwareLockArrayDestruct(CHardwareLockFullArray* _this)
   {
-    Module1.dfn((CObArray*) _this);
+    Module1.ObArrayDestruct((CObArray*) _this);
   }
 
   internal static unsafe void ModuleWrapperAddModules(ModuleWrapper* _this, CUIntArray* list) => Module1.UIntArrayAdd(list, 35U);
@@ -220,95 +216,88 @@ internal static unsafe partial class Module1
     // When no text is stored, false is returned and the caller's array is left untouched.
     if (Module1.StringArrayGetSize((CStringArray*) ((IntPtr) _this + 96)) < 1)
       return false;
-    Module1.dfe(text, (CStringArray*) ((IntPtr) _this + 96));
+    Module1.Copy(text, (CStringArray*) ((IntPtr) _this + 96));
     return true;
   }
 
-  internal static unsafe HardwareLockFull** HardwareLockArrayElementAt(fq* _this, int nIndex)
+  internal static unsafe HardwareLockFull** HardwareLockArrayElementAt(CHardwareLockFullArray* _this, int nIndex)
   {
-    HardwareLockFull** objPtr = (HardwareLockFull**) Module1.ObjectArrayItem((CObArray*) _this, nIndex);
-    return objPtr;
+    return (HardwareLockFull**) Module1.ObjectArrayItem((CObArray*) _this, nIndex);
   }
 
-  internal static unsafe ushort* VectorAt(std.gn* _this, uint _Pos)
+  internal static unsafe ushort* VectorAt(std.vector* _this, uint _Pos)
   {
     // The vector's first word is the start pointer. Element _Pos lies _Pos * 2 bytes further on
     // because elements are 16-bit. No bounds check is made here.
-    ushort* numPtr = (ushort*) (*(int*) _this + (int) (_Pos * 2U));
-    return numPtr;
+    return (ushort*) (_this->_Myfirst + (int) (_Pos * 2U));
   }
 
-  internal static unsafe std.go* VectorBegin(std.gn* _this, std.go* _Result)
+  internal static unsafe std._Vector_iterator* VectorBegin(std.vector* _this, std._Vector_iterator* _Result)
   {
-    Module1.VectorIteratorConstruct(_Result, (ushort*) *(int*) _this, (std._Container_base0*) _this);
-    std.go* iteratorPtr = _Result;
-    return iteratorPtr;
+    Module1.VectorIteratorConstruct(_Result, (ushort*) _this->_Myfirst, (std._Container_base0*) _this);
+    return _Result;
   }
 
-  internal static unsafe std.go* VectorEnd(std.gn* _this, std.go* _Result)
+  internal static unsafe std._Vector_iterator* VectorEnd(std.vector* _this, std._Vector_iterator* _Result)
   {
-    Module1.VectorIteratorConstruct(_Result, (ushort*) *(int*) ((IntPtr) _this + 4), (std._Container_base0*) _this);
-    std.go* iteratorPtr = _Result;
-    return iteratorPtr;
+    Module1.VectorIteratorConstruct(_Result, (ushort*) _this->_Mylast, (std._Container_base0*) _this);
+    return _Result;
   }
 
-  internal static unsafe uint VectorSize(std.gn* _this)
+  internal static unsafe uint VectorSize(std.vector* _this)
   {
     // The byte distance between the end pointer and the start pointer, shifted right by one, is
     // the element count. For example, 20 bytes gives 10 elements.
-    uint num = (uint) (*(int*) ((IntPtr) _this + 4) - *(int*) _this >> 1);
-    return num;
+    return (uint) (_this->_Mylast - _this->_Myfirst >> 1);
   }
 
-  internal static unsafe void VectorTidy(std.gn* _this)
+  internal static unsafe void VectorTidy(std.vector* _this)
   {
     // Memory is released only when a buffer exists. All three pointers are zeroed in both cases,
     // leaving the vector empty and reusable.
-    if (*(int*) _this != 0)
+    if (_this->_Myfirst != 0)
     {
-      Module1.del((std._Container_base0*) _this);
-      Module1.VectorDestroy(_this, (ushort*) *(int*) _this, (ushort*) *(int*) ((IntPtr) _this + 4));
+      Module1._Orphan_all((std._Container_base0*) _this);
+      Module1.VectorDestroy(_this, (ushort*) _this->_Myfirst, (ushort*) _this->_Mylast);
       // The allocated count is derived from the capacity pointer at offset 8, not from the end
       // pointer.
-      Module1.AllocatorDeallocate((std.gq*) ((IntPtr) _this + 12), (ushort*) *(int*) _this, (uint) (*(int*) ((IntPtr) _this + 8) - *(int*) _this >> 1));
+      Module1.AllocatorDeallocate(&_this->_Alval, (ushort*) _this->_Myfirst, (uint) (_this->_Myend - _this->_Myfirst >> 1));
     }
-    *(int*) _this = 0;
-    *(int*) ((IntPtr) _this + 4) = 0;
-    *(int*) ((IntPtr) _this + 8) = 0;
+    _this->_Myfirst = 0;
+    _this->_Mylast = 0;
+    _this->_Myend = 0;
   }
 
-  internal static unsafe std.gp* VectorValConstruct(std.gp* _this, std.gq* _Al)
+  internal static unsafe std._Vector_val* VectorValConstruct(std._Vector_val* _this, std.allocator* _Al)
   {
-    Module1.AllocatorConstruct((std.gq*) ((IntPtr) _this + 12), _Al);
-    *(int*) _this = 0;
-    *(int*) ((IntPtr) _this + 4) = 0;
-    *(int*) ((IntPtr) _this + 8) = 0;
+    Module1.AllocatorConstruct(&_this->_Alval, _Al);
+    _this->_Myfirst = 0;
+    _this->_Mylast = 0;
+    _this->_Myend = 0;
     return _this;
   }
 
-  internal static unsafe void VectorValDestruct(std.gp* _this)
+  internal static unsafe void VectorValDestruct(std._Vector_val* _this)
   {
   }
 
-  internal static unsafe uint VectorCapacity(std.gn* _this)
+  internal static unsafe uint VectorCapacity(std.vector* _this)
   {
     // Capacity is measured the same way as size, but up to the end of the allocation at offset 8.
-    uint num = (uint) (*(int*) ((IntPtr) _this + 8) - *(int*) _this >> 1);
-    return num;
+    return (uint) (_this->_Myend - _this->_Myfirst >> 1);
   }
 
-  internal static unsafe uint VectorMaxSize(std.gn* _this)
+  internal static unsafe uint VectorMaxSize(std.vector* _this)
   {
-    uint num = Module1.AllocatorMaxSize((std.gq*) ((IntPtr) _this + 12));
-    return num;
+    return Module1.AllocatorMaxSize(&_this->_Alval);
   }
 
-  internal static unsafe void VectorDestroy(std.gn* _this, ushort* _First, ushort* _Last)
+  internal static unsafe void VectorDestroy(std.vector* _this, ushort* _First, ushort* _Last)
   {
-    Module1.DestroyRange(_First, _Last, (std.gq*) ((IntPtr) _this + 12));
+    Module1.DestroyRange(_First, _Last, &_this->_Alval);
   }
 
-  internal static unsafe uint VectorGrowTo(std.gn* _this, uint _Count)
+  internal static unsafe uint VectorGrowTo(std.vector* _this, uint _Count)
   {
     uint capacity = Module1.VectorCapacity(_this);
     // Capacity grows by half when that cannot pass the maximum size; otherwise the base value is
@@ -317,78 +306,72 @@ internal static unsafe partial class Module1
     uint newCapacity = Module1.VectorMaxSize(_this) - capacity / 2U >= capacity ? capacity + capacity / 2U : 0U;
     if (newCapacity < _Count)
       newCapacity = _Count;
-    uint result = newCapacity;
-    return result;
+    return newCapacity;
   }
 
-  internal static unsafe ushort* VectorUfill(std.gn* _this, ushort* _Ptr, uint _Count, ushort* _Pval)
+  internal static unsafe ushort* VectorUfill(std.vector* _this, ushort* _Ptr, uint _Count, ushort* _Pval)
   {
-    Module1.UninitializedFill(_Ptr, _Count, _Pval, (std.gq*) ((IntPtr) _this + 12));
+    Module1.UninitializedFill(_Ptr, _Count, _Pval, &_this->_Alval);
     // The returned pointer is one past the last element filled, _Count * 2 bytes after _Ptr.
-    ushort* numPtr = (ushort*) ((IntPtr) _Ptr + (int) (_Count * 2U));
-    return numPtr;
+    return (ushort*) ((IntPtr) _Ptr + (int) (_Count * 2U));
   }
 
-  internal static unsafe void VectorOrphanRange(std.gn* _this, ushort* _First, ushort* _Last)
+  internal static unsafe void VectorOrphanRange(std.vector* _this, ushort* _First, ushort* _Last)
   {
   }
 
-  internal static unsafe std.go* VectorIteratorConstruct(std.go* _this, ushort* _Parg, std._Container_base0* _Pvector)
+  internal static unsafe std._Vector_iterator* VectorIteratorConstruct(std._Vector_iterator* _this, ushort* _Parg, std._Container_base0* _Pvector)
   {
-    Module1.ConstIteratorConstruct((std.gm*) _this, _Parg, _Pvector);
+    Module1.ConstIteratorConstruct((std._Vector_const_iterator*) _this, _Parg, _Pvector);
     return _this;
   }
 
-  internal static unsafe std.go* VectorIteratorAdvance(std.go* _this, int _Off)
+  internal static unsafe std._Vector_iterator* VectorIteratorAdvance(std._Vector_iterator* _this, int _Off)
   {
-    Module1.ConstIteratorAdvance((std.gm*) _this, _Off);
-    std.go* iteratorPtr = _this;
-    return iteratorPtr;
+    Module1.ConstIteratorAdvance((std._Vector_const_iterator*) _this, _Off);
+    return _this;
   }
 
-  internal static unsafe bool ConstIteratorNotEqual(std.gm* _this, std.gm* _Right)
+  internal static unsafe bool ConstIteratorNotEqual(std._Vector_const_iterator* _this, std._Vector_const_iterator* _Right)
   {
     return !Module1.ConstIteratorEqual(_this, _Right);
   }
 
-  internal static unsafe std.gm* ConstIteratorConstruct(std.gm* _this, ushort* _Parg, std._Container_base0* _Pvector)
+  internal static unsafe std._Vector_const_iterator* ConstIteratorConstruct(std._Vector_const_iterator* _this, ushort* _Parg, std._Container_base0* _Pvector)
   {
-    *(int*) _this = (int) _Parg;
-    Module1.IteratorAdopt((std._Iterator_base0*) _this, (void*) _Pvector);
+    _this->_Ptr = (int) _Parg;
+    Module1.IteratorAdopt((std._Iterator_base0*) _this, _Pvector);
     return _this;
   }
 
-  internal static unsafe std.gm* ConstIteratorAdvance(std.gm* _this, int _Off)
+  internal static unsafe std._Vector_const_iterator* ConstIteratorAdvance(std._Vector_const_iterator* _this, int _Off)
   {
-    *(int*) _this += _Off * 2;
-    std.gm* iteratorPtr = _this;
-    return iteratorPtr;
+    _this->_Ptr += _Off * 2;
+    return _this;
   }
 
-  internal static unsafe bool ConstIteratorEqual(std.gm* _this, std.gm* _Right)
+  internal static unsafe bool ConstIteratorEqual(std._Vector_const_iterator* _this, std._Vector_const_iterator* _Right)
   {
     Module1.ConstIteratorCompat(_this, _Right);
     // Iterators compare equal only when they point at the same address.
-    return *(int*) _this == *(int*) _Right;
+    return _this->_Ptr == _Right->_Ptr;
   }
 
-  internal static unsafe void ConstIteratorCompat(std.gm* _First1, std.gm* _Last1)
+  internal static unsafe void ConstIteratorCompat(std._Vector_const_iterator* _First1, std._Vector_const_iterator* _Last1)
   {
   }
 
   internal static unsafe ushort* CopyElements(ushort* _First, ushort* _Last, ushort* _Dest)
   {
     std._Scalar_ptr_iterator_tag iteratorTag = Module1.PointerCategory(_First, _Dest);
-    ushort* valPtr = Module1.CopyElements(_First, _Last, _Dest, iteratorTag);
-    return valPtr;
+    return Module1.CopyElements(_First, _Last, _Dest, iteratorTag);
   }
 
   internal static unsafe ushort* UncheckIterator(ushort* _Val) => _Val;
 
-  internal static unsafe ushort* VectorUcopy(std.gn* _this, ushort* _First, ushort* _Last, ushort* _Ptr)
+  internal static unsafe ushort* VectorUcopy(std.vector* _this, ushort* _First, ushort* _Last, ushort* _Ptr)
   {
-    ushort* numPtr = Module1.UninitializedCopy(_First, _Last, _Ptr, (std.gq*) ((IntPtr) _this + 12));
-    return numPtr;
+    return Module1.UninitializedCopy(_First, _Last, _Ptr, &_this->_Alval);
   }
 
   internal static unsafe ushort* RecheckIterator(ushort* _Val) => _Val;
@@ -401,17 +384,16 @@ internal static unsafe partial class Module1
   internal static unsafe ushort* CopyElementsBackward(ushort* _First, ushort* _Last, ushort* _Dest)
   {
     std._Scalar_ptr_iterator_tag iteratorTag = Module1.PointerCategory(_First, _Dest);
-    ushort* valPtr = Module1.CopyElementsBackward(_First, _Last, _Dest, iteratorTag);
-    return valPtr;
+    return Module1.CopyElementsBackward(_First, _Last, _Dest, iteratorTag);
   }
 
-  internal static unsafe void DestroyRange(ushort* _First, ushort* _Last, std.gq* _Al)
+  internal static unsafe void DestroyRange(ushort* _First, ushort* _Last, std.allocator* _Al)
   {
     std._Scalar_ptr_iterator_tag iteratorTag = Module1.PointerCategory(_First, _Last);
     Module1.DestroyRange(_First, _Last, _Al, iteratorTag);
   }
 
-  internal static unsafe void UninitializedFill(ushort* _First, uint _Count, ushort* _Pval, std.gq* _Al)
+  internal static unsafe void UninitializedFill(ushort* _First, uint _Count, ushort* _Pval, std.allocator* _Al)
   {
     std._Scalar_ptr_iterator_tag iteratorTag = Module1.PointerCategory(_First, _First);
     Module1.UninitializedFillScalar(_First, _Count, _Pval, _Al, Module1.ValueTypeOf(_First), iteratorTag);
@@ -419,8 +401,7 @@ internal static unsafe partial class Module1
 
   internal static unsafe std._Scalar_ptr_iterator_tag PointerCategory(ushort* _First, ushort* _Last)
   {
-    std._Scalar_ptr_iterator_tag iteratorTag = new std._Scalar_ptr_iterator_tag();
-    return iteratorTag;
+    return new std._Scalar_ptr_iterator_tag();
   }
 
   internal static unsafe ushort* CopyElements(ushort* _First, ushort* _Last, ushort* _Dest, std._Scalar_ptr_iterator_tag tag)
@@ -428,16 +409,14 @@ internal static unsafe partial class Module1
     int count = (int) (_Last - _First);
     // memmove is used, so the source and destination ranges may overlap. The return value points
     // just past the last element written.
-    memmove((void*) _Dest, (void*) _First, (uint) (count * 2));
-    ushort* numPtr = (ushort*) ((IntPtr) _Dest + count * 2);
-    return numPtr;
+    memmove(_Dest, _First, (uint) (count * 2));
+    return (ushort*) ((IntPtr) _Dest + count * 2);
   }
 
-  internal static unsafe ushort* UninitializedCopy(ushort* _First, ushort* _Last, ushort* _Dest, std.gq* _Al)
+  internal static unsafe ushort* UninitializedCopy(ushort* _First, ushort* _Last, ushort* _Dest, std.allocator* _Al)
   {
     std._Scalar_ptr_iterator_tag iteratorTag = Module1.PointerCategory(_First, _Dest);
-    ushort* valPtr = Module1.UninitializedCopyScalar(_First, _Last, _Dest, _Al, Module1.ValueTypeOf(_First), iteratorTag);
-    return valPtr;
+    return Module1.UninitializedCopyScalar(_First, _Last, _Dest, _Al, Module1.ValueTypeOf(_First), iteratorTag);
   }
 
   internal static unsafe ushort* CheckedBase(ushort* _Src) => _Src;
@@ -456,15 +435,14 @@ internal static unsafe partial class Module1
     int count = (int) (_Last - _First);
     // _Dest is the end of the destination. The block is placed to finish there, and its new start
     // is returned. For example, with 3 elements, the copy starts 6 bytes before _Dest.
-    memmove((void*) ((IntPtr) _Dest - count * 2), (void*) _First, (uint) (count * 2));
-    ushort* numPtr = (ushort*) ((IntPtr) _Dest - count * 2);
-    return numPtr;
+    memmove((void*) ((IntPtr) _Dest - count * 2), _First, (uint) (count * 2));
+    return (ushort*) ((IntPtr) _Dest - count * 2);
   }
 
   internal static unsafe void DestroyRange(
     ushort* _First,
     ushort* _Last,
-    std.gq* _Al,
+    std.allocator* _Al,
     std._Scalar_ptr_iterator_tag tag)
   {
   }
@@ -475,7 +453,7 @@ internal static unsafe partial class Module1
     ushort* _First,
     uint _Count,
     ushort* _Pval,
-    std.gq* allocator,
+    std.allocator* allocator,
     ushort* valueType,
     std._Scalar_ptr_iterator_tag tag)
   {
@@ -486,14 +464,13 @@ internal static unsafe partial class Module1
     ushort* _First,
     ushort* _Last,
     ushort* _Dest,
-    std.gq* allocator,
+    std.allocator* allocator,
     ushort* valueType,
     std._Scalar_ptr_iterator_tag tag)
   {
     uint num = (uint) (int) (_Last - _First);
     // memmove returns the destination, so adding num * 2 bytes gives the end of the copied range.
-    ushort* numPtr = (ushort*) ((IntPtr) memmove((void*) _Dest, (void*) _First, num * 2U) + (int) (num * 2U));
-    return numPtr;
+    return (ushort*) ((IntPtr) memmove(_Dest, _First, num * 2U) + (int) (num * 2U));
   }
 
   internal static unsafe void FillCount(ushort* _Dest, uint _Count, ushort* _Val)
@@ -511,148 +488,134 @@ internal static unsafe partial class Module1
   {
   }
 
-  internal static unsafe uint AllocatorMaxSize(std.gq* _this)
+  internal static unsafe uint AllocatorMaxSize(std.allocator* _this)
   {
     uint maxCount = (uint) int.MaxValue;
     // The maximum element count is int.MaxValue. The comparison keeps it from ever being 0.
-    uint num = 0U < maxCount ? maxCount : 1U;
-    return num;
+    return 0U < maxCount ? maxCount : 1U;
   }
 
   [SpecialName]
-  internal static unsafe std.gq* AllocatorConstruct(std.gq* _this, std.gq* _Right) => _this;
+  internal static unsafe std.allocator* AllocatorConstruct(std.allocator* _this, std.allocator* _Right) => _this;
 
-  internal static unsafe ushort* AllocatorAllocate(std.gq* _this, uint _Count)
+  internal static unsafe ushort* AllocatorAllocate(std.allocator* _this, uint _Count)
   {
-    ushort* numPtr = Module1.cle(_Count, (ushort*) null);
-    return numPtr;
+    return Module1._Allocate(_Count, null);
   }
 
-  internal static unsafe void AllocatorDeallocate(std.gq* _this, ushort* _Ptr, uint count)
+  internal static unsafe void AllocatorDeallocate(std.allocator* _this, ushort* _Ptr, uint count)
   {
-    delete((void*) _Ptr);
+    delete(_Ptr);
   }
 
-  internal static unsafe std.gq* AllocatorConstruct(std.gq* _this) => _this;
+  internal static unsafe std.allocator* AllocatorConstruct(std.allocator* _this) => _this;
 
   internal static unsafe CObject** ObjectArrayElementAt(CObArray* _this, int nIndex)
   {
     // An index below 0 or at or above the stored size, at offset 8, raises an invalid argument
     // exception instead of reading outside the array.
-    if (nIndex < 0 || nIndex >= *(int*) ((IntPtr) _this + 8))
+    if (nIndex < 0 || nIndex >= _this->m_nSize)
       Module1.AfxThrowInvalidArgException();
     // Elements are 4-byte pointers, so element n starts n * 4 bytes past the data pointer at
     // offset 4.
-    CObject** objPtr = (CObject**) (*(int*) ((IntPtr) _this + 4) + (long) nIndex * 4L);
-    return objPtr;
+    return (CObject**) (*(int*) ((IntPtr) _this + 4) + (long) nIndex * 4L);
   }
 
   internal static unsafe CObject** ObjectArrayItem(CObArray* _this, int nIndex)
   {
-    CObject** objPtr = Module1.ObjectArrayElementAt(_this, nIndex);
-    return objPtr;
+    return Module1.ObjectArrayElementAt(_this, nIndex);
   }
 
   internal static unsafe int WordArrayGetSize(CWordArray* _this)
   {
-    int num = *(int*) ((IntPtr) _this + 8);
-    return num;
+    return _this->m_nSize;
   }
 
-  internal static unsafe int WordArrayGetUpperBound(CWordArray* _this) => *(int*) ((IntPtr) _this + 8) - 1;
+  internal static unsafe int WordArrayGetUpperBound(CWordArray* _this) => _this->m_nSize - 1;
 
   internal static unsafe ushort* WordArrayElementAt(CWordArray* _this, int nIndex)
   {
-    if (nIndex < 0 || nIndex >= *(int*) ((IntPtr) _this + 8))
+    if (nIndex < 0 || nIndex >= _this->m_nSize)
       Module1.AfxThrowInvalidArgException();
     // Word elements are 2 bytes wide, so they are spaced n * 2 bytes apart.
-    ushort* numPtr = (ushort*) (*(int*) ((IntPtr) _this + 4) + (long) nIndex * 2L);
-    return numPtr;
+    return (ushort*) (*(int*) ((IntPtr) _this + 4) + (long) nIndex * 2L);
   }
 
   internal static unsafe ushort* WordArrayItem(CWordArray* _this, int nIndex)
   {
-    ushort* numPtr = Module1.WordArrayElementAt(_this, nIndex);
-    return numPtr;
+    return Module1.WordArrayElementAt(_this, nIndex);
   }
 
   internal static unsafe int WordArrayAdd(CWordArray* _this, ushort newElement)
   {
     // The element is appended at the current size, and that old size is returned as the new
     // element's index.
-    int num = *(int*) ((IntPtr) _this + 8);
-    Module1.det(_this, num, newElement);
-    int index = num;
-    return index;
+    int num = _this->m_nSize;
+    Module1.SetAtGrow(_this, num, newElement);
+    return num;
   }
 
   /// <summary>
   /// The stored value is in seconds, and 86400 seconds make a day. The integer division truncates,
   /// so 90000 seconds gives 1 day.
   /// </summary>
-  internal static unsafe long TimeSpanGetDays(ATL.CTimeSpan* _this) => *(long*) _this / 86400L;
+  internal static unsafe long TimeSpanGetDays(ATL.CTimeSpan* _this) => _this->m_timeSpan / 86400L;
 
   internal static unsafe ATL.CTimeSpan* TimeSpanConstruct(ATL.CTimeSpan* _this, long time)
   {
-    *(long*) _this = time;
+    _this->m_timeSpan = time;
     return _this;
   }
 
   internal static unsafe int StringArrayGetSize(CStringArray* _this)
   {
-    int num = *(int*) ((IntPtr) _this + 8);
-    return num;
+    return _this->m_nSize;
   }
 
   internal static unsafe uint* DWordArrayElementAt(CDWordArray* _this, int nIndex)
   {
-    if (nIndex < 0 || nIndex >= *(int*) ((IntPtr) _this + 8))
+    if (nIndex < 0 || nIndex >= _this->m_nSize)
       Module1.AfxThrowInvalidArgException();
-    uint* numPtr = (uint*) (*(int*) ((IntPtr) _this + 4) + (long) nIndex * 4L);
-    return numPtr;
+    return (uint*) (*(int*) ((IntPtr) _this + 4) + (long) nIndex * 4L);
   }
 
   internal static unsafe uint* DWordArrayItem(CDWordArray* _this, int nIndex)
   {
-    uint* numPtr = Module1.DWordArrayElementAt(_this, nIndex);
-    return numPtr;
+    return Module1.DWordArrayElementAt(_this, nIndex);
   }
 
   internal static unsafe int DWordArrayGetSize(CDWordArray* _this)
   {
-    int num = *(int*) ((IntPtr) _this + 8);
-    return num;
+    return _this->m_nSize;
   }
 
   internal static unsafe CWaitCursor* WaitCursorConstruct(CWaitCursor* _this)
   {
-    Module1.dfi((CCmdTarget*) Module1.AfxGetApp());
+    Module1.BeginWaitCursor((CCmdTarget*) Module1.AfxGetApp());
     return _this;
   }
 
   internal static unsafe int UIntArrayAdd(CUIntArray* _this, uint newElement)
   {
     // Same pattern as WordArrayAdd: the returned index is the size before the append.
-    int num = *(int*) ((IntPtr) _this + 8);
-    Module1.dfk(_this, num, newElement);
-    int index = num;
-    return index;
+    int num = _this->m_nSize;
+    Module1.SetAtGrow(_this, num, newElement);
+    return num;
   }
 
   /// <summary>
-  /// A count of -1 tells the removal call to remove everything from index 0 onward.
+  /// A new size of 0 empties the array; the grow-by of -1 leaves its growth step as it is.
   /// </summary>
-  internal static unsafe void UIntArrayRemoveAll(CUIntArray* _this) => Module1.dfl(_this, 0, -1);
+  internal static unsafe void UIntArrayRemoveAll(CUIntArray* _this) => Module1.SetSize(_this, 0, -1);
 
   internal static unsafe byte ByteArrayItem(CByteArray* _this, int nIndex)
   {
-    byte num = Module1.cma(_this, nIndex);
-    return num;
+    return Module1.GetAt(_this, nIndex);
   }
 
   internal static unsafe void InstrumentResetFlag(CAInstrument* _this)
   {
-    *(sbyte*) ((IntPtr) _this + 44) = (sbyte) 0;
+    *(sbyte*) ((IntPtr) _this + 44) = 0;
   }
 
   internal static unsafe int ModuleWrapperCheck(ModuleWrapper* _this)
@@ -663,8 +626,7 @@ internal static unsafe partial class Module1
 
   internal static unsafe bool RobInterfaceGetSystemInfo(RobInterface* _this, CStringArray* robotSysInfo)
   {
-    bool flag = Module1.buu(*(int*) ((IntPtr) _this + 8), robotSysInfo);
-    return flag;
+    return Module1.LandaliaRobotGetSystemInfo(_this->m_robot, robotSysInfo);
   }
 
   internal static unsafe void RobInterfaceDefaultHandler(RobInterface* _this)
@@ -673,27 +635,23 @@ internal static unsafe partial class Module1
 
   internal static unsafe CRuntimeClass* RobInterfaceGetRuntimeClass()
   {
-    CRuntimeClass* runtimeClass = Module1.czs();
-    return runtimeClass;
+    return Module1.GetRobInterfaceThisClass();
   }
 
   internal static unsafe CArchive* ReadObject(CArchive* ar, RobInterface** pOb)
   {
-    *(int*) pOb = (int) Module1.cwc(ar, Module1.cnl());
-    CArchive* carchive = ar;
-    return carchive;
+    *(int*) pOb = (int) Module1.ReadObject(ar, Module1.GetRobInterfaceClass());
+    return ar;
   }
 
   internal static unsafe int MoveFile(ushort* lpExistingFileName, ushort* lpNewFileName)
   {
-    int num = MoveFileW(lpExistingFileName, lpNewFileName);
-    return num;
+    return MoveFileW(lpExistingFileName, lpNewFileName);
   }
 
   internal static unsafe int DeleteFile(ushort* lpFileName)
   {
-    int num = DeleteFileW(lpFileName);
-    return num;
+    return DeleteFileW(lpFileName);
   }
 
   internal static unsafe bool RobotIsAvailable(Robot* _this) => true;
@@ -706,13 +664,12 @@ internal static unsafe partial class Module1
   {
   }
 
-  internal static unsafe CRuntimeClass* RobotGetRuntimeClass() => Module1.czs();
+  internal static unsafe CRuntimeClass* RobotGetRuntimeClass() => Module1.GetRobInterfaceThisClass();
 
   internal static unsafe CArchive* ReadObject(CArchive* ar, Robot** pOb)
   {
-    *(int*) pOb = (int) Module1.cwc(ar, Module1.cny());
-    CArchive* carchive = ar;
-    return carchive;
+    *(int*) pOb = (int) Module1.ReadObject(ar, Module1.GetRobotClass());
+    return ar;
   }
 
   internal static unsafe void RobInterfaceSetRobotType(RobInterface* _this, int _robType)
@@ -722,14 +679,12 @@ internal static unsafe partial class Module1
 
   internal static unsafe int RobInterfaceGetRobotType(RobInterface* _this)
   {
-    int num = *(int*) ((IntPtr) _this + 16);
-    return num;
+    return *(int*) ((IntPtr) _this + 16);
   }
 
   internal static unsafe AFX_MSGMAP* AppGetMessageMap(CSACalibratedRobotApp* _this)
   {
-    AFX_MSGMAP* afxMsgmap = Module1.coe();
-    return afxMsgmap;
+    return Module1.GetAppThisMessageMap();
   }
 
   internal static unsafe uint WinAppGetRecoveryPingInterval(CWinApp* _this) => 5000;
@@ -744,63 +699,55 @@ internal static unsafe partial class Module1
     // restoring autosaved files, 16 for reopening, 8 for interval autosave, 4 for autosave at
     // restart, 2 for recovery and 1 for restart. Each getter returns the masked bit rather than 0
     // or 1.
-    int num = *(int*) ((IntPtr) _this + 172) & 32;
-    return num;
+    return _this->m_dwRestartManagerSupportFlags & 32;
   }
 
   internal static unsafe int WinAppReopensPreviousFiles(CWinApp* _this)
   {
-    int num = *(int*) ((IntPtr) _this + 172) & 16;
-    return num;
+    return _this->m_dwRestartManagerSupportFlags & 16;
   }
 
   internal static unsafe int WinAppAutosavesAtInterval(CWinApp* _this)
   {
-    int num = *(int*) ((IntPtr) _this + 172) & 8;
-    return num;
+    return _this->m_dwRestartManagerSupportFlags & 8;
   }
 
   internal static unsafe int WinAppAutosavesAtRestart(CWinApp* _this)
   {
-    int num = *(int*) ((IntPtr) _this + 172) & 4;
-    return num;
+    return _this->m_dwRestartManagerSupportFlags & 4;
   }
 
   internal static unsafe int WinAppSupportsRecovery(CWinApp* _this)
   {
-    int num = *(int*) ((IntPtr) _this + 172) & 2;
-    return num;
+    return _this->m_dwRestartManagerSupportFlags & 2;
   }
 
   internal static unsafe int WinAppSupportsRestart(CWinApp* _this)
   {
-    int num = *(int*) ((IntPtr) _this + 172) & 1;
-    return num;
+    return _this->m_dwRestartManagerSupportFlags & 1;
   }
 
   internal static unsafe int CriticalSectionLock(CCriticalSection* _this)
   {
     // The Windows critical section is embedded at offset 8 of the wrapper. The lock always reports
     // 1.
-    Module1.EnterCriticalSection((_RTL_CRITICAL_SECTION*) ((IntPtr) _this + 8));
+    Module1.EnterCriticalSection(&_this->m_sect);
     return 1;
   }
 
   internal static unsafe int CriticalSectionLock(CCriticalSection* _this, uint dwTimeout)
   {
-    int num = Module1.CriticalSectionLock(_this);
-    return num;
+    return Module1.CriticalSectionLock(_this);
   }
 
   internal static unsafe int SyncObjectCheck(CSyncObject* pObject, int bAccessible, int* pResult)
   {
-    int num = 1;
-    return num;
+    return 1;
   }
 
   internal static unsafe int CriticalSectionUnlock(CCriticalSection* _this)
   {
-    Module1.LeaveCriticalSection((_RTL_CRITICAL_SECTION*) ((IntPtr) _this + 8));
+    Module1.LeaveCriticalSection(&_this->m_sect);
     return 1;
   }
 
@@ -809,101 +756,92 @@ internal static unsafe partial class Module1
     int num;
     // Returns 0 on success. On failure it returns the last Win32 error converted to an HRESULT.
     // The spin count of 0 makes waiting threads block without spinning first.
-    if (InitializeCriticalSectionAndSpinCount((_RTL_CRITICAL_SECTION*) ((IntPtr) _this + 8), 0U) == 0)
+    if (InitializeCriticalSectionAndSpinCount(&_this->m_sect, 0U) == 0)
       num = Module1.HRESULT_FROM_WIN32(GetLastError());
     else
       num = 0;
     return num;
   }
 
-  internal static unsafe void AboutDlgDestruct(CAboutDlg* _this) => Module1.cxh((CDialog*) _this);
+  internal static unsafe void AboutDlgDestruct(CAboutDlg* _this) => Module1.DialogDestruct((CDialog*) _this);
 
   internal static unsafe void AboutDlgDoDataExchange(CAboutDlg* _this, CDataExchange* pDX)
   {
-    Module1.bmk((CWnd*) _this, pDX);
+    Module1.DoDataExchange((CWnd*) _this, pDX);
   }
 
   internal static unsafe AFX_MSGMAP* AboutDlgGetMessageMap(CAboutDlg* _this)
   {
-    AFX_MSGMAP* afxMsgmap = Module1.cpt();
-    return afxMsgmap;
+    return Module1.GetAboutDlgThisMessageMap();
   }
 
   internal static unsafe void MainDlgDoDataExchange(CSACalibratedRobotDlg* _this, CDataExchange* pDX)
   {
-    Module1.bmk((CWnd*) _this, pDX);
+    Module1.DoDataExchange((CWnd*) _this, pDX);
     // Binds the child controls with ids 1007 and 1008 to the member controls at offsets 148 and
     // 264.
-    Module1.DDX_Control(pDX, 1007, (CWnd*) ((IntPtr) _this + 148));
-    Module1.DDX_Control(pDX, 1008, (CWnd*) ((IntPtr) _this + 264));
+    Module1.DDX_Control(pDX, 1007, &_this->m_control1007);
+    Module1.DDX_Control(pDX, 1008, &_this->m_control1008);
   }
 
   internal static unsafe AFX_MSGMAP* MainDlgGetMessageMap(CSACalibratedRobotDlg* _this)
   {
-    AFX_MSGMAP* afxMsgmap = Module1.cpy();
-    return afxMsgmap;
+    return Module1.GetMainDlgThisMessageMap();
   }
 
   internal static unsafe HICON__* MainDlgGetIcon(CSACalibratedRobotDlg* _this)
   {
-    HICON__* hiconMPtr = (HICON__*) *(int*) ((IntPtr) _this + 384);
-    return hiconMPtr;
+    return (HICON__*) _this->m_hIcon;
   }
 
   internal static unsafe int MainDlgOnStartTimer(CSACalibratedRobotDlg* _this, uint wParam, int lParam)
   {
     // The timer starts only when the flag at offset 380 is nonzero. It uses id 1 and fires every
     // 1000 ms.
-    if (*((sbyte*) _this + 380) != (sbyte) 0)
-      Module1.cse((CWnd*) _this, 1U, 1000U, 0);
-    int result = 0;
-    return result;
+    if (_this->m_bStartTimer != 0)
+      Module1.SetTimer((CWnd*) _this, 1U, 1000U, 0);
+    return 0;
   }
 
-  internal static unsafe void ObjectArrayDestruct(dr* _this)
+  internal static unsafe void ObjectArrayDestruct(CObArrayOfCObject* _this)
   {
-    Module1.dfn((CObArray*) _this);
+    Module1.ObArrayDestruct((CObArray*) _this);
   }
 
   internal static unsafe uint MenuCheckItem(CMenu* _this, uint nIDCheckItem, uint nCheck)
   {
-    uint num = CheckMenuItem(*(int*) ((IntPtr) _this + 4), nIDCheckItem, nCheck);
-    return num;
+    return CheckMenuItem(_this->m_hMenu, nIDCheckItem, nCheck);
   }
 
   internal static unsafe uint MenuGetState(CMenu* _this, uint nID, uint nFlags)
   {
-    uint num = GetMenuState(*(int*) ((IntPtr) _this + 4), nID, nFlags);
-    return num;
+    return GetMenuState(_this->m_hMenu, nID, nFlags);
   }
 
   internal static unsafe ATL.CStringT* StringArrayElementAt(CStringArray* _this, int nIndex)
   {
-    if (nIndex < 0 || nIndex >= *(int*) ((IntPtr) _this + 8))
+    if (nIndex < 0 || nIndex >= _this->m_nSize)
       Module1.AfxThrowInvalidArgException();
-    ATL.CStringT* stringPtr = (ATL.CStringT*) (*(int*) ((IntPtr) _this + 4) + (long) nIndex * 4L);
-    return stringPtr;
+    return (ATL.CStringT*) (*(int*) ((IntPtr) _this + 4) + (long) nIndex * 4L);
   }
 
   internal static unsafe int WndKillTimer(CWnd* _this, uint nIDEvent)
   {
-    int num = KillTimer(*(int*) ((IntPtr) _this + 32), nIDEvent);
-    return num;
+    return KillTimer(_this->m_hWnd, nIDEvent);
   }
 
   internal static unsafe int DcDrawIcon(CDC* _this, int x, int y, HICON__* hIcon)
   {
-    int num = DrawIcon(*(int*) ((IntPtr) _this + 4), x, y, hIcon);
-    return num;
+    return DrawIcon(_this->m_hDC, x, y, hIcon);
   }
 
   /// <summary>
   /// Height is bottom minus top, and width is right minus left. An inverted rectangle gives
   /// negative values.
   /// </summary>
-  internal static unsafe int RectHeight(CRect* _this) => *(int*) ((IntPtr) _this + 12) - *(int*) ((IntPtr) _this + 4);
+  internal static unsafe int RectHeight(CRect* _this) => _this->bottom - _this->top;
 
-  internal static unsafe int RectWidth(CRect* _this) => *(int*) ((IntPtr) _this + 8) - *(int*) _this;
+  internal static unsafe int RectWidth(CRect* _this) => _this->right - _this->left;
 
   internal static unsafe HDC__* DcGetSafeHdc(CDC* _this)
   {
@@ -912,56 +850,48 @@ internal static unsafe partial class Module1
     if (_this == null)
       num = 0;
     else
-      num = *(int*) ((IntPtr) _this + 4);
-    HDC__* hdc = (HDC__*) num;
-    return hdc;
+      num = _this->m_hDC;
+    return (HDC__*) num;
   }
 
   internal static unsafe int WndSendMessage(CWnd* _this, uint message, uint wParam, int lParam)
   {
-    int num = SendMessage(*(int*) ((IntPtr) _this + 32), message, wParam, lParam);
-    return num;
+    return SendMessage(_this->m_hWnd, message, wParam, lParam);
   }
 
   internal static unsafe int WndSendMessageForward(CWnd* _this, uint message, uint wParam, int lParam)
   {
-    int num = Module1.WndSendMessage(_this, message, wParam, lParam);
-    return num;
+    return Module1.WndSendMessage(_this, message, wParam, lParam);
   }
 
   internal static unsafe int WndIsIconic(CWnd* _this)
   {
-    int num = IsIconic(*(int*) ((IntPtr) _this + 32));
-    return num;
+    return IsIconic(_this->m_hWnd);
   }
 
   internal static unsafe uint MenuEnableItem(CMenu* _this, uint nIDEnableItem, uint nEnable)
   {
-    uint num = (uint) EnableMenuItem(*(int*) ((IntPtr) _this + 4), nIDEnableItem, nEnable);
-    return num;
+    return (uint) EnableMenuItem(_this->m_hMenu, nIDEnableItem, nEnable);
   }
 
   internal static unsafe CMenu* MenuGetSubMenu(CMenu* _this, int nPos)
   {
-    CMenu* cmenu = Module1.dii(GetSubMenu(*(int*) ((IntPtr) _this + 4), nPos));
-    return cmenu;
+    return Module1.MenuFromHandle(GetSubMenu(_this->m_hMenu, nPos));
   }
 
   internal static unsafe int MenuAppend(CMenu* _this, uint nFlags, uint nIDNewItem, ushort* lpszNewItem)
   {
-    int num = AppendMenuW(*(int*) ((IntPtr) _this + 4), nFlags, nIDNewItem, lpszNewItem);
-    return num;
+    return AppendMenuW(_this->m_hMenu, nFlags, nIDNewItem, lpszNewItem);
   }
 
   internal static unsafe CMenu* WndGetSystemMenu(CWnd* _this, int bRevert)
   {
-    CMenu* cmenu = Module1.dii(GetSystemMenu(*(int*) ((IntPtr) _this + 32), bRevert));
-    return cmenu;
+    return Module1.MenuFromHandle(GetSystemMenu(_this->m_hWnd, bRevert));
   }
 
   internal static unsafe int ComCriticalSectionTerm(ATL.CComCriticalSection* _this)
   {
-    Module1.DeleteCriticalSection((_RTL_CRITICAL_SECTION*) _this);
+    Module1.DeleteCriticalSection(&_this->m_sec);
     return 0;
   }
 
@@ -978,22 +908,22 @@ internal static unsafe partial class Module1
 
   internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
   {
-    throw (Exception) new e.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+    throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
   }
 
   internal static void ThrowModuleLoadException(string errorMessage)
   {
-    throw (Exception) new e.ModuleLoadException(errorMessage);
+    throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
   }
 
   internal static void ThrowModuleLoadException(string errorMessage, Exception innerException)
   {
-    throw (Exception) new e.ModuleLoadException(errorMessage, innerException);
+    throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
   }
 
   internal static void RegisterModuleUninitializer(EventHandler handler)
   {
-    e.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+    CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
   }
 
   [SecuritySafeCritical]
@@ -1001,54 +931,53 @@ internal static unsafe partial class Module1
   {
     // Converts the native layout field by field: a 32-bit value, two 16-bit values, then the last
     // eight single bytes.
-    Guid result = new Guid((uint) *(int*) guid, *((ushort*) guid + 2), *((ushort*) guid + 3), *((byte*) guid + 8), *((byte*) guid + 9), *((byte*) guid + 10), *((byte*) guid + 11), *((byte*) guid + 12), *((byte*) guid + 13), *((byte*) guid + 14), *((byte*) guid + 15));
-    return result;
+    return new Guid(guid->Data1, guid->Data2, guid->Data3, guid->Data4[0], guid->Data4[1], guid->Data4[2], guid->Data4[3], guid->Data4[4], guid->Data4[5], guid->Data4[6], guid->Data4[7]);
   }
 
   [SecuritySafeCritical]
   internal static unsafe int DefaultDomainCallback(void* cookie)
   {
     // Keeps the callback from having an empty body. The boxed value has no other use.
-    GC.KeepAlive((object) int.MaxValue);
+    GC.KeepAlive(int.MaxValue);
     return 0;
   }
 
   [SecuritySafeCritical]
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static bool NeedsNativeInitialization() => Module1.cug() && !Module1.bhy || Module1.cuh() && !Module1.bia && Module1.__native_startup_state == __enative_startup_state.__uninitialized;
+  internal static bool NeedsNativeInitialization() => Module1.DefaultDomainHasPerProcess() && !Module1.DefaultDomainInitializedPerProcess || Module1.DefaultDomainHasNative() && !Module1.DefaultDomainInitializedNative && Module1.__native_startup_state == __enative_startup_state.__uninitialized;
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static bool GetInitializedFlag() => Module1.bhz;
+  internal static bool GetInitializedFlag() => Module1.Initialized;
 
-  internal static void ResetStartupFlag() => Module1.bhq = (sbyte) 0;
+  internal static void ResetStartupFlag() => Module1.bhq = 0;
 
-  internal static void ResetProcessFlag() => Module1.bhg = (sbyte) 0;
+  internal static void ResetProcessFlag() => Module1.bhg = 0;
 
-  internal static void ResetUnloadFlag() => Module1.bhl = false;
+  internal static void ResetUnloadFlag() => Module1.Uninitialized = false;
 
-  internal static void ResetVtablesProgress() => Module1.bht = e.Progress.State.NotStarted;
+  internal static void ResetVtablesProgress() => Module1.InitializedVtables = CrtImplementationDetails.Progress.State.NotStarted;
 
-  internal static void ResetNativeProgress() => Module1.bho = e.Progress.State.NotStarted;
+  internal static void ResetNativeProgress() => Module1.InitializedNative = CrtImplementationDetails.Progress.State.NotStarted;
 
-  internal static void ResetProcessProgress() => Module1.bhw = e.Progress.State.NotStarted;
+  internal static void ResetProcessProgress() => Module1.InitializedPerProcess = CrtImplementationDetails.Progress.State.NotStarted;
 
-  internal static void ResetDomainProgress() => Module1.bhj = e.Progress.State.NotStarted;
+  internal static void ResetDomainProgress() => Module1.InitializedPerAppDomain = CrtImplementationDetails.Progress.State.NotStarted;
 
   [SecurityCritical]
-  internal static unsafe void InitializeDefaultDomain(e.LanguageSupport* _this)
+  internal static unsafe void InitializeDefaultDomain(CrtImplementationDetails.LanguageSupport* _this)
   {
     // The message is registered first so that a failure in the following step is reported with
     // this text.
-    Module1.cvj((kz*) _this, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-    Module1.cuk();
+    Module1.GcRootAssign(&_this->ErrorMessage, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+    Module1.DefaultDomainInitialize();
   }
 
   [DebuggerStepThrough]
   [SecurityCritical]
-  internal static unsafe void InitializeUninitializer(e.LanguageSupport* _this)
+  internal static unsafe void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* _this)
   {
-    Module1.cvj((kz*) _this, "The C++ module failed to load during registration for the unload events.\n");
-    Module1.RegisterModuleUninitializer(new EventHandler(Module1.cvc));
+    Module1.GcRootAssign(&_this->ErrorMessage, "The C++ module failed to load during registration for the unload events.\n");
+    Module1.RegisterModuleUninitializer(new EventHandler(Module1.DomainUnload));
   }
 
   [SecurityCritical]
@@ -1058,17 +987,17 @@ internal static unsafe partial class Module1
   internal static unsafe int DomainExitCallback(void* cookie)
   {
     // The exit callbacks run first and the flag is cleared after. The C runtime shutdown runs only
-    // when the flag at bie shows this module started it. After shutdown the startup state returns
-    // to uninitialized, so a later load can initialize again.
+    // when DefaultDomainInitializedNativeFromCCTOR shows this module started it. After shutdown
+    // the startup state returns to uninitialized, so a later load can initialize again.
     Module1._exit_callback();
-    Module1.bhy = false;
-    if (Module1.bie)
+    Module1.DefaultDomainInitializedPerProcess = false;
+    if (Module1.DefaultDomainInitializedNativeFromCCTOR)
     {
       Module1._cexit();
       Module1.__native_startup_state = __enative_startup_state.__uninitialized;
-      Module1.bie = false;
+      Module1.DefaultDomainInitializedNativeFromCCTOR = false;
     }
-    Module1.bia = false;
+    Module1.DefaultDomainInitializedNative = false;
     return 0;
   }
 }
